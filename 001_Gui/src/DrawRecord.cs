@@ -1,0 +1,16 @@
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+
+/// <summary>
+/// Opaque 264-byte native record whose size must match the native definition.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 264)]
+[NativeCppClass]
+[UnsafeValueType]
+internal struct DrawRecord
+{
+  private long storage;
+}

@@ -1,0 +1,72 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Runtime;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+
+namespace Gui
+{
+  public class ViewOrientation : Form
+  {
+    private Container components;
+
+    public ViewOrientation()
+    {
+      bool flag = false;
+      // If InitializeComponent throws, the partly built form is disposed before the exception
+      // propagates.
+      try
+      {
+        this.InitializeComponent();
+        flag = true;
+      }
+      finally
+      {
+        if (!flag)
+          base.Dispose(true);
+      }
+    }
+
+    private void DisposeComponents()
+    {
+      Container components = this.components;
+      if (components != null)
+        components.Dispose();
+      GC.KeepAlive((object) this);
+    }
+
+    private void InitializeComponent()
+    {
+      this.components = new Container();
+      Size size = new Size(300, 300);
+      this.Size = size;
+      this.Text = "ViewOrientation";
+      Padding padding = new Padding(0);
+      this.Padding = padding;
+      this.AutoScaleMode = AutoScaleMode.Font;
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+      if (disposing)
+      {
+        // base.Dispose still runs when disposing the components throws.
+        try
+        {
+          this.DisposeComponents();
+        }
+        finally
+        {
+          base.Dispose(true);
+        }
+      }
+      else
+        base.Dispose(false);
+    }
+  }
+}

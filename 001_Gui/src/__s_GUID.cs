@@ -1,0 +1,16 @@
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+
+/// <summary>
+/// Opaque 16-byte native GUID whose size must match the native definition.
+/// </summary>
+[UnsafeValueType]
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+internal struct __s_GUID
+{
+  private int storage;
+}

@@ -1,0 +1,9 @@
+using System.Runtime.CompilerServices;
+using System.Security;
+
+/// <summary>
+/// Declares no members, so an instance carries no state.
+/// </summary>
+public class PointExport
+{
+}
