@@ -5,12 +5,14 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 
 /// <summary>
-/// Opaque 36-byte native value whose size must match the native definition.
+/// 36-byte native value whose size must match the native definition: the empty flag, then one
+/// bit per class level.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 36)]
 [UnsafeValueType]
 [NativeCppClass]
-public struct ClassificationMask256
+public unsafe struct ClassificationMask256
 {
-  private int storage;
+  public int empty;
+  public fixed byte mask[32];
 }

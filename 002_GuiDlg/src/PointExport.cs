@@ -4,6 +4,6 @@ using System.Security;
 /// <summary>
 /// Declares no members, so an instance carries no state.
 /// </summary>
-public class PointExport
+public partial class PointExport
 {
 }

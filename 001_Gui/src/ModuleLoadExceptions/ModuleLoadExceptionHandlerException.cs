@@ -5,6 +5,7 @@ using System.Runtime.Versioning;
 using System.Security;
 using System.Security.Cryptography;
 using System.Windows.Forms;
+using j;
 
 namespace ModuleLoadExceptions
 {
