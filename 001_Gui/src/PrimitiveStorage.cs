@@ -32,4 +32,32 @@ public unsafe class PrimitiveStorage
     this.baseCnt = baseCnt;
     this.cntOffset = cntOffset;
   }
+
+  /// <summary>
+  /// Counts a vertex, and once initForCreation has given buffers also writes it with its colour.
+  /// </summary>
+  public void addVertex(int x, int y, int z, uint color) {
+    if (baseVertex != null) {
+      int* v = baseVertex + 3 * cntVertex;
+      v[0] = x;
+      v[1] = y;
+      v[2] = z;
+      baseColor[cntVertex] = color;
+    }
+    cntVertex++;
+    cntCurrentElemVertex++;
+  }
+
+  /// <summary>
+  /// Closes the element of the vertices added since the last one: its start, counted from the
+  /// first vertex of all storages, and its vertex count.
+  /// </summary>
+  public void endElement() {
+    if (baseOffset != null) {
+      baseOffset[cntElem] = cntOffset + cntVertex - (int)cntCurrentElemVertex;
+      baseCnt[cntElem] = (int)cntCurrentElemVertex;
+    }
+    cntElem++;
+    cntCurrentElemVertex = 0;
+  }
 }
