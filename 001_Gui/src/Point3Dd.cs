@@ -5,12 +5,14 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 
 /// <summary>
-/// Opaque 24-byte native value with 8-byte alignment from its double field.
+/// A 24-byte native point of three doubles.
 /// </summary>
 [UnsafeValueType]
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 24)]
 public struct Point3Dd
 {
-  private double storage;
+  public double x;
+  public double y;
+  public double z;
 }
