@@ -4,7 +4,7 @@ using System;
 /// Shader sources, GL buffer names and vertex/UV storage for the textured image quad, with separate
 /// left and right eye targets.
 /// </summary>
-public class PcvTexture
+public partial class PcvTexture
 {
 	unsafe public sbyte *vertexShaderSrc;
 	unsafe public sbyte *geometryShaderSrc;

@@ -10,6 +10,8 @@ public class RenderingParams : IDisposable
 	unsafe public uint *leftFrame;
 	unsafe public uint *rightFrame;
 	public AfterDraw afterDrawOverlay;
+	/// <summary>The shape being digitized.</summary>
+	public AfterDraw ad;
 	public AfterDraw camLocked;
 	public int renderFlags;
 	public float resamplingRatio;

@@ -5,12 +5,14 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 
 /// <summary>
-/// Opaque 40-byte native value whose size must match the native definition.
+/// A shape's measurement (its value and where its label goes) and its tessellation type: 40 bytes.
 /// </summary>
 [NativeCppClass]
 [UnsafeValueType]
 [StructLayout(LayoutKind.Sequential, Size = 40)]
 public struct ShapeMeasurementInfo
 {
-  private long storage;
+  public LabelPoint label;
+  public double value;
+  public int type;
 }

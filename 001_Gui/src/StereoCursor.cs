@@ -9,7 +9,7 @@ using System.Runtime.ExceptionServices;
 /// Base cursor holding shader sources, vertex and color arrays and GL handles; the base draw
 /// renders all vertex_cnt vertices as points.
 /// </summary>
-public unsafe class StereoCursor
+public unsafe partial class StereoCursor
 {
 	public unsafe sbyte* vertexShaderSrc = null;
 	public unsafe sbyte* geometryShaderSrc= null;
@@ -42,7 +42,7 @@ public unsafe class StereoCursor
 	}
 } 
 
-public class Cursor2xPlane : StereoCursor
+public partial class Cursor2xPlane : StereoCursor
 {
 	public int pointsCnt;
 
@@ -71,7 +71,7 @@ public class Cursor2xPlane : StereoCursor
 	}
 };
 
-public class CursorPlane : StereoCursor
+public partial class CursorPlane : StereoCursor
 {
 	public int pointsCnt;
 

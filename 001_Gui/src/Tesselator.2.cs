@@ -8,6 +8,9 @@ using System.Collections.Generic;
 /// </summary>
 public unsafe partial class Tesselator
 {
+  /// <summary>A UOR is a millimetre.</summary>
+  public const double mastersPerUOR = 0.001;
+
   static void free(void* p) {
     Module1.aro(p);
   }

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 /// Holds the tetrahedral models of one view; the master instance owns the source data and slave
 /// instances copy from it.
 /// </summary>
-public class TetraModelArray : ModelArray
+public partial class TetraModelArray : ModelArray
 {
 	public TetraModel []models;
 	public static TetraModelArray master;

@@ -1,4 +1,4 @@
-public class TextRendering
+public partial class TextRendering
 {
 	unsafe public sbyte *vertexShaderSrc;
 	unsafe public sbyte *geometryShaderSrc;

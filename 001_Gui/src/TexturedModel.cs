@@ -84,7 +84,7 @@ public unsafe partial class TexturedModel
 	}
 }
 
-public unsafe class TexturedModelArray: ModelArray
+public unsafe partial class TexturedModelArray: ModelArray
 {
 	public static TexturedModelArray master;
 	public TexturedModel[] models;

@@ -38,7 +38,7 @@ public class ThreadOpenGLParams
 	public Bitmap playBackL;
 	public Bitmap playBackR;
 }
-public class ThreadOpenGL : IDisposable
+public partial class ThreadOpenGL : IDisposable
 {
 	public ThreadOpenGLMessage request;
 	static ThreadOpenGL t1;
@@ -76,6 +76,8 @@ public class ThreadOpenGL : IDisposable
 	{
 		t1.waitIdle ();
 		t2.waitIdle ();
+		// A model add pairs the master with the slave afresh.
+		ModelArray.masterReady = ModelArray.slaveReady = false;
 		t1.fireRequest (request, params1);
 		t2.fireRequest (request, params2);
 		// These requests block until both threads finish, since the caller may change the params
@@ -95,6 +97,7 @@ public class ThreadOpenGL : IDisposable
 	{
 		t1.waitIdle ();
 		t2.waitIdle ();
+		ModelArray.masterReady = ModelArray.slaveReady = false;
 		t1.fireRequest (request, @params);
 		t2.fireRequest (request, @params);
 		switch (request) {
@@ -299,7 +302,7 @@ public class ThreadOpenGL : IDisposable
 	{
 		if (disposing) {
 			try {
-
+				stop ();
 			} finally {
 				mutex.Dispose ();
 			}

@@ -58,7 +58,7 @@ public partial class ModelArray {
 	}
 }
 
-public class VectorModelArray : ModelArray {
+public partial class VectorModelArray : ModelArray {
 	public static VectorModelArray master;
 	public VectorModel[] models;
 	public unsafe sbyte* vertexShaderSrc;

@@ -2,7 +2,7 @@ using System.Drawing.Imaging;
 using OpenTK.Graphics.OpenGL;
 using System.Threading;
 
-public unsafe class TetraModel
+public unsafe partial class TetraModel
 {
 	public static Mutex mutex = new Mutex();
 

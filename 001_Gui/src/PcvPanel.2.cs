@@ -1,0 +1,253 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using OpenTK;
+using OpenTK.Graphics;
+using OpenTK.Graphics.OpenGL;
+using OpenTK.Platform;
+
+/// <summary>
+/// A view: its camera, the shapes and models that it draws, and its GL context, which is made,
+/// used and freed on the view's render thread.
+/// </summary>
+public partial class PcvPanel
+{
+	/// <summary>Vertical field of view of the cameras, in degrees.</summary>
+	public const double fieldOfView_deg = 45;
+	static readonly Type xplat = Type.GetType ("System.Windows.Forms.XplatUIX11, System.Windows.Forms");
+	readonly IntPtr windowHandle;
+	IWindowInfo windowInfo;
+	public IGraphicsContext glContext;
+	/// <summary>The shapes of each layer, as addExtraDraw gave them.</summary>
+	public AfterDraw [][]extraDraws = new AfterDraw [0][];
+
+	static PcvPanel ()
+	{
+		Toolkit.Init (new ToolkitOptions { Backend = PlatformBackend.PreferX11 });
+		GraphicsContext.ShareContexts = false;
+	}
+
+	/// <summary>View 0 is the master that builds the models, the others take copies.</summary>
+	public unsafe PcvPanel (int viewId)
+	{
+		rp = new RenderingParams ();
+		camera = new DualBufferCamera ();
+		this.viewId = viewId;
+		SetStyle (ControlStyles.Opaque | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true);
+		DoubleBuffered = false;
+		shape = new ActiveShape ();
+		vectorModelArray = new VectorModelArray ();
+		vectorModelArray.init (viewId == 0);
+		tetraModelArray = new TetraModelArray ();
+		tetraModelArray.init (viewId == 0);
+		texturedModelArray = new TexturedModelArray ();
+		texturedModelArray.init (viewId == 0);
+		pcvTexture = new PcvTexture ();
+		textRendering = new TextRendering ();
+		if (snapMouse == null) {
+			snapMouse = (SnapMouse *)Module1.@new ((ulong)sizeof (SnapMouse));
+			snapRef = (SnapMouse *)Module1.@new ((ulong)sizeof (SnapMouse));
+		}
+		windowHandle = Handle;
+	}
+
+	/// <summary>Makes the view's GL context current on the calling thread, with its programs.</summary>
+	public unsafe void createContext ()
+	{
+		if (xplat != null) {
+			BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+			windowInfo = Utilities.CreateX11WindowInfo ((IntPtr)xplat.GetField ("DisplayHandle", flags).GetValue (null), (int)xplat.GetField ("ScreenNo", flags).GetValue (null), windowHandle, (IntPtr)xplat.GetField ("RootWindow", flags).GetValue (null), IntPtr.Zero);
+		} else {
+			windowInfo = Utilities.CreateWindowsWindowInfo (windowHandle);
+		}
+		glContext = new GraphicsContext (GraphicsMode.Default, windowInfo, 2, 1, GraphicsContextFlags.Default);
+		glContext.MakeCurrent (windowInfo);
+		((IGraphicsContextInternal)glContext).LoadAll ();
+		hdc = Module1.GetDC ((HWND__ *)windowHandle);
+		hasValidDC = true;
+		shape.init (anaglyphMode);
+		shape.createProgram ();
+		vectorModelArray.createProgram ();
+		tetraModelArray.createProgram ();
+		texturedModelArray.createProgram ();
+		pcvTexture.init (Height, Width, false);
+		pcvTexture.createProgram ();
+		textRendering.init ();
+		textRendering.createProgram ();
+		cursor = new StereoCursor ();
+		cursor.init (anaglyphMode);
+		cursor.createProgram ();
+		hasValidBuffers = true;
+	}
+
+	/// <summary>Frees the GL objects and the context, on the thread that made them.</summary>
+	public void releaseContext ()
+	{
+		cursor.free ();
+		shape.Dispose ();
+		vectorModelArray.free ();
+		tetraModelArray.free ();
+		texturedModelArray.free ();
+		pcvTexture.free ();
+		textRendering.free ();
+		glContext.MakeCurrent (null);
+		glContext.Dispose ();
+		glContext = null;
+		hasValidDC = false;
+		hasValidBuffers = false;
+	}
+
+	public void addExtraDraw (int layerId, AfterDraw []shapes)
+	{
+		if (layerId >= extraDraws.Length)
+			Array.Resize (ref extraDraws, layerId + 1);
+		extraDraws [layerId] = shapes;
+	}
+
+	public unsafe bool addExtraModel (ThreadOpenGLParams p)
+	{
+		vectorModelArray.showFill = p.showFill;
+		return vectorModelArray.addModel (p.layerId, p.extraDraw, rp.view);
+	}
+
+	/// <summary>
+	/// Draws the frame: the engine's image when it gave one, the models, the shapes, the cursor
+	/// and its text; writes it into recordDir when asked, then shows it.
+	/// </summary>
+	public unsafe void renderFrame (ThreadOpenGLParams p)
+	{
+		Module1.pcvLockPageSec (viewId);
+		iSize = Height;
+		jSize = Width;
+		updateMatrices ();
+		GL.Viewport (0, 0, jSize, iSize);
+		GL.ClearColor (0, 0, 0, 1);
+		GL.Clear (ClearBufferMask.ColorBufferBit | ClearBufferMask.DepthBufferBit);
+		if (leftBuf != null) {
+			pcvTexture.init (iSize, jSize, false);
+			pcvTexture.upload (leftBuf, rightBuf);
+			pcvTexture.draw (false);
+		}
+		GL.Enable (EnableCap.DepthTest);
+		ModelArray []arrays = { vectorModelArray, tetraModelArray, texturedModelArray };
+		foreach (ModelArray models in arrays) {
+			models.updateUniform (snapMouse, rp.view, rp.mvpl, anaglyphMode, false, false);
+			models.setAlpha (0);
+			models.draw ();
+			models.drawLines ();
+		}
+		GL.Disable (EnableCap.DepthTest);
+		if (rp.ad != null)
+			renderADTransparent (rp.ad, rp.view, snapMouse);
+		if (rp.afterDrawOverlay != null)
+			renderADTransparent (rp.afterDrawOverlay, rp.view, snapMouse);
+		if (rp.camLocked != null)
+			renderCSTransparent (rp.camLocked, rp.view, snapMouse);
+		cursor.bind ((float)xlp_pix, (float)(iSize - yp_pix), jSize, iSize);
+		cursor.draw (true);
+		ModelArray.unbindVertexArrays ();
+		GL.UseProgram (0);
+		textRendering.drawText (rp.cursorInfoText, 4, 4, jSize, iSize, Color.White);
+		if (p != null && p.recordFrame && recordDir != null)
+			saveFrame (Path.Combine (recordDir, string.Format ("view{0}_{1:D5}.png", viewId, recordCounter++)), jSize, iSize);
+		hasRendered = true;
+		SwapOpenGLBuffers ();
+		Module1.pcvReleasePageLockSec (viewId);
+	}
+
+	/// <summary>Draws the shape being digitized; renderADTransparent sets the pass's style.</summary>
+	public unsafe void renderAD (AfterDraw ad, ProjectionImageData *view)
+	{
+		shape.update (ad);
+		shape.draw (rightFrame ? rp.mvpr : rp.mvpl);
+	}
+
+	/// <summary>
+	/// Sets the matrices from the camera: a perspective view of fieldOfView_deg, taking int
+	/// vertices in UOR to the window. Both eyes see the same until stereo sets them apart.
+	/// </summary>
+	unsafe void updateMatrices ()
+	{
+		double []r = camera.rotMatrix;
+		double []pos = camera.camPos;
+		double f = 1 / Math.Tan (fieldOfView_deg * Math.PI / 360);
+		double near = 0.1, far = 100000;
+		double [,]proj = { { f * iSize / jSize, 0, 0, 0 }, { 0, f, 0, 0 }, { 0, 0, (far + near) / (near - far), 2 * far * near / (near - far) }, { 0, 0, -1, 0 } };
+		double [,]view = new double [4, 4];
+		for (int i = 0; i < 3; i++) {
+			for (int k = 0; k < 3; k++)
+				view [i, k] = r [3 * i + k];
+			view [i, 3] = -(r [3 * i] * pos [0] + r [3 * i + 1] * pos [1] + r [3 * i + 2] * pos [2]);
+		}
+		view [3, 3] = 1;
+		glm.detail.af *[]targets = { rp.vpl, rp.vpr, rp.mvpl, rp.mvpr };
+		for (int t = 0; t < targets.Length; t++) {
+			for (int row = 0; row < 4; row++) {
+				for (int col = 0; col < 4; col++) {
+					double sum = 0;
+					for (int k = 0; k < 4; k++)
+						sum += proj [row, k] * view [k, col];
+					targets [t]->m [col * 4 + row] = t >= 2 && col < 3 ? sum * Tesselator.mastersPerUOR : sum;
+				}
+			}
+		}
+	}
+
+	/// <summary>
+	/// Writes the frame as drawn so far, read from the back buffer before the swap, without the
+	/// alpha that the passes blend with.
+	/// </summary>
+	void saveFrame (string fileName, int width, int height)
+	{
+		using (Bitmap image = new Bitmap (width, height, System.Drawing.Imaging.PixelFormat.Format24bppRgb)) {
+			BitmapData bits = image.LockBits (new Rectangle (0, 0, width, height), ImageLockMode.WriteOnly, image.PixelFormat);
+			GL.ReadBuffer (ReadBufferMode.Back);
+			GL.PixelStore (PixelStoreParameter.PackAlignment, 4);
+			GL.ReadPixels (0, 0, width, height, OpenTK.Graphics.OpenGL.PixelFormat.Bgr, PixelType.UnsignedByte, bits.Scan0);
+			image.UnlockBits (bits);
+			image.RotateFlip (RotateFlipType.RotateNoneFlipY);
+			image.Save (fileName, ImageFormat.Png);
+		}
+	}
+
+	public void setPlayback (Bitmap left, Bitmap right)
+	{
+		pcvTexture.upload (false, left);
+		if (right != null)
+			pcvTexture.upload (true, right);
+		pcvTexture.stereo = right != null;
+	}
+
+	/// <summary>Shows the playback image over the whole view.</summary>
+	public void renderPlayback ()
+	{
+		GL.Viewport (0, 0, Width, Height);
+		GL.Clear (ClearBufferMask.ColorBufferBit | ClearBufferMask.DepthBufferBit);
+		pcvTexture.draw (false);
+		hasRendered = true;
+		SwapOpenGLBuffers ();
+	}
+
+	/// <summary>
+	/// The destructor's body: the image buffers and the shape's and cursor's memory; the GL objects
+	/// went with the render thread.
+	/// </summary>
+	unsafe void asx ()
+	{
+		Module1.aro (leftBuf);
+		Module1.aro (rightBuf);
+		Module1.aro (imageData);
+		leftBuf = rightBuf = imageData = null;
+		if (leftEyeDesc != null)
+			Module1.delete (leftEyeDesc, 12);
+		if (rightEyeDesc != null)
+			Module1.delete (rightEyeDesc, 12);
+		leftEyeDesc = rightEyeDesc = null;
+		if (cursor != null)
+			cursor.free ();
+		shape.Dispose ();
+	}
+}

@@ -1,0 +1,24 @@
+/// <summary>
+/// What a render thread is asked to do. renderOpenGL passes 4 and 14 as numbers: 4 redraws after
+/// the active shape changed, 14 after the view changed size. ADD_POINTS and ADD_POLYGONS go as
+/// a pair with the same parameters, as addExtraDraw and addExtraModel do.
+/// </summary>
+public enum ThreadOpenGLMessage
+{
+	none = 0,
+	halt = 1,
+	haltRelease = 2,
+	addExtraDraw = 3,
+	updateAD = 4,
+	addExtraModel = 5,
+	clearVectorModels = 6,
+	updateCursor = 7,
+	MULTI_LAYER = 8,
+	HIRES_RENDER = 9,
+	SEND_VIDEO_BITMAP = 10,
+	UPDATE_RECORDED_POINTS = 11,
+	exit = 12,
+	resize = 14,
+	ADD_POINTS = addExtraDraw,
+	ADD_POLYGONS = addExtraModel
+}

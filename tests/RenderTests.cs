@@ -1,0 +1,157 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+/// <summary>
+/// Two views on their own render threads in one window, as the main window joins them.
+/// </summary>
+public sealed class Views : IDisposable
+{
+	public readonly Form form = new Form { ClientSize = new Size(400, 200) };
+	public readonly PcvPanel[] panels = { new PcvPanel(0), new PcvPanel(1) };
+	public readonly ThreadOpenGL[] threads = new ThreadOpenGL[2];
+	public readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+
+	public Views()
+	{
+		Directory.CreateDirectory(dir);
+		for (int i = 0; i < 2; i++)
+		{
+			panels[i].SetBounds(200 * i, 0, 200, 200);
+			form.Controls.Add(panels[i]);
+		}
+		form.Show();
+		Application.DoEvents();
+		for (int i = 0; i < 2; i++)
+		{
+			threads[i] = new ThreadOpenGL(form, panels[i]);
+			new Thread(threads[i].run) { IsBackground = true }.Start();
+			panels[i].camera.camPos[2] = 10;
+			panels[i].setRecordDir(dir);
+		}
+		ThreadOpenGL.init(threads[0], threads[1], new[] { new AfterDraw[0], new AfterDraw[0] });
+	}
+
+	/// <summary>Renders both views, recording the frame, and returns the first view's image.</summary>
+	public Bitmap Frame()
+	{
+		ThreadOpenGL.fireRequests(ThreadOpenGLMessage.MULTI_LAYER, new ThreadOpenGLParams { recordFrame = true });
+		ThreadOpenGL.waitIdleAll();
+		string file = Path.Combine(dir, string.Format("view0_{0:D5}.png", panels[0].recordCounter - 1));
+		using (Bitmap image = new Bitmap(file))
+		{
+			return new Bitmap(image);
+		}
+	}
+
+	public void Dispose()
+	{
+		threads[0].Dispose();
+		threads[1].Dispose();
+		form.Dispose();
+	}
+}
+
+public class RenderTests : IClassFixture<Views>
+{
+	readonly Views views;
+
+	public RenderTests(Views views)
+	{
+		this.views = views;
+	}
+
+	static AfterDraw Square(Gui.ShapeType type, uint color, double half)
+	{
+		AfterDraw ad = new AfterDraw();
+		ad.setShapeType(type);
+		ad.color = color;
+		ad.digiPoints = new Point3Dm[4];
+		double[] xy = { -half, -half, half, -half, half, half, -half, half };
+		for (int i = 0; i < 4; i++)
+		{
+			ad.digiPoints[i] = new Point3Dm();
+			ad.digiPoints[i].x = xy[2 * i];
+			ad.digiPoints[i].y = xy[2 * i + 1];
+		}
+		return ad;
+	}
+
+	[Fact]
+	public void ProgramsLinkOnBothThreads()
+	{
+		foreach (PcvPanel panel in views.panels)
+		{
+			Assert.NotEqual(0u, panel.vectorModelArray.oglProgram);
+			Assert.NotEqual(0u, panel.tetraModelArray.oglProgram);
+			Assert.NotEqual(0u, panel.texturedModelArray.oglProgram);
+			Assert.NotEqual(0u, panel.shape.oglProgram);
+			Assert.NotEqual(0u, panel.cursor.oglCursorProgram);
+			Assert.NotEqual(0u, panel.textRendering.oglProgram);
+			Assert.NotEqual(0u, panel.pcvTexture.oglProgram);
+		}
+	}
+
+	[Fact]
+	public void LayerModelReachesBothViewsAndShows()
+	{
+		AfterDraw square = Square(Gui.ShapeType.FilledPolygon, 0xFFFF0000, 2);
+		ThreadOpenGLParams p = new ThreadOpenGLParams { extraDraw = new[] { square }, showFill = true, layerId = 3 };
+		ThreadOpenGL.fireRequests(ThreadOpenGLMessage.ADD_POINTS, p);
+		ThreadOpenGL.fireRequests(ThreadOpenGLMessage.ADD_POLYGONS, p);
+		Assert.Same(square, views.panels[1].extraDraws[3][0]);
+		Assert.Equal(6, views.panels[0].vectorModelArray.models[3].vertex_cnt);
+		Assert.Equal(6, views.panels[1].vectorModelArray.models[3].vertex_cnt);
+		Color centre = views.Frame().GetPixel(100, 100);
+		Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), centre.ToArgb());
+		ThreadOpenGL.fireRequests(ThreadOpenGLMessage.clearVectorModels, new ThreadOpenGLParams { layerId = 3 });
+		Assert.Equal(Color.Black.ToArgb(), views.Frame().GetPixel(100, 100).ToArgb());
+	}
+
+	[Fact]
+	public void ShapeDrawnAfterHaltAndRelease()
+	{
+		ThreadOpenGL.waitIdleAndHalt();
+		foreach (PcvPanel panel in views.panels)
+		{
+			panel.rp.ad = Square(Gui.ShapeType.FilledPolygon, 0xFF00FF00, 1);
+		}
+		ThreadOpenGL.releaseHalt();
+		try
+		{
+			Color centre = views.Frame().GetPixel(100, 100);
+			Assert.True(centre.G > 200 && centre.R < 100, centre.ToString());
+		}
+		finally
+		{
+			views.panels[0].rp.ad = views.panels[1].rp.ad = null;
+		}
+	}
+
+	[Fact]
+	public void CursorDrawnWhereTheMouseIs()
+	{
+		views.panels[0].xlp_pix = 50;
+		views.panels[0].yp_pix = 60;
+		ThreadOpenGL.fireRequests(ThreadOpenGLMessage.updateCursor, new ThreadOpenGLParams { newCursor = new CursorPlane() }, new ThreadOpenGLParams { newCursor = new CursorPlane() });
+		Bitmap frame = views.Frame();
+		Assert.Equal(Color.FromArgb(255, 255, 0).ToArgb(), frame.GetPixel(50 + 20, 60).ToArgb());
+		Assert.Equal(Color.Black.ToArgb(), frame.GetPixel(50 + 20, 80).ToArgb());
+	}
+
+	[Fact]
+	public unsafe void HighResolutionImageHasTheAskedSizeAndNumber()
+	{
+		HighResolutionImage hires = new HighResolutionImage();
+		hires.setRecordDir(views.dir);
+		hires.createHighResImage(30, 50, null);
+		hires.createHighResImage(30, 50, null);
+		using (Bitmap image = new Bitmap(Path.Combine(views.dir, "hires00001.png")))
+		{
+			Assert.Equal(new Size(50, 30), image.Size);
+		}
+	}
+}
