@@ -8,7 +8,7 @@ using System.Windows.Forms;
 /// <summary>
 /// Owns six native LabelPoint buffers, which are released only by Dispose(true).
 /// </summary>
-public class Corner : System.IDisposable {
+public partial class Corner : System.IDisposable {
   public static Corner.GuiInputHandler guiHandler;
 
   /// <summary>

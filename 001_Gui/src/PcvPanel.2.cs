@@ -51,6 +51,9 @@ public partial class PcvPanel
 			snapMouse = (SnapMouse *)Module1.@new ((ulong)sizeof (SnapMouse));
 			snapRef = (SnapMouse *)Module1.@new ((ulong)sizeof (SnapMouse));
 		}
+		rp.view = (ProjectionImageData *)Module1.@new ((ulong)sizeof (ProjectionImageData));
+		*rp.view = new ProjectionImageData ();
+		rp.view->zoom = 1;
 		windowHandle = Handle;
 	}
 
@@ -126,7 +129,7 @@ public partial class PcvPanel
 		GL.Viewport (0, 0, jSize, iSize);
 		GL.ClearColor (0, 0, 0, 1);
 		GL.Clear (ClearBufferMask.ColorBufferBit | ClearBufferMask.DepthBufferBit);
-		if (leftBuf != null) {
+		if (leftBuf != null && iSize <= maxISize && jSize <= maxJSize) {
 			pcvTexture.init (iSize, jSize, false);
 			pcvTexture.upload (leftBuf, rightBuf);
 			pcvTexture.draw (false);
@@ -173,7 +176,7 @@ public partial class PcvPanel
 	{
 		double []r = camera.rotMatrix;
 		double []pos = camera.camPos;
-		double f = 1 / Math.Tan (fieldOfView_deg * Math.PI / 360);
+		double f = focalLength ();
 		double near = 0.1, far = 100000;
 		double [,]proj = { { f * iSize / jSize, 0, 0, 0 }, { 0, f, 0, 0 }, { 0, 0, (far + near) / (near - far), 2 * far * near / (near - far) }, { 0, 0, -1, 0 } };
 		double [,]view = new double [4, 4];
@@ -194,6 +197,26 @@ public partial class PcvPanel
 				}
 			}
 		}
+	}
+
+	unsafe double focalLength ()
+	{
+		return rp.view->zoom / Math.Tan (fieldOfView_deg * Math.PI / 360);
+	}
+
+	/// <summary>
+	/// The direction in the world of the ray from the camera through pixel (x, y) of the view,
+	/// counted from its top left; its component along the viewing axis is 1.
+	/// </summary>
+	public double []getMouseRay (int x, int y)
+	{
+		double f = focalLength ();
+		double cx = (2.0 * x / Width - 1) * Width / Height / f, cy = (1 - 2.0 * y / Height) / f;
+		double []r = camera.rotMatrix;
+		double []dir = new double [3];
+		for (int i = 0; i < 3; i++)
+			dir [i] = cx * r [i] + cy * r [3 + i] - r [6 + i];
+		return dir;
 	}
 
 	/// <summary>
@@ -232,8 +255,8 @@ public partial class PcvPanel
 	}
 
 	/// <summary>
-	/// The destructor's body: the image buffers and the shape's and cursor's memory; the GL objects
-	/// went with the render thread.
+	/// The destructor's body: the image buffers and the view; the shape's and cursor's memory and
+	/// the GL objects go with the render thread.
 	/// </summary>
 	unsafe void asx ()
 	{
@@ -246,8 +269,13 @@ public partial class PcvPanel
 		if (rightEyeDesc != null)
 			Module1.delete (rightEyeDesc, 12);
 		leftEyeDesc = rightEyeDesc = null;
-		if (cursor != null)
-			cursor.free ();
-		shape.Dispose ();
+		Module1.delete (rp.view, (ulong)sizeof (ProjectionImageData));
+		rp.view = null;
+		// While the render thread runs, it still owns the GL objects and frees them when it ends.
+		if (glContext == null) {
+			if (cursor != null)
+				cursor.free ();
+			shape.Dispose ();
+		}
 	}
 }

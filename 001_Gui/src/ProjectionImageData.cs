@@ -5,12 +5,13 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 
 /// <summary>
-/// Opaque 840-byte native record whose size must match the native definition.
+/// A view as the engine projects it: an 840-byte native record, of which the program sets the
+/// zoom (1 shows the camera's field of view).
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 840)]
 [UnsafeValueType]
 [NativeCppClass]
 public struct ProjectionImageData
 {
-  private long storage;
+  public double zoom;
 }

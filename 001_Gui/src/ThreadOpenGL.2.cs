@@ -88,7 +88,7 @@ public partial class ThreadOpenGL
 	}
 
 	/// <summary>Ends a running thread and waits until it has freed its GL objects.</summary>
-	void stop ()
+	public void stop ()
 	{
 		if (!running)
 			return;

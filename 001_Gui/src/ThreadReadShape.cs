@@ -1,4 +1,4 @@
-public class PointExport {
+public partial class PointExport {
   public PointExport(){}
 }
 

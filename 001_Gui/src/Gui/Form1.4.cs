@@ -635,7 +635,7 @@ namespace Gui
                 p.y = (newPoint.y + p.y) * 0.5;
                 p.z = (newPoint.z + p.z) * 0.5;
                 digiPoints[n - 2] = p;
-                Array.Resize(ref this.afterDraw.digiPoints, n - 1);
+                Array.Resize(ref Form1.afterDraw.digiPoints, n - 1);
                 renderPCV(true, false, true, true, true);
             }
         }

@@ -255,6 +255,17 @@ namespace Gui
 		private void timer3_Tick(object sender, EventArgs e)
 			{
 			timer3.Stop();
+			// The mouse rests in a drag: the view of its last move is rendered in full, then the
+			// modes of before the drag return.
+			if (timer3Event != null)
+				{
+				isTimer3Call = true;
+				renderPCV(true);
+				isTimer3Call = false;
+				timer3Event = null;
+				activeOperationMode = timer3RestoreActiveOperationMode;
+				subOperationMode = timer3RestoreSubOperationMode;
+				}
 			GC.KeepAlive(this);
 			}
 

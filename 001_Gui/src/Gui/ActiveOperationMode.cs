@@ -1,0 +1,11 @@
+namespace Gui
+{
+    public enum ActiveOperationMode
+    {
+        normal,
+        DIGITIZE,
+        createGeometry,
+        modifyGeometry,
+        viewOnly
+    }
+}

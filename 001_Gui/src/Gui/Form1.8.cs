@@ -1,0 +1,515 @@
+namespace Gui
+{
+    using System;
+
+    /// <summary>
+    /// Handlers and methods of jobs that are still to come.
+    /// </summary>
+    public partial class Form1
+    {
+        private void ConvertTerraScanProject(ActiveProcessingTaskId taskId)
+        {
+        }
+
+        private void ConvertTerraScanProjectStart(string projectFileName, uint initialChannel, ActiveProcessingTaskId taskId)
+        {
+        }
+
+        private void activeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void adjustCamera(int cameraId)
+        {
+        }
+
+        private void allToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void assignImageToSelectionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void attachPTCfileToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void attachTerraPhotoMissionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void attachToTrajectoryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void attachTrajectoryFolderToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void automaticMovementToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void button05X_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void button1X_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void button2X_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void buttonApplyAttitudeCorr_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void buttonApplyLens_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void buttonApplyPrincipalPointCorrection_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void buttonCenterHeading_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void buttonCenterPX_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void buttonCenterPY_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void buttonCenterPZ_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void buttonCenterPitch_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void buttonCenterRoll_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void buttonDeriveCurb_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void buttonFocusClass_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void buttonResetAdjustmentPP_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void buttonResetAdjustment_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void buttonResetAdjustmentsLever_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void centeredMouseModeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void centeredSMouseModeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void checkBoxBorders_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void classificationVisibilityUpdateToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void classifySelectedToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void clearActiveCameraToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void clearModelsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void clearSelectionsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void comboBoxCursor_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void comboBoxHighlightColor_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void comboBoxOrientation_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void comboBoxScene_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void commitClassificationChangesToTerraScanProjectToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void commitGroupChangesToTerraScanProjectToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void convertRawModelToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void createChannel(int channel)
+        {
+        }
+
+        private void createVisualizationTrajectoryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void defaultCrossSectionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void defineCrossSectionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void defineMappingCrossSectionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void dimmedToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void disableSnapOnClassToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void elevationHighlightToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void enableProgilingToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void enableSnapOnClassToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void exportAllShapesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private bool getFeatureAttributes(AfterDraw shape, bool ask)
+        {
+            return false;
+        }
+
+        private void getTrianglesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void imageSelectionModeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void importObjModelToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void importRawTetrahedrawModelToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void importShapesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void importSurfaceModelToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void importTetraHedraModelToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void interval10ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void loadSession(string sessionFile)
+        {
+        }
+
+        private void loadToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void normalToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void radioButtonCameraOff_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void radioButtonCameraOn_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void radioButtonContrastMedium_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void radioButtonContrastOff_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void radioButtonContrastStrong_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void radioButtonRenderingFast_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void radioButtonRenderingFine_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void radioButtonRenderingStandard_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void radioButtonStereoAuto_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void radioButtonStereoOff_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void radioButtonStereoStatic_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void reattachToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void recordViewToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void resampledRender(float ratio)
+        {
+        }
+
+        private void resetClipToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void restoreToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void saveRecordedPointsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void saveSession(string sessionFile)
+        {
+        }
+
+        private void selectAllToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void setActiveCamGUI(int cameraId)
+        {
+        }
+
+        private void setBackClipToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void setFrontClipToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void setPointEditingActive(bool active)
+        {
+        }
+
+        private void startSetChannel(int channel, ActiveProcessingTaskId taskId)
+        {
+        }
+
+        private void textBoxA3_Leave(object sender, EventArgs e)
+        {
+        }
+
+        private void textBoxA5_Leave(object sender, EventArgs e)
+        {
+        }
+
+        private void textBoxEndElevation_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void textBoxP1_Leave(object sender, EventArgs e)
+        {
+        }
+
+        private void textBoxP2_Leave(object sender, EventArgs e)
+        {
+        }
+
+        private void textBoxR0_Leave(object sender, EventArgs e)
+        {
+        }
+
+        private void textBoxRasterPixSize_mm_Leave(object sender, EventArgs e)
+        {
+        }
+
+        private void textBoxStartElevation_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+        }
+
+        private void toolStripMenuItemClassificationMask_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void toolStripMenuItemCreateProjectFromLAS_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void toolStripMenuItemSetDefault_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void trackBarBorders_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void trackBarDensity_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void trackBarDistance_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void trackBarElevationEnd_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void trackBarFx_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void trackBarGammaIntensity_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void trackBarGroundGradientContrast_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void trackBarGroundLevel_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void trackBarIntensityLowLimit_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void trackBarLimitSurfelSize_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void trackBarNearClip_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void trackBarPointSize_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void trackBarQuality_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void trackBarRMix_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void trackBarRenderingContrast_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void trackBarRgbIntensityRatio_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void trackBarSaturation_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void trackBarStartElevation_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void trackBarStereoDistance_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void trackBarTransparency_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void trackBarZeroDistance_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void trackBarZoom_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void treeOnlyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+    }
+}
