@@ -190,4 +190,177 @@ internal static unsafe partial class Module1
 		}
 		return true;
 	}
+
+	/// <summary>The loaded project: its file, the point files that it lists and their points.</summary>
+	public static string projectFile;
+	public static List<string> pointFiles = new List<string>();
+	public static ulong pointCount;
+	/// <summary>The channel shown, and a bit for each channel that the project holds.</summary>
+	public static int activeChannel = -1;
+	public static ulong channels;
+	public static bool shadowProject;
+	public static uint shadowBlockSize_MPoints;
+	public static double scannerFrequency_Hz;
+	/// <summary>The running task's steps; each poll of pcvGetProgress does the next.</summary>
+	static readonly Queue<Action> task = new Queue<Action>();
+	static int taskSteps;
+
+	/// <summary>
+	/// Writes a project file beside the first of the point files, listing each as a block, and
+	/// returns its name.
+	/// </summary>
+	public static string pcvCreateProject(string[] files)
+	{
+		string prj = Path.ChangeExtension(files[0], ".prj");
+		List<string> lines = new List<string> { "[TerraScan project]" };
+		foreach (string file in files)
+		{
+			lines.Add("Block " + Path.GetFileName(file));
+		}
+		File.WriteAllLines(prj, lines);
+		return prj;
+	}
+
+	public static void pcvSetConversionOptions(bool shadow, uint blockSize_MPoints, double frequency_Hz)
+	{
+		shadowProject = shadow;
+		shadowBlockSize_MPoints = blockSize_MPoints;
+		scannerFrequency_Hz = frequency_Hz;
+	}
+
+	/// <summary>
+	/// Starts loading the project with the channels of channelMask, showing initialChannel: a
+	/// step for each point file (its "Block" lines, beside the project), whose LAS header gives
+	/// bounds and points. False, with nothing started, when a file can't be found.
+	/// </summary>
+	public static bool pcvOpenProject(string prjFile, ulong channelMask, uint initialChannel)
+	{
+		if (!File.Exists(prjFile))
+		{
+			return false;
+		}
+		List<string> files = new List<string>();
+		foreach (string line in File.ReadAllLines(prjFile))
+		{
+			if (line.StartsWith("Block "))
+			{
+				files.Add(Path.Combine(Path.GetDirectoryName(prjFile), line.Substring(6).Trim()));
+			}
+		}
+		if (!files.TrueForAll(File.Exists))
+		{
+			return false;
+		}
+		projectLoaded = false;
+		bounds = null;
+		pointCount = 0;
+		pointFiles = files;
+		foreach (string file in files)
+		{
+			task.Enqueue(() => readPointFile(file));
+		}
+		startTask(() =>
+		{
+			projectFile = prjFile;
+			channels = channelMask | 1UL << (int)initialChannel;
+			activeChannel = (int)initialChannel;
+			projectLoaded = true;
+		});
+		return true;
+	}
+
+	/// <summary>Adds a LAS file's bounds and point count from its header.</summary>
+	static void readPointFile(string file)
+	{
+		using (BinaryReader reader = new BinaryReader(File.OpenRead(file)))
+		{
+			if (new string(reader.ReadChars(4)) != "LASF")
+			{
+				return;
+			}
+			reader.BaseStream.Position = 25;
+			byte minor = reader.ReadByte();
+			reader.BaseStream.Position = 107;
+			ulong count = reader.ReadUInt32();
+			reader.BaseStream.Position = 179;
+			double[] header = new double[6];
+			for (int i = 0; i < 6; i++)
+			{
+				header[i] = reader.ReadDouble();
+			}
+			if (count == 0 && minor >= 4)
+			{
+				reader.BaseStream.Position = 247;
+				count = reader.ReadUInt64();
+			}
+			pointCount += count;
+			// The header holds max x, min x, max y, min y, max z, min z.
+			double[] fileBounds = { header[1], header[3], header[5], header[0], header[2], header[4] };
+			if (bounds == null)
+			{
+				bounds = fileBounds;
+			}
+			for (int i = 0; i < 3; i++)
+			{
+				bounds[i] = Math.Min(bounds[i], fileBounds[i]);
+				bounds[3 + i] = Math.Max(bounds[3 + i], fileBounds[3 + i]);
+			}
+		}
+	}
+
+	/// <summary>Starts showing a channel that the project holds; false when it holds none such.</summary>
+	public static bool pcvSetChannel(int channel)
+	{
+		if (!projectLoaded || channel < 0 || channel >= 64 || (channels & 1UL << channel) == 0)
+		{
+			return false;
+		}
+		startTask(() => activeChannel = channel);
+		return true;
+	}
+
+	/// <summary>Starts computing a channel over each point file, then shows it.</summary>
+	public static bool pcvCreateChannel(int channel)
+	{
+		if (!projectLoaded || channel < 0 || channel >= 64)
+		{
+			return false;
+		}
+		foreach (string file in pointFiles)
+		{
+			task.Enqueue(() => { });
+		}
+		startTask(() =>
+		{
+			channels |= 1UL << channel;
+			activeChannel = channel;
+		});
+		return true;
+	}
+
+	static void startTask(Action last)
+	{
+		task.Enqueue(last);
+		taskSteps = task.Count;
+		interruptRequested = false;
+	}
+
+	/// <summary>
+	/// Does the running task's next step and answers how far it is, 1 to 100; -1 once it has
+	/// ended, or ended at an interrupt, before the steps that remained.
+	/// </summary>
+	public static int pcvGetProgress()
+	{
+		if (interruptRequested)
+		{
+			task.Clear();
+			interruptRequested = false;
+		}
+		if (task.Count == 0)
+		{
+			return -1;
+		}
+		task.Dequeue()();
+		return 100 * (taskSteps - task.Count) / taskSteps;
+	}
 }

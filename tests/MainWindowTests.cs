@@ -5,61 +5,32 @@ using Xunit;
 
 public class MainWindowTests
 {
-	/// <summary>A program folder of its own, with the settings that the program ships.</summary>
-	static string ProgramDir()
-	{
-		string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-		Directory.CreateDirectory(dir);
-		File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "settings.ini"), Path.Combine(dir, "settings.ini"));
-		return dir;
-	}
-
-	static Gui.Form1 Open(string dir)
-	{
-		Gui.Form1 form = new Gui.Form1(dir, 0);
-		form.Show();
-		Application.DoEvents();
-		return form;
-	}
-
-	/// <summary>Closing a window that is not a dialog disposes it.</summary>
-	static void Close(Gui.Form1 form)
-	{
-		form.Close();
-		Assert.True(form.IsDisposed);
-	}
-
-	static ToolStripItem Item(Form form, string name)
-	{
-		return (ToolStripItem)typeof(Gui.Form1).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
-	}
-
 	[Fact]
 	public void OpensAndClosesWithItsThreadsEnded()
 	{
-		Gui.Form1 form = Open(ProgramDir());
+		Gui.Form1 form = Window.Open(Window.ProgramDir());
 		Assert.True(form.threadHandle.IsAlive && form.threadHandle2.IsAlive);
 		Assert.Same(form.pcvPanel, form.pcvPanelActive);
-		Close(form);
+		Window.Close(form);
 		Assert.True(form.threadHandle.Join(5000) && form.threadHandle2.Join(5000));
 	}
 
 	[Fact]
 	public void SettingsOkIsReadByTheNextStart()
 	{
-		string dir = ProgramDir();
-		Gui.Form1 form = Open(dir);
+		string dir = Window.ProgramDir();
+		Gui.Form1 form = Window.Open(dir);
 		form.settings.Shown += (s, e) =>
 		{
 			form.settings.textBoxUnits.Text = "ft";
 			form.settings.comboBoxAngleUnits.SelectedIndex = 1;
 			form.settings.DialogResult = DialogResult.OK;
 		};
-		Item(form, "settingsToolStripMenuItem").PerformClick();
+		Window.Field<ToolStripItem>(form, "settingsToolStripMenuItem").PerformClick();
 		Assert.Equal("ft", AfterDraw.unit);
 		Assert.Equal(AngleType.GON, AfterDraw.angleType);
-		Close(form);
-		form = Open(dir);
+		Window.Close(form);
+		form = Window.Open(dir);
 		try
 		{
 			Assert.Equal("ft", form.settings.textBoxUnits.Text);
@@ -67,7 +38,7 @@ public class MainWindowTests
 		}
 		finally
 		{
-			Close(form);
+			Window.Close(form);
 			AfterDraw.unit = "m";
 			AfterDraw.angleType = AngleType.DEG;
 		}
@@ -76,7 +47,7 @@ public class MainWindowTests
 	[Fact]
 	public void MouseMoveOverAViewMovesThe3DCursor()
 	{
-		Gui.Form1 form = Open(ProgramDir());
+		Gui.Form1 form = Window.Open(Window.ProgramDir());
 		try
 		{
 			PcvPanel view = form.pcvPanel;
@@ -89,7 +60,7 @@ public class MainWindowTests
 		}
 		finally
 		{
-			Close(form);
+			Window.Close(form);
 		}
 	}
 }

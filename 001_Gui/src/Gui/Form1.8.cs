@@ -7,14 +7,6 @@ namespace Gui
     /// </summary>
     public partial class Form1
     {
-        private void ConvertTerraScanProject(ActiveProcessingTaskId taskId)
-        {
-        }
-
-        private void ConvertTerraScanProjectStart(string projectFileName, uint initialChannel, ActiveProcessingTaskId taskId)
-        {
-        }
-
         private void activeToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
@@ -176,10 +168,6 @@ namespace Gui
         }
 
         private void convertRawModelToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void createChannel(int channel)
         {
         }
 
@@ -368,10 +356,6 @@ namespace Gui
         {
         }
 
-        private void startSetChannel(int channel, ActiveProcessingTaskId taskId)
-        {
-        }
-
         private void textBoxA3_Leave(object sender, EventArgs e)
         {
         }
@@ -404,15 +388,7 @@ namespace Gui
         {
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
-        {
-        }
-
         private void toolStripMenuItemClassificationMask_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void toolStripMenuItemCreateProjectFromLAS_Click(object sender, EventArgs e)
         {
         }
 

@@ -1,0 +1,107 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+public class ProjectTests
+{
+	/// <summary>A LAS 1.2 header of the points' count and bounds, without the points.</summary>
+	static string Las(string dir, string name, uint count, double minX, double minY, double minZ, double maxX, double maxY, double maxZ)
+	{
+		byte[] header = new byte[227];
+		System.Text.Encoding.ASCII.GetBytes("LASF").CopyTo(header, 0);
+		header[24] = 1;
+		header[25] = 2;
+		BitConverter.GetBytes((ushort)227).CopyTo(header, 94);
+		BitConverter.GetBytes(227u).CopyTo(header, 96);
+		BitConverter.GetBytes(count).CopyTo(header, 107);
+		double[] bounds = { maxX, minX, maxY, minY, maxZ, minZ };
+		for (int i = 0; i < 6; i++)
+		{
+			BitConverter.GetBytes(bounds[i]).CopyTo(header, 179 + 8 * i);
+		}
+		string file = Path.Combine(dir, name);
+		File.WriteAllBytes(file, header);
+		return file;
+	}
+
+	/// <summary>Converts the files into a project, answering the conversion dialog with OK.</summary>
+	static void Load(Gui.Form1 form, string project)
+	{
+		Window.Answering(dialog => { dialog.DialogResult = DialogResult.OK; return true; }, () => Window.Call(form, "convertProject", project, Gui.ActiveProcessingTaskId.LAS_FILES_PROJECT_RELOAD));
+		Window.Pump(() => form.activeProcessingTaskId == Gui.ActiveProcessingTaskId.none);
+	}
+
+	static string TwoFiles(string dir)
+	{
+		return Module1.pcvCreateProject(new[] { Las(dir, "a.las", 100, 0, 0, 0, 10, 20, 5), Las(dir, "b.las", 50, 20, 10, -5, 30, 40, 2) });
+	}
+
+	[Fact]
+	public void ProjectOfTwoLasFilesLoadsAndFitsTheirJoinedBounds()
+	{
+		string dir = Window.ProgramDir();
+		Gui.Form1 form = Window.Open(dir);
+		try
+		{
+			Load(form, TwoFiles(dir));
+			Assert.True(Module1.pcvIsProjectLoaded());
+			Assert.Equal(150ul, Module1.pointCount);
+			Assert.Equal(new[] { 0, 0, -5, 30, 40, 5.0 }, Module1.bounds);
+			Assert.Equal(new[] { 15, 20.0 }, new[] { form.pcvPanel.camera.camPos[0], form.pcvPanel.camera.camPos[1] });
+			Assert.True(form.pcvPanel.camera.camPos[2] > 5);
+			Assert.Equal(7, Module1.activeChannel);
+		}
+		finally
+		{
+			Window.Close(form);
+		}
+	}
+
+	[Fact]
+	public void ChannelsAreCreatedSwitchedAndInterrupted()
+	{
+		string dir = Window.ProgramDir();
+		Gui.Form1 form = Window.Open(dir);
+		try
+		{
+			Load(form, TwoFiles(dir));
+			Window.Field<ToolStripItem>(form, "elevationChannelToolStripMenuItem").PerformClick();
+			Assert.False(Window.Field<ToolStripItem>(form, "toolStripMenuItemFile").Enabled);
+			Window.Pump(() => form.activeProcessingTaskId == Gui.ActiveProcessingTaskId.none);
+			Assert.Equal(6, Module1.activeChannel);
+			Window.Field<ToolStripItem>(form, "classificationToolStripMenuItem").PerformClick();
+			Window.Pump(() => form.activeProcessingTaskId == Gui.ActiveProcessingTaskId.none);
+			Assert.Equal(7, Module1.activeChannel);
+			Window.Field<ToolStripItem>(form, "rGBChannelToolStripMenuItem").PerformClick();
+			Window.Field<ToolStripItem>(form, "toolStripProgressBar1").PerformClick();
+			Window.Pump(() => form.activeProcessingTaskId == Gui.ActiveProcessingTaskId.none);
+			Assert.Equal(0ul, Module1.channels & 2);
+			Assert.Equal(7, Module1.activeChannel);
+			Assert.True(Window.Field<ToolStripItem>(form, "toolStripMenuItemFile").Enabled);
+		}
+		finally
+		{
+			Window.Close(form);
+		}
+	}
+
+	[Fact]
+	public void MissingPointFileIsReported()
+	{
+		string dir = Window.ProgramDir();
+		Gui.Form1 form = Window.Open(dir);
+		try
+		{
+			string project = Path.Combine(dir, "lost.prj");
+			File.WriteAllLines(project, new[] { "[TerraScan project]", "Block gone.las" });
+			string[] answered = Window.Answering(dialog => { dialog.DialogResult = DialogResult.OK; return true; }, () => Window.Call(form, "convertProject", project, Gui.ActiveProcessingTaskId.CONVERT_TERRA_SCAN_PROJECT)).ToArray();
+			Assert.Contains("Error", answered);
+			Assert.Equal(Gui.ActiveProcessingTaskId.none, form.activeProcessingTaskId);
+		}
+		finally
+		{
+			Window.Close(form);
+		}
+	}
+}
