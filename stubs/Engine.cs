@@ -363,4 +363,76 @@ internal static unsafe partial class Module1
 		task.Dequeue()();
 		return 100 * (taskSteps - task.Count) / taskSteps;
 	}
+
+	public static int pcvGetChannel()
+	{
+		return activeChannel;
+	}
+
+	/// <summary>The trajectories: those of the folder attached, then the visualization one.</summary>
+	public static List<TrjPosition[]> trajectories = new List<TrjPosition[]>();
+	static TrjPosition[] visualization;
+
+	/// <summary>
+	/// Reads the TerraScan trajectory files (*.trj) of a folder in place of those before, and
+	/// answers how many there are. Each position's pos is its distance along the trajectory.
+	/// </summary>
+	public static int pcvAttachTrajectories(string folder)
+	{
+		trajectories.Clear();
+		foreach (string file in Directory.GetFiles(folder, "*.trj"))
+		{
+			using (BinaryReader reader = new BinaryReader(File.OpenRead(file)))
+			{
+				if (new string(reader.ReadChars(8)) != "TSCANTRJ")
+				{
+					continue;
+				}
+				reader.ReadInt32();
+				int headerSize = reader.ReadInt32();
+				TrjPosition[] positions = new TrjPosition[reader.ReadInt32()];
+				int positionSize = reader.ReadInt32();
+				for (int i = 0; i < positions.Length; i++)
+				{
+					// A record: time, x, y, z, heading, roll, pitch, then what the trajectory
+					// carries besides.
+					reader.BaseStream.Position = headerSize + (long)i * positionSize + 8;
+					positions[i] = new TrjPosition { x = reader.ReadDouble(), y = reader.ReadDouble(), z = reader.ReadDouble(), Heading = reader.ReadDouble(), Roll = reader.ReadDouble(), Pitch = reader.ReadDouble() };
+				}
+				trajectories.Add(measure(positions));
+			}
+		}
+		if (visualization != null)
+		{
+			trajectories.Add(visualization);
+		}
+		return trajectories.Count;
+	}
+
+	/// <summary>Puts the visualization trajectory after the folder's, in place of one before.</summary>
+	public static int pcvSetVisualizationTrajectory(TrjPosition[] positions)
+	{
+		if (visualization != null)
+		{
+			trajectories.Remove(visualization);
+		}
+		visualization = measure(positions);
+		trajectories.Add(visualization);
+		return trajectories.Count;
+	}
+
+	static TrjPosition[] measure(TrjPosition[] positions)
+	{
+		for (int i = 1; i < positions.Length; i++)
+		{
+			TrjPosition a = positions[i - 1], b = positions[i];
+			b.pos = a.pos + Math.Sqrt((b.x - a.x) * (b.x - a.x) + (b.y - a.y) * (b.y - a.y) + (b.z - a.z) * (b.z - a.z));
+		}
+		return positions;
+	}
+
+	public static TrjPosition[] pcvGetTrajectory(int index)
+	{
+		return index >= 0 && index < trajectories.Count ? trajectories[index] : null;
+	}
 }

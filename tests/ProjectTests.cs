@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -6,7 +7,7 @@ using Xunit;
 public class ProjectTests
 {
 	/// <summary>A LAS 1.2 header of the points' count and bounds, without the points.</summary>
-	static string Las(string dir, string name, uint count, double minX, double minY, double minZ, double maxX, double maxY, double maxZ)
+	public static string Las(string dir, string name, uint count, double minX, double minY, double minZ, double maxX, double maxY, double maxZ)
 	{
 		byte[] header = new byte[227];
 		System.Text.Encoding.ASCII.GetBytes("LASF").CopyTo(header, 0);
@@ -25,10 +26,23 @@ public class ProjectTests
 		return file;
 	}
 
-	/// <summary>Converts the files into a project, answering the conversion dialog with OK.</summary>
-	static void Load(Gui.Form1 form, string project)
+	/// <summary>
+	/// Opens the project made of LAS files, answering the conversion dialog with OK and, when
+	/// given, its class file and trajectory folder.
+	/// </summary>
+	public static void Load(Gui.Form1 form, string project, string ptc = "", string trajectories = "")
 	{
-		Window.Answering(dialog => { dialog.DialogResult = DialogResult.OK; return true; }, () => Window.Call(form, "convertProject", project, Gui.ActiveProcessingTaskId.LAS_FILES_PROJECT_RELOAD));
+		Window.Answering(dialog =>
+		{
+			Gui.ChannelSelection options = dialog as Gui.ChannelSelection;
+			if (options != null)
+			{
+				options.textBoxPTC.Text = ptc;
+				options.textBoxTrajectory.Text = trajectories;
+			}
+			dialog.DialogResult = DialogResult.OK;
+			return true;
+		}, () => Window.Call(form, "convertProject", project, Gui.ActiveProcessingTaskId.LAS_FILES_PROJECT_RELOAD));
 		Window.Pump(() => form.activeProcessingTaskId == Gui.ActiveProcessingTaskId.none);
 	}
 

@@ -27,13 +27,54 @@ public unsafe class DualBufferCamera
 		locked = false;
 	}
 
-	/// <summary>Moves ds along the viewing axis.</summary>
+	public DualBufferCamera()
+	{
+	}
+
+	/// <summary>A copy of source's position, rotation and trajectory state.</summary>
+	public DualBufferCamera(DualBufferCamera source)
+	{
+		Array.Copy(source.camPos, camPos, 3);
+		Array.Copy(source.rotMatrix, rotMatrix, 9);
+		trjAttached = source.trjAttached;
+		trjCnt = source.trjCnt;
+		trjIndex = source.trjIndex;
+		poleIndex = source.poleIndex;
+		polePos = source.polePos;
+	}
+
+	/// <summary>
+	/// Moves ds along the viewing axis or, attached and asked to, ds along the trajectory, from
+	/// its start to its end.
+	/// </summary>
 	public void move(double ds, bool useTrajectory)
 	{
+		TrjPosition[] t = Module1.pcvGetTrajectory(trjIndex);
+		if (useTrajectory && trjAttached && t != null && t.Length > 0)
+		{
+			setPolePos(t, Math.Min(Math.Max(polePos + ds, 0), t[t.Length - 1].pos));
+			return;
+		}
 		for (int i = 0; i < 3; i++)
 		{
 			camPos[i] -= ds * rotMatrix[6 + i];
 		}
+	}
+
+	/// <summary>Places the camera at pos along the trajectory t, between its poles.</summary>
+	public void setPolePos(TrjPosition[] t, double pos)
+	{
+		polePos = pos;
+		poleIndex = 0;
+		while (poleIndex + 1 < t.Length && t[poleIndex + 1].pos <= pos)
+		{
+			poleIndex++;
+		}
+		TrjPosition a = t[poleIndex], b = t[Math.Min(poleIndex + 1, t.Length - 1)];
+		double f = b.pos > a.pos ? (pos - a.pos) / (b.pos - a.pos) : 0;
+		camPos[0] = a.x + f * (b.x - a.x);
+		camPos[1] = a.y + f * (b.y - a.y);
+		camPos[2] = a.z + f * (b.z - a.z);
 	}
 
 	/// <summary>

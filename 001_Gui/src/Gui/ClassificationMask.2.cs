@@ -1,34 +1,19 @@
 namespace Gui
 {
     using System;
+    using System.Windows.Forms;
 
     public unsafe partial class ClassificationMask
     {
-        /// <summary>
-        /// Rebuilds the mask from the check boxes: one bit per class level, set when its row is
-        /// checked. Levels of 256 or more have no bit.
-        /// </summary>
         public void updateMask()
         {
-            for (int i = 0; i < 32; i++)
-            {
-                this.cMask256->mask[i] = 0;
-            }
-            for (int i = 0; i < this.checkedListBoxClasses.Items.Count; i++)
-            {
-                uint level = this.classificationLevels[i];
-                if (level < 0x100 && this.checkedListBoxClasses.GetItemChecked(i))
-                {
-                    this.cMask256->mask[level >> 3] |= (byte)(1 << (int)(level & 7));
-                }
-            }
-            this.cMask256->empty = 0;
+            ClassMask.fill(this.cMask256, this.checkedListBoxClasses, this.classificationLevels);
         }
 
         /// <summary>Whether the mask shows the class of this level.</summary>
         public bool enabledByClassification(byte level)
         {
-            return (this.cMask256->mask[level >> 3] & (1 << (level & 7))) != 0;
+            return ClassMask.has(this.cMask256, level);
         }
 
         public void printClassification()
@@ -37,14 +22,38 @@ namespace Gui
 
         private void buttonLoadPTC_Click(object sender, EventArgs e)
         {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Filter = "Point classes (*.ptc)|*.ptc|All files (*.*)|*.*";
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                    this.setPtcFile(dialog.FileName);
+            }
         }
 
+        /// <summary>
+        /// Takes the class list of a class file (see ClassMask.read), all shown; a file that can't
+        /// be read leaves the list as it was.
+        /// </summary>
         public void setPtcFile(string ptcFile)
         {
+            try
+            {
+                this.hasRgb = ClassMask.read(ptcFile, this.checkedListBoxClasses, this.classificationLevels, this.classificationColorIndexes, this.classificationColorRgbTable);
+                this.ptcFile = ptcFile;
+            }
+            catch (Exception exception)
+            {
+                Console.WriteLine("Cannot read the class file " + ptcFile);
+                Console.WriteLine(exception.Message);
+            }
+            this.updateMask();
         }
 
+        /// <summary>Takes the mask and shows it in the list.</summary>
         public void setMask(ClassificationMask256* mask)
         {
+            *this.cMask256 = *mask;
+            this.updateGui();
         }
     }
 }

@@ -297,6 +297,8 @@ namespace Gui
                 Array.Copy(top, cam.rotMatrix, 9);
             }
             double size = Math.Max(Math.Max(max[0] - min[0], max[1] - min[1]), max[2] - min[2]);
+            // The automatic movement's steps are a thousandth of the data's size.
+            this.gridVolume = size / 1000;
             double distance = size / Math.Tan(PcvPanel.fieldOfView_deg * Math.PI / 360);
             for (int i = 0; i < 3; i++)
             {

@@ -23,23 +23,7 @@ namespace Gui
         {
         }
 
-        private void attachPTCfileToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
         private void attachTerraPhotoMissionToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void attachToTrajectoryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void attachTrajectoryFolderToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void automaticMovementToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
 
@@ -171,10 +155,6 @@ namespace Gui
         {
         }
 
-        private void createVisualizationTrajectoryToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
         private void defaultCrossSectionToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
@@ -248,14 +228,6 @@ namespace Gui
         {
         }
 
-        private void loadSession(string sessionFile)
-        {
-        }
-
-        private void loadToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
         private void normalToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
@@ -304,10 +276,6 @@ namespace Gui
         {
         }
 
-        private void reattachToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
         private void recordViewToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
@@ -320,19 +288,7 @@ namespace Gui
         {
         }
 
-        private void restoreToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
         private void saveRecordedPointsToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void saveSession(string sessionFile)
         {
         }
 

@@ -50,7 +50,14 @@ namespace Gui
             if (this.channelSelection.ShowDialog(this) != DialogResult.OK)
                 return;
             if (this.channelSelection.textBoxPTC.Text.Length > 2)
+            {
                 this.classificationMask.setPtcFile(this.channelSelection.textBoxPTC.Text);
+                this.classificationSelect.setClassificationLevels(this.classificationMask.getClassificationLevels());
+                this.classificationWithGroups.setClassificationLevels(this.classificationMask.getClassificationLevels());
+                this.setClassificationForGui();
+            }
+            if (Directory.Exists(this.channelSelection.textBoxTrajectory.Text))
+                this.attachTrajectories(this.channelSelection.textBoxTrajectory.Text);
             uint initialChannel = (uint)Utility.getBitMaskValueAtK(this.channelSelection.getChannelMask(), 0);
             if (taskId == ActiveProcessingTaskId.LAS_FILES_PROJECT_RELOAD)
                 this.ReloadTerraScanProjectStart(initialChannel);
