@@ -435,4 +435,12 @@ internal static unsafe partial class Module1
 	{
 		return index >= 0 && index < trajectories.Count ? trajectories[index] : null;
 	}
+
+	/// <summary>How the engine renders points: quality, size, contrast, channel parameters...</summary>
+	public static Dictionary<string, double> renderingParameters = new Dictionary<string, double>();
+
+	public static void pcvSetRenderingParameter(string name, double value)
+	{
+		renderingParameters[name] = value;
+	}
 }

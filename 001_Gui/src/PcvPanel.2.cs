@@ -21,6 +21,11 @@ public partial class PcvPanel
 	readonly IntPtr windowHandle;
 	IWindowInfo windowInfo;
 	public IGraphicsContext glContext;
+	/// <summary>The near clip plane's distance, the eyes' distance apart, and the distance that
+	/// the eyes see nothing apart at, in metres.</summary>
+	public double nearClip = 0.1;
+	public double eyeSeparation;
+	public double zeroParallaxDistance = 10;
 	/// <summary>The shapes of each layer, as addExtraDraw gave them.</summary>
 	public AfterDraw [][]extraDraws = new AfterDraw [0][];
 
@@ -118,7 +123,9 @@ public partial class PcvPanel
 
 	/// <summary>
 	/// Draws the frame: the engine's image when it gave one, the models, the shapes, the cursor
-	/// and its text; writes it into recordDir when asked, then shows it.
+	/// and its text; writes it into recordDir when asked, then shows it. In stereo each eye gets
+	/// its pass: through the red and cyan filters of an anaglyph, or to its own back buffer where
+	/// the display has them; else only the left eye shows.
 	/// </summary>
 	public unsafe void renderFrame (ThreadOpenGLParams p)
 	{
@@ -129,15 +136,39 @@ public partial class PcvPanel
 		GL.Viewport (0, 0, jSize, iSize);
 		GL.ClearColor (0, 0, 0, 1);
 		GL.Clear (ClearBufferMask.ColorBufferBit | ClearBufferMask.DepthBufferBit);
+		int eyes = stereoEnabled && (anaglyphMode || quadStereoAble) ? 2 : 1;
+		for (int eye = 0; eye < eyes; eye++) {
+			rightFrame = eye == 1;
+			if (eyes == 2 && anaglyphMode)
+				GL.ColorMask (!rightFrame, rightFrame, rightFrame, true);
+			else if (eyes == 2)
+				GL.DrawBuffer (rightFrame ? DrawBufferMode.BackRight : DrawBufferMode.BackLeft);
+			GL.Clear (ClearBufferMask.DepthBufferBit);
+			renderEye ();
+		}
+		clear ();
+		rightFrame = false;
+		textRendering.drawText (rp.cursorInfoText, 4, 4, jSize, iSize, Color.White);
+		if (p != null && p.recordFrame && recordDir != null)
+			saveFrame (Path.Combine (recordDir, string.Format ("view{0}_{1:D5}.png", viewId, recordCounter++)), jSize, iSize);
+		hasRendered = true;
+		SwapOpenGLBuffers ();
+		Module1.pcvReleasePageLockSec (viewId);
+	}
+
+	/// <summary>One eye's pass, rightFrame saying which.</summary>
+	unsafe void renderEye ()
+	{
+		short offset = rightFrame ? rightOffset : leftOffset;
 		if (leftBuf != null && iSize <= maxISize && jSize <= maxJSize) {
-			pcvTexture.init (iSize, jSize, false);
+			pcvTexture.init (iSize, jSize, stereoEnabled);
 			pcvTexture.upload (leftBuf, rightBuf);
-			pcvTexture.draw (false);
+			pcvTexture.draw (rightFrame, 2f * offset / jSize);
 		}
 		GL.Enable (EnableCap.DepthTest);
 		ModelArray []arrays = { vectorModelArray, tetraModelArray, texturedModelArray };
 		foreach (ModelArray models in arrays) {
-			models.updateUniform (snapMouse, rp.view, rp.mvpl, anaglyphMode, false, false);
+			models.updateUniform (snapMouse, rp.view, rightFrame ? rp.mvpr : rp.mvpl, anaglyphMode, rightFrame, false);
 			models.setAlpha (0);
 			models.draw ();
 			models.drawLines ();
@@ -149,16 +180,10 @@ public partial class PcvPanel
 			renderADTransparent (rp.afterDrawOverlay, rp.view, snapMouse);
 		if (rp.camLocked != null)
 			renderCSTransparent (rp.camLocked, rp.view, snapMouse);
-		cursor.bind ((float)xlp_pix, (float)(iSize - yp_pix), jSize, iSize);
+		cursor.bind ((float)(rightFrame ? xrp_pix : xlp_pix) + offset, (float)(iSize - yp_pix), jSize, iSize);
 		cursor.draw (true);
 		ModelArray.unbindVertexArrays ();
 		GL.UseProgram (0);
-		textRendering.drawText (rp.cursorInfoText, 4, 4, jSize, iSize, Color.White);
-		if (p != null && p.recordFrame && recordDir != null)
-			saveFrame (Path.Combine (recordDir, string.Format ("view{0}_{1:D5}.png", viewId, recordCounter++)), jSize, iSize);
-		hasRendered = true;
-		SwapOpenGLBuffers ();
-		Module1.pcvReleasePageLockSec (viewId);
 	}
 
 	/// <summary>Draws the shape being digitized; renderADTransparent sets the pass's style.</summary>
@@ -169,31 +194,39 @@ public partial class PcvPanel
 	}
 
 	/// <summary>
-	/// Sets the matrices from the camera: a perspective view of fieldOfView_deg, taking int
-	/// vertices in UOR to the window. Both eyes see the same until stereo sets them apart.
+	/// Sets the matrices from the camera: a perspective view of fieldOfView_deg, or parallel
+	/// when the view asks for it, taking int vertices in UOR to the window. In stereo the eyes
+	/// stand eyeSeparation apart across the view and see nothing apart at zeroParallaxDistance;
+	/// the image pair's offsets move each eye's picture sideways.
 	/// </summary>
 	unsafe void updateMatrices ()
 	{
 		double []r = camera.rotMatrix;
 		double []pos = camera.camPos;
-		double f = focalLength ();
-		double near = 0.1, far = 100000;
-		double [,]proj = { { f * iSize / jSize, 0, 0, 0 }, { 0, f, 0, 0 }, { 0, 0, (far + near) / (near - far), 2 * far * near / (near - far) }, { 0, 0, -1, 0 } };
-		double [,]view = new double [4, 4];
-		for (int i = 0; i < 3; i++) {
-			for (int k = 0; k < 3; k++)
-				view [i, k] = r [3 * i + k];
-			view [i, 3] = -(r [3 * i] * pos [0] + r [3 * i + 1] * pos [1] + r [3 * i + 2] * pos [2]);
-		}
-		view [3, 3] = 1;
-		glm.detail.af *[]targets = { rp.vpl, rp.vpr, rp.mvpl, rp.mvpr };
-		for (int t = 0; t < targets.Length; t++) {
+		double f = focalLength (), fx = f * iSize / jSize;
+		double far = 100000;
+		for (int eye = 0; eye < 2; eye++) {
+			double side = stereoEnabled ? (eye == 0 ? -0.5 : 0.5) * eyeSeparation : 0;
+			double shift = 2.0 * (eye == 0 ? leftOffset : rightOffset) / jSize;
+			double [,]proj = rp.view->parallel != 0
+				? new double [,] { { fx / zeroParallaxDistance, 0, 0, shift }, { 0, f / zeroParallaxDistance, 0, 0 }, { 0, 0, -2 / (far - nearClip), -(far + nearClip) / (far - nearClip) }, { 0, 0, 0, 1 } }
+				: new double [,] { { fx, 0, -fx * side / zeroParallaxDistance - shift, 0 }, { 0, f, 0, 0 }, { 0, 0, (far + nearClip) / (nearClip - far), 2 * far * nearClip / (nearClip - far) }, { 0, 0, -1, 0 } };
+			double [,]view = new double [4, 4];
+			for (int i = 0; i < 3; i++) {
+				for (int k = 0; k < 3; k++)
+					view [i, k] = r [3 * i + k];
+				view [i, 3] = -(r [3 * i] * pos [0] + r [3 * i + 1] * pos [1] + r [3 * i + 2] * pos [2]);
+			}
+			view [0, 3] -= side;
+			view [3, 3] = 1;
+			glm.detail.af *vp = eye == 0 ? rp.vpl : rp.vpr, mvp = eye == 0 ? rp.mvpl : rp.mvpr;
 			for (int row = 0; row < 4; row++) {
 				for (int col = 0; col < 4; col++) {
 					double sum = 0;
 					for (int k = 0; k < 4; k++)
 						sum += proj [row, k] * view [k, col];
-					targets [t]->m [col * 4 + row] = t >= 2 && col < 3 ? sum * Tesselator.mastersPerUOR : sum;
+					vp->m [col * 4 + row] = sum;
+					mvp->m [col * 4 + row] = col < 3 ? sum * Tesselator.mastersPerUOR : sum;
 				}
 			}
 		}
@@ -236,6 +269,11 @@ public partial class PcvPanel
 		}
 	}
 
+	public void setStereo (bool enabled)
+	{
+		stereoEnabled = enabled;
+	}
+
 	public void setPlayback (Bitmap left, Bitmap right)
 	{
 		pcvTexture.upload (false, left);
@@ -249,7 +287,7 @@ public partial class PcvPanel
 	{
 		GL.Viewport (0, 0, Width, Height);
 		GL.Clear (ClearBufferMask.ColorBufferBit | ClearBufferMask.DepthBufferBit);
-		pcvTexture.draw (false);
+		pcvTexture.draw (false, 0);
 		hasRendered = true;
 		SwapOpenGLBuffers ();
 	}

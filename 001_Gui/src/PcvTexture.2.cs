@@ -54,10 +54,11 @@ public partial class PcvTexture
 		image.UnlockBits(bits);
 	}
 
-	public void draw(bool rightFrame)
+	/// <summary>Draws the image over the view, shift moving it sideways (2 is the view's width).</summary>
+	public void draw(bool rightFrame, float shift)
 	{
 		GL.Disable(EnableCap.DepthTest);
-		TextRendering.drawQuad(oglProgram, 0, oglVertexBuffer, rightFrame && stereo ? oglTextureBufferR : oglTextureBufferL, -1, -1, 1, 1);
+		TextRendering.drawQuad(oglProgram, 0, oglVertexBuffer, rightFrame && stereo ? oglTextureBufferR : oglTextureBufferL, shift - 1, -1, shift + 1, 1);
 	}
 
 	public void free()

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 /// <summary>
 /// A view as the engine projects it: an 840-byte native record, of which the program sets the
-/// zoom (1 shows the camera's field of view).
+/// zoom (1 shows the camera's field of view) and whether it projects parallel.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 840)]
 [UnsafeValueType]
@@ -14,4 +14,5 @@ using System.Windows.Forms;
 public struct ProjectionImageData
 {
   public double zoom;
+  public int parallel;
 }

@@ -56,6 +56,8 @@ namespace Gui
 
             this.pcvPanel = new PcvPanel(0) { Dock = DockStyle.Fill };
             this.pcvPanel2 = new PcvPanel(1) { Dock = DockStyle.Fill };
+            // Anaglyph stereo is fixed at the start: its cursor and shapes are grey.
+            this.pcvPanel.anaglyphMode = this.pcvPanel2.anaglyphMode = this.settings.comboBoxStereoMode.SelectedIndex + 1 == (int)OpenGLStereoModes.ANAGLYPH;
             this.splitContainer1.Panel1.Controls.Add(this.pcvPanel);
             this.splitContainer1.Panel2.Controls.Add(this.pcvPanel2);
             foreach (PcvPanel panel in new[] { this.pcvPanel, this.pcvPanel2 })
@@ -395,6 +397,8 @@ namespace Gui
             for (int i = 0; i < 3; i++)
                 this.cursor3D[i] = pos[i] + this.cursorDepth * ray[i];
             this.toolStripStatusLabelCoordinates.Text = string.Format("N {0:F3}  E {1:F3}  Z {2:F3}", this.cursor3D[1], this.cursor3D[0], this.cursor3D[2]);
+            if (this.radioButtonStereoAuto.Checked)
+                this.applyStereo();
             this.renderOpenGL((int)ThreadOpenGLMessage.MULTI_LAYER);
         }
 
@@ -422,7 +426,7 @@ namespace Gui
 
         /// <summary>
         /// The wheel moves the camera along its view, a tenth of the distance to the cursor a
-        /// notch.
+        /// notch, or raises the highlighted elevation a decimetre a notch.
         /// </summary>
         private void pcvPanel_MouseWheel(object sender, MouseEventArgs e)
         {
@@ -432,6 +436,12 @@ namespace Gui
             {
                 this.camera.move(e.Delta / 120.0 * this.cursorDepth * 0.1, false);
                 this.renderPCV(true);
+            }
+            else if (this.wheelOperationMode == 3)
+            {
+                double elevation;
+                Module1.renderingParameters.TryGetValue("highlightElevation", out elevation);
+                this.setRenderingParameter("highlightElevation", elevation + e.Delta / 120.0 * 0.1);
             }
             this.wheelRolling = false;
         }

@@ -27,18 +27,6 @@ namespace Gui
         {
         }
 
-        private void button05X_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void button1X_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void button2X_Click(object sender, EventArgs e)
-        {
-        }
-
         private void buttonApplyAttitudeCorr_Click(object sender, EventArgs e)
         {
         }
@@ -76,10 +64,6 @@ namespace Gui
         }
 
         private void buttonDeriveCurb_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void buttonFocusClass_Click(object sender, EventArgs e)
         {
         }
 
@@ -127,14 +111,6 @@ namespace Gui
         {
         }
 
-        private void comboBoxCursor_SelectedIndexChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void comboBoxHighlightColor_SelectedIndexChanged(object sender, EventArgs e)
-        {
-        }
-
         private void comboBoxOrientation_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
@@ -167,15 +143,7 @@ namespace Gui
         {
         }
 
-        private void dimmedToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
         private void disableSnapOnClassToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void elevationHighlightToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
 
@@ -228,54 +196,6 @@ namespace Gui
         {
         }
 
-        private void normalToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void radioButtonCameraOff_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void radioButtonCameraOn_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void radioButtonContrastMedium_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void radioButtonContrastOff_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void radioButtonContrastStrong_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void radioButtonRenderingFast_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void radioButtonRenderingFine_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void radioButtonRenderingStandard_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void radioButtonStereoAuto_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void radioButtonStereoOff_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void radioButtonStereoStatic_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
         private void recordViewToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
@@ -320,10 +240,6 @@ namespace Gui
         {
         }
 
-        private void textBoxEndElevation_TextChanged(object sender, EventArgs e)
-        {
-        }
-
         private void textBoxP1_Leave(object sender, EventArgs e)
         {
         }
@@ -340,10 +256,6 @@ namespace Gui
         {
         }
 
-        private void textBoxStartElevation_TextChanged(object sender, EventArgs e)
-        {
-        }
-
         private void toolStripMenuItemClassificationMask_Click(object sender, EventArgs e)
         {
         }
@@ -356,51 +268,7 @@ namespace Gui
         {
         }
 
-        private void trackBarDensity_Scroll(object sender, EventArgs e)
-        {
-        }
-
-        private void trackBarDistance_Scroll(object sender, EventArgs e)
-        {
-        }
-
-        private void trackBarElevationEnd_Scroll(object sender, EventArgs e)
-        {
-        }
-
         private void trackBarFx_Scroll(object sender, EventArgs e)
-        {
-        }
-
-        private void trackBarGammaIntensity_Scroll(object sender, EventArgs e)
-        {
-        }
-
-        private void trackBarGroundGradientContrast_Scroll(object sender, EventArgs e)
-        {
-        }
-
-        private void trackBarGroundLevel_Scroll(object sender, EventArgs e)
-        {
-        }
-
-        private void trackBarIntensityLowLimit_Scroll(object sender, EventArgs e)
-        {
-        }
-
-        private void trackBarLimitSurfelSize_Scroll(object sender, EventArgs e)
-        {
-        }
-
-        private void trackBarNearClip_Scroll(object sender, EventArgs e)
-        {
-        }
-
-        private void trackBarPointSize_Scroll(object sender, EventArgs e)
-        {
-        }
-
-        private void trackBarQuality_Scroll(object sender, EventArgs e)
         {
         }
 
@@ -408,40 +276,5 @@ namespace Gui
         {
         }
 
-        private void trackBarRenderingContrast_Scroll(object sender, EventArgs e)
-        {
-        }
-
-        private void trackBarRgbIntensityRatio_Scroll(object sender, EventArgs e)
-        {
-        }
-
-        private void trackBarSaturation_Scroll(object sender, EventArgs e)
-        {
-        }
-
-        private void trackBarStartElevation_Scroll(object sender, EventArgs e)
-        {
-        }
-
-        private void trackBarStereoDistance_Scroll(object sender, EventArgs e)
-        {
-        }
-
-        private void trackBarTransparency_Scroll(object sender, EventArgs e)
-        {
-        }
-
-        private void trackBarZeroDistance_Scroll(object sender, EventArgs e)
-        {
-        }
-
-        private void trackBarZoom_Scroll(object sender, EventArgs e)
-        {
-        }
-
-        private void treeOnlyToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
     }
 }
