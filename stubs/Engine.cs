@@ -120,9 +120,15 @@ internal static unsafe partial class Module1
 		imageMemoryFlushed = flush;
 	}
 
+	/// <summary>Writes the camera's corrections and lens to camera&lt;id&gt;.cal beside the mission.</summary>
 	public static void pcvSaveCamera(uint camId)
 	{
 		savedCameras.Add(camId);
+		MissionCamera cam = pcvGetCamera((int)camId);
+		if (cam != null && attachedMission != null)
+		{
+			File.WriteAllLines(Path.Combine(Path.GetDirectoryName(attachedMission), "camera" + camId + ".cal"), new[] { "Name=" + cam.name, "Correction=" + string.Join(" ", cam.correction), "Lens=" + string.Join(" ", cam.lens) });
+		}
 	}
 
 	public static void pcvOpenFeatureDlg()
@@ -442,5 +448,90 @@ internal static unsafe partial class Module1
 	public static void pcvSetRenderingParameter(string name, double value)
 	{
 		renderingParameters[name] = value;
+	}
+
+	/// <summary>
+	/// A camera of the mission: its adjustments as the sliders stand (heading, roll, pitch,
+	/// principal point x, y, z, lever arm x, y, z), the corrections applied, and its lens (R0,
+	/// A3, A5, P1, P2).
+	/// </summary>
+	public class MissionCamera
+	{
+		public string name;
+		public double[] adjustment = new double[9];
+		public double[] correction = new double[9];
+		public double[] lens = new double[5];
+	}
+
+	public static List<MissionCamera> missionCameras = new List<MissionCamera>();
+	public static string attachedMission;
+	public static int imageCount;
+	public static int assignedImage = -1;
+	public static int imagesAssigned;
+
+	/// <summary>
+	/// Takes the cameras of a TerraPhoto mission file (CameraCount=, Name0= ...) and counts the
+	/// images of its image list (Image= lines); false when either can't be read.
+	/// </summary>
+	public static bool pcvAttachMission(string missionFile, string imageListFile)
+	{
+		if (!File.Exists(missionFile) || !File.Exists(imageListFile))
+		{
+			return false;
+		}
+		Dictionary<string, string> mission = new Dictionary<string, string>();
+		foreach (string line in File.ReadAllLines(missionFile))
+		{
+			int split = line.IndexOf('=');
+			if (split > 0)
+			{
+				mission[line.Substring(0, split)] = line.Substring(split + 1);
+			}
+		}
+		int count;
+		int.TryParse(mission.ContainsKey("CameraCount") ? mission["CameraCount"] : "0", out count);
+		missionCameras.Clear();
+		for (int i = 0; i < count; i++)
+		{
+			missionCameras.Add(new MissionCamera { name = mission.ContainsKey("Name" + i) ? mission["Name" + i] : "" });
+		}
+		imageCount = Array.FindAll(File.ReadAllLines(imageListFile), l => l.StartsWith("Image=")).Length;
+		attachedMission = missionFile;
+		imageListAttached = true;
+		imageListEnabled = true;
+		return true;
+	}
+
+	public static MissionCamera pcvGetCamera(int camId)
+	{
+		return camId >= 0 && camId < missionCameras.Count ? missionCameras[camId] : null;
+	}
+
+	/// <summary>Adds the adjustments from first on to the corrections, which leaves them at none.</summary>
+	public static void pcvApplyAdjustment(int camId, int first, int count)
+	{
+		MissionCamera cam = pcvGetCamera(camId);
+		for (int i = first; cam != null && i < first + count; i++)
+		{
+			cam.correction[i] += cam.adjustment[i];
+			cam.adjustment[i] = 0;
+		}
+	}
+
+	/// <summary>The camera's adjustments, corrections and lens back to none.</summary>
+	public static void pcvClearCamera(int camId)
+	{
+		MissionCamera cam = pcvGetCamera(camId);
+		if (cam != null)
+		{
+			missionCameras[camId] = new MissionCamera { name = cam.name };
+		}
+	}
+
+	/// <summary>The current image goes to the selected points.</summary>
+	public static void pcvAssignImage(int image)
+	{
+		assignedImage = image;
+		imagesAssigned++;
 	}
 }

@@ -11,71 +11,11 @@ namespace Gui
         {
         }
 
-        private void adjustCamera(int cameraId)
-        {
-        }
-
         private void allToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
 
-        private void assignImageToSelectionToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void attachTerraPhotoMissionToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void buttonApplyAttitudeCorr_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void buttonApplyLens_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void buttonApplyPrincipalPointCorrection_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void buttonCenterHeading_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void buttonCenterPX_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void buttonCenterPY_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void buttonCenterPZ_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void buttonCenterPitch_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void buttonCenterRoll_Click(object sender, EventArgs e)
-        {
-        }
-
         private void buttonDeriveCurb_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void buttonResetAdjustmentPP_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void buttonResetAdjustment_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void buttonResetAdjustmentsLever_Click(object sender, EventArgs e)
         {
         }
 
@@ -87,19 +27,11 @@ namespace Gui
         {
         }
 
-        private void checkBoxBorders_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
         private void classificationVisibilityUpdateToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
 
         private void classifySelectedToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void clearActiveCameraToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
 
@@ -168,10 +100,6 @@ namespace Gui
         {
         }
 
-        private void imageSelectionModeToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
         private void importObjModelToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
@@ -216,10 +144,6 @@ namespace Gui
         {
         }
 
-        private void setActiveCamGUI(int cameraId)
-        {
-        }
-
         private void setBackClipToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
@@ -232,47 +156,11 @@ namespace Gui
         {
         }
 
-        private void textBoxA3_Leave(object sender, EventArgs e)
-        {
-        }
-
-        private void textBoxA5_Leave(object sender, EventArgs e)
-        {
-        }
-
-        private void textBoxP1_Leave(object sender, EventArgs e)
-        {
-        }
-
-        private void textBoxP2_Leave(object sender, EventArgs e)
-        {
-        }
-
-        private void textBoxR0_Leave(object sender, EventArgs e)
-        {
-        }
-
-        private void textBoxRasterPixSize_mm_Leave(object sender, EventArgs e)
-        {
-        }
-
         private void toolStripMenuItemClassificationMask_Click(object sender, EventArgs e)
         {
         }
 
         private void toolStripMenuItemSetDefault_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void trackBarBorders_Scroll(object sender, EventArgs e)
-        {
-        }
-
-        private void trackBarFx_Scroll(object sender, EventArgs e)
-        {
-        }
-
-        private void trackBarRMix_Scroll(object sender, EventArgs e)
         {
         }
 
