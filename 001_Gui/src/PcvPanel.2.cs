@@ -115,6 +115,16 @@ public partial class PcvPanel
 		extraDraws [layerId] = shapes;
 	}
 
+	/// <summary>Empties a layer's model, or, for -1, every model of every kind.</summary>
+	public void clearModels (int layerId)
+	{
+		vectorModelArray.clear (layerId);
+		if (layerId == -1) {
+			texturedModelArray.clear ();
+			tetraModelArray.clear ();
+		}
+	}
+
 	public unsafe bool addExtraModel (ThreadOpenGLParams p)
 	{
 		vectorModelArray.showFill = p.showFill;

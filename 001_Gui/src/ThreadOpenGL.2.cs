@@ -19,7 +19,7 @@ public partial class ThreadOpenGL
 		this.pcvPanel = pcvPanel;
 	}
 
-	public void run ()
+	public unsafe void run ()
 	{
 		running = true;
 		pcvPanel.createContext ();
@@ -59,7 +59,17 @@ public partial class ThreadOpenGL
 				result = pcvPanel.addExtraModel (p) ? 1 : 0;
 				break;
 			case ThreadOpenGLMessage.clearVectorModels:
-				pcvPanel.vectorModelArray.clear (p != null ? p.layerId : -1);
+				pcvPanel.clearModels (p != null ? p.layerId : -1);
+				break;
+			case ThreadOpenGLMessage.addTexturedModel:
+				result = pcvPanel.texturedModelArray.addModel (p.pointCnt, p.triangleCnt, p.points, p.uvs, p.triIndexes, p.uvIndexes, p.texture) ? 1 : 0;
+				break;
+			case ThreadOpenGLMessage.addSurfaceModel:
+				pcvPanel.vectorModelArray.showFill = p.showFill;
+				result = pcvPanel.vectorModelArray.addModel (p.layerId, p.pointCnt, p.triangleCnt, p.points, p.uvs, p.triIndexes, p.uvIndexes, p.texture) ? 1 : 0;
+				break;
+			case ThreadOpenGLMessage.addTetraModel:
+				result = pcvPanel.tetraModelArray.addModel (p.pointCnt, p.tetraCnt, p.points, p.tetIndexes, p.pointColors, p.tetraColors) ? 1 : 0;
 				break;
 			case ThreadOpenGLMessage.updateCursor:
 				pcvPanel.changeCursor (p.newCursor);

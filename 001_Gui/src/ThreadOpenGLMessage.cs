@@ -1,7 +1,8 @@
 /// <summary>
 /// What a render thread is asked to do. renderOpenGL passes 4 and 14 as numbers: 4 redraws after
 /// the active shape changed, 14 after the view changed size. ADD_POINTS and ADD_POLYGONS go as
-/// a pair with the same parameters, as addExtraDraw and addExtraModel do.
+/// a pair with the same parameters, as addExtraDraw and addExtraModel do. The models' adds take
+/// the arrays of ThreadOpenGLParams, which the master view frees.
 /// </summary>
 public enum ThreadOpenGLMessage
 {
@@ -18,7 +19,10 @@ public enum ThreadOpenGLMessage
 	SEND_VIDEO_BITMAP = 10,
 	UPDATE_RECORDED_POINTS = 11,
 	exit = 12,
+	addTetraModel = 13,
 	resize = 14,
+	addTexturedModel = 15,
+	addSurfaceModel = 16,
 	ADD_POINTS = addExtraDraw,
 	ADD_POLYGONS = addExtraModel
 }

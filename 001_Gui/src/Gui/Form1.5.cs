@@ -165,6 +165,7 @@ namespace Gui
 
 		private void importTexturedModelToolStripMenuItem_Click(object sender, EventArgs e)
 			{
+			importObjModelToolStripMenuItem_Click(sender, e);
 			}
 
 		//==============================================

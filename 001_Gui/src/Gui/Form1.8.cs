@@ -35,10 +35,6 @@ namespace Gui
         {
         }
 
-        private void clearModelsToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
         private void clearSelectionsToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
@@ -56,10 +52,6 @@ namespace Gui
         }
 
         private void commitGroupChangesToTerraScanProjectToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void convertRawModelToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
 
@@ -100,23 +92,7 @@ namespace Gui
         {
         }
 
-        private void importObjModelToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void importRawTetrahedrawModelToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
         private void importShapesToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void importSurfaceModelToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void importTetraHedraModelToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
 
