@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Threading;
 
@@ -82,11 +83,13 @@ internal static unsafe partial class Module1
 	public static void pcvSplitEnd(bool clip)
 	{
 		splitEnds++;
+		groupChanges.Add(clip ? "Trim" : "ResetTrim");
 	}
 
 	public static void pcvMergeSelectedGroups()
 	{
 		mergedGroups++;
+		groupChanges.Add("Merge");
 	}
 
 	public static void pcvEnableImageList(bool enable)
@@ -533,5 +536,68 @@ internal static unsafe partial class Module1
 	{
 		assignedImage = image;
 		imagesAssigned++;
+	}
+
+	/// <summary>The classes shown and snapped to, a bit per level; the selection; what changed.</summary>
+	public static byte[] visibleMask = new byte[32];
+	public static byte[] snapMask = new byte[32];
+	public static bool allSelected;
+	public static bool pointEditing;
+	public static List<string> classificationChanges = new List<string>();
+	public static List<string> groupChanges = new List<string>();
+
+	public static void pcvSetVisibilityMask(ClassificationMask256* mask)
+	{
+		Marshal.Copy((IntPtr)mask->mask, visibleMask, 0, 32);
+	}
+
+	public static void pcvSetSnapMask(ClassificationMask256* mask)
+	{
+		Marshal.Copy((IntPtr)mask->mask, snapMask, 0, 32);
+	}
+
+	public static void pcvSelectAll()
+	{
+		allSelected = true;
+	}
+
+	public static void pcvClearSelection()
+	{
+		allSelected = false;
+	}
+
+	public static void pcvSetPointEditing(bool active)
+	{
+		pointEditing = active;
+	}
+
+	/// <summary>The selected points get the class of this level, until committed.</summary>
+	public static void pcvClassifySelected(uint level)
+	{
+		if (allSelected)
+		{
+			classificationChanges.Add("Points=All Class=" + level);
+		}
+	}
+
+	/// <summary>Writes the classification changes beside the project, as &lt;project&gt;.classification.</summary>
+	public static void pcvCommitClassification()
+	{
+		commit(".classification", classificationChanges);
+	}
+
+	/// <summary>Writes the group changes beside the project, as &lt;project&gt;.groups.</summary>
+	public static void pcvCommitGroups()
+	{
+		commit(".groups", groupChanges);
+	}
+
+	static void commit(string extension, List<string> changes)
+	{
+		if (projectFile != null && changes.Count > 0)
+		{
+			File.AppendAllLines(Path.ChangeExtension(projectFile, extension), changes);
+			changes.Clear();
+		}
 	}
 }

@@ -37,9 +37,15 @@ namespace Gui
             this.checkedListBoxClassesSnappable.Location = new System.Drawing.Point(264, 12);
             this.checkedListBoxClassesSnappable.Name = "checkedListBoxClassesSnappable";
             this.checkedListBoxClassesSnappable.Size = new System.Drawing.Size(240, 400);
-            this.ClientSize = new System.Drawing.Size(516, 424);
+            Button buttonOk = new Button { Text = "Apply", DialogResult = DialogResult.OK, Location = new System.Drawing.Point(12, 420) };
+            Button buttonCancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new System.Drawing.Point(264, 420) };
+            this.AcceptButton = buttonOk;
+            this.CancelButton = buttonCancel;
+            this.ClientSize = new System.Drawing.Size(516, 456);
             this.Controls.Add(this.checkedListBoxClassesVisible);
             this.Controls.Add(this.checkedListBoxClassesSnappable);
+            this.Controls.Add(buttonOk);
+            this.Controls.Add(buttonCancel);
             this.Name = "ClassificationWithGroups";
             this.Text = "Visible and Snappable Classes";
             this.ResumeLayout(false);

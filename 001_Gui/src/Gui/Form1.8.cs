@@ -27,31 +27,11 @@ namespace Gui
         {
         }
 
-        private void classificationVisibilityUpdateToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void classifySelectedToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void clearSelectionsToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
         private void comboBoxOrientation_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
 
         private void comboBoxScene_SelectedIndexChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void commitClassificationChangesToTerraScanProjectToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void commitGroupChangesToTerraScanProjectToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
 
@@ -67,15 +47,7 @@ namespace Gui
         {
         }
 
-        private void disableSnapOnClassToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
         private void enableProgilingToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void enableSnapOnClassToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
 
@@ -116,23 +88,11 @@ namespace Gui
         {
         }
 
-        private void selectAllToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
         private void setBackClipToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
 
         private void setFrontClipToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void setPointEditingActive(bool active)
-        {
-        }
-
-        private void toolStripMenuItemClassificationMask_Click(object sender, EventArgs e)
         {
         }
 
