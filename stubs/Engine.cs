@@ -600,4 +600,26 @@ internal static unsafe partial class Module1
 			changes.Clear();
 		}
 	}
+
+	/// <summary>
+	/// The clip planes, as distances from the camera along its view: points nearer than the
+	/// front or further than the back are not drawn; NaN is no plane.
+	/// </summary>
+	public static double clipFront = double.NaN;
+	public static double clipBack = double.NaN;
+
+	public static void pcvSetFrontClip(double distance)
+	{
+		clipFront = distance;
+	}
+
+	public static void pcvSetBackClip(double distance)
+	{
+		clipBack = distance;
+	}
+
+	public static void pcvResetClip()
+	{
+		clipFront = clipBack = double.NaN;
+	}
 }

@@ -1,6 +1,7 @@
+extern alias GuiDlgLib;
 using System.IO;
 using System.Windows.Forms;
-using GuiDlg;
+using GuiDlgLib::GuiDlg;
 using Xunit;
 
 public unsafe class GuiDlgTests

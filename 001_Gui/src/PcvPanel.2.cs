@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using OpenTK;
 using OpenTK.Graphics;
@@ -18,6 +19,16 @@ public partial class PcvPanel
 	/// <summary>Vertical field of view of the cameras, in degrees.</summary>
 	public const double fieldOfView_deg = 45;
 	static readonly Type xplat = Type.GetType ("System.Windows.Forms.XplatUIX11, System.Windows.Forms");
+	IntPtr display;
+
+	[DllImport ("libX11.so.6")]
+	static extern IntPtr XOpenDisplay (IntPtr name);
+	[DllImport ("libX11.so.6")]
+	static extern int XDefaultScreen (IntPtr display);
+	[DllImport ("libX11.so.6")]
+	static extern IntPtr XRootWindow (IntPtr display, int screen);
+	[DllImport ("libX11.so.6")]
+	static extern int XCloseDisplay (IntPtr display);
 	readonly IntPtr windowHandle;
 	IWindowInfo windowInfo;
 	public IGraphicsContext glContext;
@@ -66,8 +77,11 @@ public partial class PcvPanel
 	public unsafe void createContext ()
 	{
 		if (xplat != null) {
-			BindingFlags flags = BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
-			windowInfo = Utilities.CreateX11WindowInfo ((IntPtr)xplat.GetField ("DisplayHandle", flags).GetValue (null), (int)xplat.GetField ("ScreenNo", flags).GetValue (null), windowHandle, (IntPtr)xplat.GetField ("RootWindow", flags).GetValue (null), IntPtr.Zero);
+			// A connection of the render thread's own, so that it never waits on the one that
+			// Windows Forms holds.
+			display = XOpenDisplay (IntPtr.Zero);
+			int screen = XDefaultScreen (display);
+			windowInfo = Utilities.CreateX11WindowInfo (display, screen, windowHandle, XRootWindow (display, screen), IntPtr.Zero);
 		} else {
 			windowInfo = Utilities.CreateWindowsWindowInfo (windowHandle);
 		}
@@ -104,6 +118,9 @@ public partial class PcvPanel
 		glContext.MakeCurrent (null);
 		glContext.Dispose ();
 		glContext = null;
+		if (display != IntPtr.Zero)
+			XCloseDisplay (display);
+		display = IntPtr.Zero;
 		hasValidDC = false;
 		hasValidBuffers = false;
 	}
@@ -184,8 +201,10 @@ public partial class PcvPanel
 			models.drawLines ();
 		}
 		GL.Disable (EnableCap.DepthTest);
-		if (rp.ad != null)
+		if (rp.ad != null) {
 			renderADTransparent (rp.ad, rp.view, snapMouse);
+			drawMeasurement (rp.ad);
+		}
 		if (rp.afterDrawOverlay != null)
 			renderADTransparent (rp.afterDrawOverlay, rp.view, snapMouse);
 		if (rp.camLocked != null)
@@ -194,6 +213,21 @@ public partial class PcvPanel
 		cursor.draw (true);
 		ModelArray.unbindVertexArrays ();
 		GL.UseProgram (0);
+	}
+
+	/// <summary>A measurement's value at its label's place in the view.</summary>
+	unsafe void drawMeasurement (AfterDraw ad)
+	{
+		if (!Tesselator.isMeasurement (ad.type) || ad.digiPoints.Length < 2)
+			return;
+		LabelPoint label;
+		double value = Tesselator.measure (ad, &label);
+		double *m = (rightFrame ? rp.vpr : rp.vpl)->m;
+		double x = m [0] * label.x + m [4] * label.y + m [8] * label.z + m [12];
+		double y = m [1] * label.x + m [5] * label.y + m [9] * label.z + m [13];
+		double w = m [3] * label.x + m [7] * label.y + m [11] * label.z + m [15];
+		if (w > 0)
+			textRendering.drawText (Tesselator.measurementText (ad, value), (int)((x / w + 1) * jSize / 2), (int)((1 - y / w) * iSize / 2), jSize, iSize, Color.Yellow);
 	}
 
 	/// <summary>Draws the shape being digitized; renderADTransparent sets the pass's style.</summary>

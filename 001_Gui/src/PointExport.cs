@@ -40,3 +40,82 @@ public partial class PointExport
     return Array.ConvertAll(line.Split(' '), v => double.Parse(v, CultureInfo.InvariantCulture));
   }
 }
+
+/// <summary>
+/// Shapes are a text file: a line "Shape code type colour weight style" (the colour in
+/// hexadecimal, code "-" for none), then a line "x y z" for each point, then "End".
+/// </summary>
+public partial class PointExport
+{
+  public static void writeShapes(string file, AfterDraw[] shapes)
+  {
+    CultureInfo c = CultureInfo.InvariantCulture;
+    using (StreamWriter writer = new StreamWriter(file))
+    {
+      foreach (AfterDraw ad in shapes)
+      {
+        writer.WriteLine(string.Format(c, "Shape {0} {1} {2:X8} {3:R} {4}", ad.featureCode.Length > 0 ? ad.featureCode : "-", ad.type, ad.color, ad.weight, ad.style));
+        foreach (Point3Dm p in ad.digiPoints)
+          writer.WriteLine(string.Format(c, "{0:R} {1:R} {2:R}", p.x, p.y, p.z));
+        writer.WriteLine("End");
+      }
+    }
+  }
+
+  /// <summary>
+  /// Reads what writeShapes wrote: the shapes, and each feature code with its count of shapes.
+  /// A line that can't be read throws FormatException naming it.
+  /// </summary>
+  public static ThreadReadShape readShapes(string file)
+  {
+    ThreadReadShape read = new ThreadReadShape { nThread = 1, shape = new AfterDraw[0], featureCode = new string[0], featureCnt = new int[0] };
+    System.Collections.Generic.List<AfterDraw> shapes = new System.Collections.Generic.List<AfterDraw>();
+    System.Collections.Generic.List<Point3Dm> points = null;
+    foreach (string line in File.ReadAllLines(file))
+    {
+      read.lines++;
+      string[] f = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+      try
+      {
+        if (f.Length == 6 && f[0] == "Shape")
+        {
+          AfterDraw ad = new AfterDraw { featureCode = f[1] == "-" ? "" : f[1], color = uint.Parse(f[3], NumberStyles.HexNumber), weight = float.Parse(f[4], CultureInfo.InvariantCulture), style = uint.Parse(f[5]) };
+          ad.setShapeType((Gui.ShapeType)Enum.Parse(typeof(Gui.ShapeType), f[2]));
+          shapes.Add(ad);
+          points = new System.Collections.Generic.List<Point3Dm>();
+          read.shapeContinues = true;
+        }
+        else if (f.Length == 1 && f[0] == "End" && read.shapeContinues)
+        {
+          shapes[shapes.Count - 1].digiPoints = points.ToArray();
+          read.shapeContinues = false;
+        }
+        else if (f.Length == 3 && read.shapeContinues)
+        {
+          double[] xyz = parse(line);
+          points.Add(new Point3Dm { x = xyz[0], y = xyz[1], z = xyz[2] });
+        }
+        else if (f.Length > 0)
+          throw new FormatException("not a shape line");
+      }
+      catch (Exception e)
+      {
+        throw new FormatException(file + ", line " + read.lines + ": " + line, e);
+      }
+    }
+    read.shape = shapes.ToArray();
+    foreach (AfterDraw ad in read.shape)
+    {
+      int code = Array.IndexOf(read.featureCode, ad.featureCode);
+      if (code < 0)
+      {
+        code = read.featureCode.Length;
+        Array.Resize(ref read.featureCode, code + 1);
+        Array.Resize(ref read.featureCnt, code + 1);
+        read.featureCode[code] = ad.featureCode;
+      }
+      read.featureCnt[code]++;
+    }
+    return read;
+  }
+}

@@ -16,6 +16,45 @@ public unsafe partial class Tesselator
   }
 
   /// <summary>
+  /// Measures a shape as its type measures (a filled polygon by its area), writing where its
+  /// label goes; 0 for a type without a measure.
+  /// </summary>
+  public static double measure(AfterDraw ad, LabelPoint* labelPoint) {
+    AfterDraw shape = ad;
+    if (ad.type == Gui.ShapeType.FilledPolygon) {
+      shape = new AfterDraw(ad);
+      shape.setShapeType(Gui.ShapeType.OpenPolygon);
+    }
+    using (Tesselator tess = new Tesselator()) {
+      tess.init(mastersPerUOR);
+      tess.resetForCounting();
+      tess.addShape(shape);
+      int vertexCnt = Math.Max(tess.getTotalVertexCnt(), 1), elemCnt = Math.Max(tess.getTotalElemCnt(), 1);
+      int* vertex = (int*)Module1.arp((ulong)vertexCnt * 12), offset = (int*)Module1.arp((ulong)elemCnt * 4), cnt = (int*)Module1.arp((ulong)elemCnt * 4);
+      uint* color = (uint*)Module1.arp((ulong)vertexCnt * 4);
+      tess.initForCreation(vertex, offset, cnt, color);
+      double value = tess.calcMeasurement(labelPoint, tess.addShape(shape));
+      free(vertex);
+      free(offset);
+      free(cnt);
+      free(color);
+      return value;
+    }
+  }
+
+  /// <summary>Whether the shape's type is one of the measurements, which show their value.</summary>
+  public static bool isMeasurement(Gui.ShapeType type) {
+    return type == Gui.ShapeType.Z || type == Gui.ShapeType.XY || type == Gui.ShapeType.D || type == Gui.ShapeType.XYProjected || type == Gui.ShapeType.Surface || type == Gui.ShapeType.Angle;
+  }
+
+  /// <summary>A measurement as its label shows it: in AfterDraw.unit, an angle in AfterDraw.angleType's.</summary>
+  public static string measurementText(AfterDraw ad, double value) {
+    if (ad.type == Gui.ShapeType.Angle)
+      return value.ToString("F4") + (AfterDraw.angleType == AngleType.GON ? " gon" : " deg");
+    return value.ToString("F3") + " " + AfterDraw.unit + (ad.type == Gui.ShapeType.XYProjected || ad.type == Gui.ShapeType.Surface || ad.type == Gui.ShapeType.FilledPolygon ? "2" : "");
+  }
+
+  /// <summary>
   /// Gives every storage its part of the buffers, one after the other in the order of ShapeType,
   /// with room for what it counted.
   /// </summary>

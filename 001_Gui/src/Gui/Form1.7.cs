@@ -19,6 +19,7 @@ namespace Gui
         /// <summary>The 3D cursor, where the mouse's ray meets the ground (z = 0) or, looking up, at the last distance.</summary>
         private readonly double[] cursor3D = new double[3];
         private double cursorDepth = 1;
+        private Point mouseDownAt;
 
         public Form1(string terraStereoDir, int useMses) : this(terraStereoDir, useMses, false)
         {
@@ -68,6 +69,7 @@ namespace Gui
                 panel.MouseWheel += new MouseEventHandler(this.pcvPanel_MouseWheel);
                 panel.MouseDoubleClick += new MouseEventHandler(this.pcvPanel_MouseDoubleClick);
             }
+            this.pcvPanel.rp.ad = this.pcvPanel2.rp.ad = afterDraw;
             this.pcvPanel.Paint += new PaintEventHandler(this.pcvPanel_Paint);
             this.pcvPanel2.Paint += new PaintEventHandler(this.pcvPanel2_Paint);
             this.pcvPanel.MouseEnter += new EventHandler(this.pcvPanel_MouseEnter);
@@ -405,7 +407,7 @@ namespace Gui
         /// <summary>The middle button opens the cursor menu; the others start a drag.</summary>
         private void pcvPanel_MouseDown(object sender, MouseEventArgs e)
         {
-            this.mousePrevious = e.Location;
+            this.mousePrevious = this.mouseDownAt = e.Location;
             this.leftButtonPressedBefore = this.leftButtonPressed;
             this.middleButtonPressedBefore = this.middleButtonPressed;
             this.rightButtonPressedBefore = this.rightButtonPressed;
@@ -417,11 +419,15 @@ namespace Gui
                 this.openCursorMenu((Control)sender, e.Location);
         }
 
+        /// <summary>A left click that didn't drag adds a point at the 3D cursor while creating.</summary>
         private void pcvPanel_MouseUp(object sender, MouseEventArgs e)
         {
             if (this.SM)
                 this.stealthMouseCompanionButtonRelease(e);
+            bool click = this.leftButtonPressed && Math.Abs(e.X - this.mouseDownAt.X) + Math.Abs(e.Y - this.mouseDownAt.Y) < 3;
             this.leftButtonPressed = this.middleButtonPressed = this.rightButtonPressed = false;
+            if (click && (this.activeOperationMode == ActiveOperationMode.normal || this.activeOperationMode == ActiveOperationMode.createGeometry))
+                this.addPoint(this.cursor3D);
         }
 
         /// <summary>
