@@ -278,6 +278,21 @@ internal static unsafe partial class Module1
 		return true;
 	}
 
+	/// <summary>The loaded project as the engine describes it: its files, points, bounds and channel.</summary>
+	public static string pcvGetProjectInfo()
+	{
+		if (!projectLoaded)
+		{
+			return "No project loaded";
+		}
+		List<string> lines = new List<string> { "Project: " + projectFile };
+		lines.AddRange(pointFiles.ConvertAll(file => "Point file: " + file));
+		lines.Add("Points: " + pointCount);
+		lines.Add("Bounds: " + string.Join(" ", bounds ?? new double[0]));
+		lines.Add("Channel: " + activeChannel);
+		return string.Join(Environment.NewLine, lines);
+	}
+
 	/// <summary>Adds a LAS file's bounds and point count from its header.</summary>
 	static void readPointFile(string file)
 	{

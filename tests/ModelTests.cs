@@ -28,7 +28,7 @@ public class ModelTests : IClassFixture<MainWindow>
 		Window.Call(form, "renderAllViews");
 		ThreadOpenGL.waitIdleAll();
 		record.Checked = false;
-		using (Bitmap frame = new Bitmap(Path.Combine(dir, string.Format("view0_{0:D5}.png", form.pcvPanel.recordCounter - 1))))
+		using (Bitmap frame = new Bitmap(Path.Combine(dir, string.Format("tstereoL0_{0:D5}.jpg", form.pcvPanel.recordCounter - 1))))
 		{
 			return frame.GetPixel(frame.Width / 2, frame.Height / 2);
 		}
@@ -54,10 +54,10 @@ public class ModelTests : IClassFixture<MainWindow>
 		Import(ModelFile.readObj, ThreadOpenGLMessage.addTexturedModel, obj);
 		Assert.Equal(6, form.pcvPanel.texturedModelArray.models[0].vertex_cnt);
 		Assert.Equal(6, form.pcvPanel2.texturedModelArray.models[0].vertex_cnt);
-		Assert.Equal(Color.Red.ToArgb(), Middle(dir).ToArgb());
+		Window.Near(Color.Red, Middle(dir));
 		Window.Field<ToolStripMenuItem>(form, "clearModelsToolStripMenuItem").PerformClick();
 		Assert.Empty(form.pcvPanel2.texturedModelArray.models);
-		Assert.Equal(Color.Black.ToArgb(), Middle(dir).ToArgb());
+		Window.Near(Color.Black, Middle(dir));
 	}
 
 	[Fact]

@@ -40,7 +40,7 @@ public sealed class Views : IDisposable
 	{
 		ThreadOpenGL.fireRequests(ThreadOpenGLMessage.MULTI_LAYER, new ThreadOpenGLParams { recordFrame = true });
 		ThreadOpenGL.waitIdleAll();
-		string file = Path.Combine(dir, string.Format("view0_{0:D5}.png", panels[0].recordCounter - 1));
+		string file = Path.Combine(dir, string.Format("tstereoL0_{0:D5}.jpg", panels[0].recordCounter - 1));
 		using (Bitmap image = new Bitmap(file))
 		{
 			return new Bitmap(image);
@@ -106,9 +106,9 @@ public class RenderTests : IClassFixture<Views>
 		Assert.Equal(6, views.panels[0].vectorModelArray.models[3].vertex_cnt);
 		Assert.Equal(6, views.panels[1].vectorModelArray.models[3].vertex_cnt);
 		Color centre = views.Frame().GetPixel(100, 100);
-		Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), centre.ToArgb());
+		Window.Near(Color.FromArgb(255, 0, 0), centre);
 		ThreadOpenGL.fireRequests(ThreadOpenGLMessage.clearVectorModels, new ThreadOpenGLParams { layerId = 3 });
-		Assert.Equal(Color.Black.ToArgb(), views.Frame().GetPixel(100, 100).ToArgb());
+		Window.Near(Color.Black, views.Frame().GetPixel(100, 100));
 	}
 
 	[Fact]
@@ -138,8 +138,8 @@ public class RenderTests : IClassFixture<Views>
 		views.panels[0].yp_pix = 60;
 		ThreadOpenGL.fireRequests(ThreadOpenGLMessage.updateCursor, new ThreadOpenGLParams { newCursor = new CursorPlane() }, new ThreadOpenGLParams { newCursor = new CursorPlane() });
 		Bitmap frame = views.Frame();
-		Assert.Equal(Color.FromArgb(255, 255, 0).ToArgb(), frame.GetPixel(50 + 20, 60).ToArgb());
-		Assert.Equal(Color.Black.ToArgb(), frame.GetPixel(50 + 20, 80).ToArgb());
+		Window.Near(Color.FromArgb(255, 255, 0), frame.GetPixel(50 + 20, 60));
+		Window.Near(Color.Black, frame.GetPixel(50 + 20, 80));
 	}
 
 	[Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -87,5 +88,11 @@ public static class Window
 			System.Threading.Thread.Sleep(10);
 		}
 		Assert.True(done());
+	}
+
+	/// <summary>Recorded frames are JPEG images, whose colours come back within a few steps.</summary>
+	public static void Near(Color expected, Color actual)
+	{
+		Assert.True(Math.Abs(expected.R - actual.R) + Math.Abs(expected.G - actual.G) + Math.Abs(expected.B - actual.B) < 60, actual.ToString());
 	}
 }

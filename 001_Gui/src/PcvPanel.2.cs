@@ -176,8 +176,13 @@ public partial class PcvPanel
 		clear ();
 		rightFrame = false;
 		textRendering.drawText (rp.cursorInfoText, 4, 4, jSize, iSize, Color.White);
-		if (p != null && p.recordFrame && recordDir != null)
-			saveFrame (Path.Combine (recordDir, string.Format ("view{0}_{1:D5}.png", viewId, recordCounter++)), jSize, iSize);
+		// Named as the playback reads them: each eye's image, the right one where it has its own.
+		if (p != null && p.recordFrame && recordDir != null) {
+			saveFrame (ReadBufferMode.Back, Path.Combine (recordDir, string.Format ("tstereoL{0}_{1:D5}.jpg", viewId, recordCounter)), jSize, iSize);
+			if (eyes == 2 && !anaglyphMode)
+				saveFrame (ReadBufferMode.BackRight, Path.Combine (recordDir, string.Format ("tstereoR{0}_{1:D5}.jpg", viewId, recordCounter)), jSize, iSize);
+			recordCounter++;
+		}
 		hasRendered = true;
 		SwapOpenGLBuffers ();
 		Module1.pcvReleasePageLockSec (viewId);
@@ -297,19 +302,19 @@ public partial class PcvPanel
 	}
 
 	/// <summary>
-	/// Writes the frame as drawn so far, read from the back buffer before the swap, without the
+	/// Writes the frame as drawn so far, read from a back buffer before the swap, without the
 	/// alpha that the passes blend with.
 	/// </summary>
-	void saveFrame (string fileName, int width, int height)
+	void saveFrame (ReadBufferMode buffer, string fileName, int width, int height)
 	{
 		using (Bitmap image = new Bitmap (width, height, System.Drawing.Imaging.PixelFormat.Format24bppRgb)) {
 			BitmapData bits = image.LockBits (new Rectangle (0, 0, width, height), ImageLockMode.WriteOnly, image.PixelFormat);
-			GL.ReadBuffer (ReadBufferMode.Back);
+			GL.ReadBuffer (buffer);
 			GL.PixelStore (PixelStoreParameter.PackAlignment, 4);
 			GL.ReadPixels (0, 0, width, height, OpenTK.Graphics.OpenGL.PixelFormat.Bgr, PixelType.UnsignedByte, bits.Scan0);
 			image.UnlockBits (bits);
 			image.RotateFlip (RotateFlipType.RotateNoneFlipY);
-			image.Save (fileName, ImageFormat.Png);
+			image.Save (fileName, ImageFormat.Jpeg);
 		}
 	}
 

@@ -85,7 +85,11 @@ public partial class ThreadOpenGL
 			case ThreadOpenGLMessage.updateAD:
 			case ThreadOpenGLMessage.resize:
 			case ThreadOpenGLMessage.MULTI_LAYER:
-				pcvPanel.renderFrame (p);
+				// A resampled render stays on screen until the view is resized.
+				if (p != null && p.hiresImageOnScreen)
+					pcvPanel.renderPlayback ();
+				else
+					pcvPanel.renderFrame (p);
 				break;
 			case ThreadOpenGLMessage.exit:
 				alive = false;

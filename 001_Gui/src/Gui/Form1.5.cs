@@ -632,7 +632,8 @@ namespace Gui
 
 		unsafe private void playbackARecordingToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			const string path = @"c:\terra64\data\";
+			// The recordings are read from the record folder that Record view writes into.
+			string path = settings.textBoxRecordDir.Text;
 
 			// count comes only from the files matching tstereoL and becomes playBackCnt, so
 			// playback length follows that set.

@@ -15,7 +15,7 @@ namespace Gui
     public unsafe partial class Form1
     {
         /// <summary>The menu items by the key that their text promises: "&lt;ctrl-a&gt;" as "ctrl+a".</summary>
-        private readonly Dictionary<string, List<ToolStripMenuItem>> shortcuts = new Dictionary<string, List<ToolStripMenuItem>>();
+        internal readonly Dictionary<string, List<ToolStripMenuItem>> shortcuts = new Dictionary<string, List<ToolStripMenuItem>>();
         /// <summary>The 3D cursor, where the mouse's ray meets the ground (z = 0) or, looking up, at the last distance.</summary>
         private readonly double[] cursor3D = new double[3];
         private double cursorDepth = 1;
@@ -210,6 +210,7 @@ namespace Gui
                 Module1.pcvRenderView(panel.rp.view, panel.rightBuf, panel.Height, panel.Width);
                 Module1.pcvReleasePageLockSec(panel.viewId);
             }
+            this.profileFrame();
             this.renderOpenGL((int)ThreadOpenGLMessage.MULTI_LAYER);
         }
 
@@ -364,6 +365,18 @@ namespace Gui
             PcvPanel panel = (PcvPanel)sender;
             if (panel != this.pcvPanelActive)
                 this.setActivePanel(panel);
+            if (this.lockedCenteredModeToolStripMenuItem.Checked)
+            {
+                // The pointer stays locked at the view's middle: its offset turns the camera.
+                Point at = Cursor.Position;
+                if (at != this.mouseLocked)
+                {
+                    this.camera.turn((this.mouseLocked.Y - at.Y) * 0.005, (this.mouseLocked.X - at.X) * 0.005, 0, this.lockHorizonToolStripMenuItem.Checked);
+                    Cursor.Position = this.mouseLocked;
+                    this.renderPCV(true, true, true, true, false);
+                }
+                return;
+            }
             int dx = e.X - this.mousePrevious.X, dy = e.Y - this.mousePrevious.Y;
             this.mousePrevious = e.Location;
             this.mouseLocation = e.Location;
@@ -379,7 +392,7 @@ namespace Gui
                 }
                 else
                 {
-                    this.camera.turn(-dy * 0.005, -dx * 0.005, 0, true);
+                    this.camera.turn(-dy * 0.005, -dx * 0.005, 0, this.lockHorizonToolStripMenuItem.Checked);
                 }
                 // A quick frame while dragging; timer3 renders in full once the mouse rests.
                 this.timer3Event = e;
