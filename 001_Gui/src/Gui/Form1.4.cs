@@ -282,7 +282,7 @@ namespace Gui
                     TextBox width_pix = hiresSettingsForm.textBoxWidth_pix;
                     TextBox height_pix = hiresSettingsForm.textBoxHeight_pix;
                     // Height is passed before width.
-                    highResImage.createHighResImage((UInt32)Convert.ToInt32(height_pix.Text), (UInt32)Convert.ToInt32(width_pix.Text), view);
+                    highResImage.createHighResImage((UInt32)Convert.ToInt32(height_pix.Text), (UInt32)Convert.ToInt32(width_pix.Text), view).Dispose();
                 }
                 Module1.delete(view);
             }

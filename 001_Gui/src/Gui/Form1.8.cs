@@ -59,9 +59,8 @@ namespace Gui
             {
                 Point3Dd ahead = new Point3Dd { x = this.cursor3D[0], y = this.cursor3D[1], z = this.cursor3D[2] };
                 cam.setViewHorizontal(&ahead);
-                double[] top = { r[0], r[1], 0, -r[6], -r[7], 0, 0, 0, 1 };
                 if (orientation == 1)
-                    Array.Copy(top, r, 9);
+                    Array.Copy(new[] { r[0], r[1], 0, -r[6], -r[7], 0, 0, 0, 1 }, r, 9);
             }
             else
                 cam.turnZ(orientation == 3 ? Math.PI / 2 : orientation == 4 ? -Math.PI / 2 : Math.PI);
@@ -139,7 +138,7 @@ namespace Gui
             ProjectionImageData* view = this.getView();
             this.pcvPanelActive.rp.resamplingRatio = ratio;
             ThreadOpenGLParams param = new ThreadOpenGLParams();
-            param.playBackL = new Bitmap(this.highResImage.createHighResImage((uint)(this.pcvPanelActive.Height * ratio), (uint)(this.pcvPanelActive.Width * ratio), view));
+            param.playBackL = this.highResImage.createHighResImage((uint)(this.pcvPanelActive.Height * ratio), (uint)(this.pcvPanelActive.Width * ratio), view);
             Module1.delete(view);
             this.hiresImageOnScreen = true;
             this.oglThreadActive.fireRequest(ThreadOpenGLMessage.SEND_VIDEO_BITMAP, param);
