@@ -7,13 +7,15 @@ using Xunit;
 public class DigitizeTests : IClassFixture<MainWindow>
 {
 	readonly Gui.Form1 form;
+	/// <summary>The lowest elevation of the project that an earlier test left loaded, where the mouse's ray ends.</summary>
+	readonly double ground = Module1.bounds == null ? 0 : Module1.bounds[2];
 
 	public DigitizeTests(MainWindow window)
 	{
 		form = window.form;
 		Window.Field<ToolStripItem>(form, "activeToolStripMenuItem").PerformClick();
 		Window.Field<ToolStripItem>(form, "chainToolStripMenuItem").PerformClick();
-		Array.Copy(new[] { 0, 0, 10.0 }, form.pcvPanel.camera.camPos, 3);
+		Array.Copy(new[] { 0, 0, ground + 10 }, form.pcvPanel.camera.camPos, 3);
 		Array.Copy(new[] { 1, 0, 0, 0, 1, 0, 0, 0, 1.0 }, form.pcvPanel.camera.rotMatrix, 9);
 	}
 
@@ -49,7 +51,7 @@ public class DigitizeTests : IClassFixture<MainWindow>
 		Point3Dm[] p = Gui.Form1.afterDraw.digiPoints;
 		Assert.Equal(3, p.Length);
 		Assert.Equal(0, p[0].x, 6);
-		Assert.Equal(0, p[2].z, 6);
+		Assert.Equal(ground, p[2].z, 6);
 		Assert.True(p[2].y > 0);
 		Assert.Equal((Distance(p[0], p[1]) + Distance(p[1], p[2])).ToString("F3") + " m", Status());
 		double lastX = p[2].x;

@@ -81,7 +81,7 @@ public class DisplayTests : IClassFixture<MainWindow>
 		Slide("trackBarNearClip", 50);
 		Assert.Equal(0.5, form.pcvPanel.nearClip);
 		Assert.Equal(50, form.settings.nearClip);
-		Assert.True(form.settings.needSave);
+		Assert.Contains("nearClip=50", System.IO.File.ReadAllLines(form.settings.iniFileName));
 	}
 
 	[Fact]

@@ -63,6 +63,7 @@ public class ProjectTests
 			Assert.Equal(150ul, Module1.pointCount);
 			Assert.Equal(new[] { 0, 0, -5, 30, 40, 5.0 }, Module1.bounds);
 			Assert.Equal(new[] { 15, 20.0 }, new[] { form.pcvPanel.camera.camPos[0], form.pcvPanel.camera.camPos[1] });
+			Assert.Equal(form.pcvPanel.camera.camPos, form.pcvPanel2.camera.camPos);
 			Assert.True(form.pcvPanel.camera.camPos[2] > 5);
 			Assert.Equal(7, Module1.activeChannel);
 		}
@@ -88,7 +89,8 @@ public class ProjectTests
 			Window.Pump(() => form.activeProcessingTaskId == Gui.ActiveProcessingTaskId.none);
 			Assert.Equal(7, Module1.activeChannel);
 			Window.Field<ToolStripItem>(form, "rGBChannelToolStripMenuItem").PerformClick();
-			Window.Field<ToolStripItem>(form, "toolStripProgressBar1").PerformClick();
+			// A click on the bar itself interrupts.
+			typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Window.Field<ToolStripProgressBar>(form, "toolStripProgressBar1").ProgressBar, new object[] { EventArgs.Empty });
 			Window.Pump(() => form.activeProcessingTaskId == Gui.ActiveProcessingTaskId.none);
 			Assert.Equal(0ul, Module1.channels & 2);
 			Assert.Equal(7, Module1.activeChannel);

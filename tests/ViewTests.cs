@@ -137,7 +137,11 @@ public class ViewTests
 	{
 		InWindow((form, records) =>
 		{
+			ProjectTests.Load(form, Module1.pcvCreateProject(new[] { ProjectTests.Las(records, "a.las", 100, 0, 0, 0, 10, 20, 5) }));
 			Click(form, "enterCenteredMouseOperationModeToolStripMenuItem_Click");
+			// The enter that the warp causes keeps the mode.
+			Window.Call(form, "pcvPanel_MouseEnter", form.pcvPanel, EventArgs.Empty);
+			Assert.True(Window.Field<ToolStripMenuItem>(form, "lockedCenteredModeToolStripMenuItem").Checked);
 			Point centre = form.pcvPanel.PointToScreen(new Point(form.pcvPanel.Width / 2, form.pcvPanel.Height / 2));
 			Assert.Equal(centre, Cursor.Position);
 			double heading = form.pcvPanel.camera.rotMatrix[0];

@@ -52,7 +52,7 @@ namespace Gui
                 "camera2=" + string.Join(" ", Array.ConvertAll(this.pcvPanel2.camera.camPos, v => v.ToString("R", c))) + " " + string.Join(" ", Array.ConvertAll(this.pcvPanel2.camera.rotMatrix, v => v.ToString("R", c))) });
             this.validSession = true;
             this.settings.defaultSessionFile = sessionFile;
-            this.settings.needSave = true;
+            this.settings.save();
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace Gui
             }
             this.validSession = true;
             this.settings.defaultSessionFile = sessionFile;
-            this.settings.needSave = true;
+            this.settings.save();
             this.renderAllViews();
         }
 

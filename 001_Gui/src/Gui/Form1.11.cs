@@ -154,7 +154,7 @@ namespace Gui
         private void trackBarQuality_Scroll(object sender, EventArgs e)
         {
             this.settings.quality = this.trackBarQuality.Value;
-            this.settings.needSave = true;
+            this.settings.save();
             this.setRenderingParameter("quality", this.trackBarQuality.Value);
         }
 
@@ -258,7 +258,7 @@ namespace Gui
         private void trackBarNearClip_Scroll(object sender, EventArgs e)
         {
             this.settings.nearClip = this.trackBarNearClip.Value;
-            this.settings.needSave = true;
+            this.settings.save();
             this.pcvPanel.nearClip = this.pcvPanel2.nearClip = this.trackBarNearClip.Value / 100.0;
             this.applyStereo();
         }

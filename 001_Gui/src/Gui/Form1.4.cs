@@ -41,12 +41,14 @@ namespace Gui
             {
                 // In single panel mode input focus stays on the first panel, and panel2 becomes
                 // tracked but not active.
-                if (this.Focused)
+                if (this.ContainsFocus)
                     pcvPanel.Focus();
                 mouseOnTop = true;
                 return;
             }
-            lockedCenteredModeToolStripMenuItem.Checked = false;
+            // The enter that the centered mode's own warp to the lock point causes keeps it.
+            if (Cursor.Position != mouseLocked)
+                lockedCenteredModeToolStripMenuItem.Checked = false;
             // The cursor is hidden only once; cursorHidden holds the counter that ShowCursor
             // returns.
             if (cursorHidden == 0 && Module1.pcvIsProjectLoaded())
@@ -64,7 +66,7 @@ namespace Gui
             Module1.pcvSetActiveViewId(1);       // not zero for terrastereo rendering
 
             renderPCV(true, false, true, true, true);
-            if (this.Focused)
+            if (this.ContainsFocus)
                 pcvPanel2.Focus();
         }
 

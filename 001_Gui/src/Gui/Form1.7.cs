@@ -4,6 +4,7 @@ namespace Gui
     using System.Collections.Generic;
     using System.Diagnostics;
     using System.Drawing;
+    using System.Linq;
     using System.Text.RegularExpressions;
     using System.Threading;
     using System.Windows.Forms;
@@ -16,10 +17,15 @@ namespace Gui
     {
         /// <summary>The menu items by the key that their text promises: "&lt;ctrl-a&gt;" as "ctrl+a".</summary>
         internal readonly Dictionary<string, List<ToolStripMenuItem>> shortcuts = new Dictionary<string, List<ToolStripMenuItem>>();
-        /// <summary>The 3D cursor, where the mouse's ray meets the ground (z = 0) or, looking up, at the last distance.</summary>
+        /// <summary>
+        /// The 3D cursor, where the mouse's ray meets the ground (the loaded data's lowest
+        /// elevation, else z = 0) or, looking up or from below it, at the last distance.
+        /// </summary>
         private readonly double[] cursor3D = new double[3];
         private double cursorDepth = 1;
         private Point mouseDownAt;
+        /// <summary>Opens the cursor menu once a middle click has not become a double click.</summary>
+        private readonly System.Windows.Forms.Timer cursorMenuTimer = new System.Windows.Forms.Timer();
 
         public Form1(string terraStereoDir, int useMses) : this(terraStereoDir, useMses, false)
         {
@@ -76,6 +82,12 @@ namespace Gui
             this.pcvPanel2.MouseEnter += new EventHandler(this.pcvPanel2_MouseEnter);
             this.pcvPanel.MouseLeave += new EventHandler(this.pcvPanel_MouseLeave);
             this.pcvPanel2.MouseLeave += new EventHandler(this.pcvPanel2_MouseLeave);
+            this.cursorMenuTimer.Interval = SystemInformation.DoubleClickTime;
+            this.cursorMenuTimer.Tick += (s, e) =>
+            {
+                this.cursorMenuTimer.Stop();
+                this.openCursorMenu((Control)this.cursorMenuTimer.Tag, this.mouseDownAt);
+            };
             this.KeyPreview = true;
             this.KeyDown += new KeyEventHandler(this.Form1_KeyDown);
             this.KeyUp += new KeyEventHandler(this.Form1_KeyUp);
@@ -94,12 +106,14 @@ namespace Gui
             Corner.setGuiHandler(this);
             if (useMses != 0)
             {
-                this.SM = true;
+                this.centeredSMouseModeToolStripMenuItem.Checked = this.SM = true;
                 StealthMouse.startHandler(this);
             }
             this.applySettings();
             this.collectShortcuts(this.menuStrip1.Items);
             this.collectShortcuts(this.contextMenuStrip1.Items);
+            // Under Mono the progress bar's host does not pass the bar's own clicks on.
+            this.toolStripProgressBar1.ProgressBar.Click += new EventHandler(this.toolStripProgressBar1_Click);
             this.timer1.Interval = 100;
             this.timer3.Interval = 200;
             this.updateEnabled = true;
@@ -125,6 +139,8 @@ namespace Gui
             {
                 bars[i].Value = Math.Min(Math.Max(values[i], bars[i].Minimum), bars[i].Maximum);
             }
+            this.pcvPanel.nearClip = this.pcvPanel2.nearClip = this.trackBarNearClip.Value / 100.0;
+            Module1.pcvSetRenderingParameter("quality", this.trackBarQuality.Value);
             this.dynamicCSToolStripMenuItem.Checked = this.settings.checkBoxDynamicCS.Checked;
             this.swapLR = this.settings.comboBoxStereoMode.SelectedIndex + 1 == (int)OpenGLStereoModes.SWAP_LR;
             AfterDraw.unit = this.settings.textBoxUnits.Text;
@@ -147,9 +163,9 @@ namespace Gui
                 {
                     continue;
                 }
-                foreach (Match m in Regex.Matches(menuItem.Text, "<([^>]+)>"))
+                foreach (Match m in Regex.Matches(menuItem.Text, "<([^>]+)>|\\((\\w)\\)"))
                 {
-                    string tag = m.Groups[1].Value.Trim();
+                    string tag = (m.Groups[1].Value + m.Groups[2].Value).Trim();
                     string key = tag.Length == 1 && char.IsUpper(tag[0]) ? "shift+" + char.ToLower(tag[0]) : tag.ToLower().Replace(" ", "").Replace('-', '+');
                     if (!this.shortcuts.ContainsKey(key))
                     {
@@ -161,7 +177,10 @@ namespace Gui
             }
         }
 
-        /// <summary>Clicks the first enabled menu item that promises the key; false when none does.</summary>
+        /// <summary>
+        /// Clicks the first enabled menu item that promises the key, hidden or not; of a submenu of
+        /// choices, the choice after the checked one. False when none does.
+        /// </summary>
         private bool clickShortcut(string key)
         {
             List<ToolStripMenuItem> items;
@@ -171,7 +190,13 @@ namespace Gui
                 {
                     if (item.Enabled)
                     {
-                        item.PerformClick();
+                        ToolStripMenuItem[] choices = item.DropDownItems.OfType<ToolStripMenuItem>().ToArray();
+                        ToolStripMenuItem click = choices.Length > 0 ? choices[(Array.FindIndex(choices, c => c.Checked) + 1) % choices.Length] : item;
+                        // PerformClick does nothing for an item that is not Available.
+                        bool hidden = !click.Available;
+                        click.Available = true;
+                        click.PerformClick();
+                        click.Available = !hidden;
                         return true;
                     }
                 }
@@ -337,7 +362,9 @@ namespace Gui
         {
             if (!Module1.pcvIsProjectLoaded() || this.SM)
                 return;
-            this.lockedCenteredModeToolStripMenuItem.Checked = false;
+            // The enter that the centered mode's own warp to the lock point causes keeps it.
+            if (Cursor.Position != this.mouseLocked)
+                this.lockedCenteredModeToolStripMenuItem.Checked = false;
             if (this.cursorHidden == 0)
                 this.cursorHidden = Module1.ShowCursor(0);
             if (this.automaticMovementToolStripMenuItem.Checked && this.pcvPanelActive != this.pcvPanel)
@@ -347,7 +374,7 @@ namespace Gui
             this.setActivePanel(this.pcvPanel);
             Module1.pcvSetActiveViewId(0);
             this.renderPCV(true, false, true, true, true);
-            if (this.Focused)
+            if (this.ContainsFocus)
                 this.pcvPanel.Focus();
         }
 
@@ -407,8 +434,11 @@ namespace Gui
             panel.yp_pix = e.Y;
             double[] ray = panel.getMouseRay(e.X, e.Y);
             double[] pos = panel.camera.camPos;
-            if (ray[2] < 0)
-                this.cursorDepth = -pos[2] / ray[2];
+            double* min = stackalloc double[3];
+            double* max = stackalloc double[3];
+            double ground = Module1.pcvGetBounds(min, max) ? min[2] : 0;
+            if (ray[2] < 0 && pos[2] > ground)
+                this.cursorDepth = (ground - pos[2]) / ray[2];
             for (int i = 0; i < 3; i++)
                 this.cursor3D[i] = pos[i] + this.cursorDepth * ray[i];
             this.toolStripStatusLabelCoordinates.Text = string.Format("N {0:F3}  E {1:F3}  Z {2:F3}", this.cursor3D[1], this.cursor3D[0], this.cursor3D[2]);
@@ -417,7 +447,7 @@ namespace Gui
             this.renderOpenGL((int)ThreadOpenGLMessage.MULTI_LAYER);
         }
 
-        /// <summary>The middle button opens the cursor menu; the others start a drag.</summary>
+        /// <summary>A middle click opens the cursor menu, unless it becomes a double click; the others start a drag.</summary>
         private void pcvPanel_MouseDown(object sender, MouseEventArgs e)
         {
             this.mousePrevious = this.mouseDownAt = e.Location;
@@ -428,8 +458,11 @@ namespace Gui
             this.middleButtonPressed = e.Button == MouseButtons.Middle;
             this.rightButtonPressed = e.Button == MouseButtons.Right;
             this.isTopOnMouseButtonChange = this.camera.isTop();
-            if (this.middleButtonPressed)
-                this.openCursorMenu((Control)sender, e.Location);
+            if (this.middleButtonPressed && e.Clicks == 1)
+            {
+                this.cursorMenuTimer.Tag = sender;
+                this.cursorMenuTimer.Start();
+            }
         }
 
         /// <summary>A left click that didn't drag adds a point at the 3D cursor while creating.</summary>
@@ -468,6 +501,7 @@ namespace Gui
         /// <summary>A double click of the wheel or the right button does what the menus promise.</summary>
         private void pcvPanel_MouseDoubleClick(object sender, MouseEventArgs e)
         {
+            this.cursorMenuTimer.Stop();
             if (e.Button == MouseButtons.Middle)
                 this.clickShortcut("dclickwheelbutton");
             else if (e.Button == MouseButtons.Right)
@@ -494,7 +528,7 @@ namespace Gui
                 this.openCursorMenu(this.pcvPanelActive, this.pcvPanelActive.PointToClient(Cursor.Position));
                 e.Handled = true;
             }
-            else if (key != null && this.clickShortcut((e.Control ? "ctrl+" : "") + (e.Shift ? "shift+" : "") + key))
+            else if (key != null && !e.Alt && this.clickShortcut((e.Control ? "ctrl+" : "") + (e.Shift ? "shift+" : "") + key))
             {
                 e.Handled = true;
             }

@@ -102,8 +102,8 @@ namespace Gui
         }
 
         /// <summary>
-        /// Follows the task; when it has ended, a loaded or computed project is fitted into the
-        /// view and the views are drawn.
+        /// Follows the task; when it has ended, a loaded or computed project is fitted into both
+        /// views and the views are drawn.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -118,7 +118,16 @@ namespace Gui
             this.toolStripProgressBar1.Visible = false;
             this.setFileOpsEnable(true);
             if (this.activeProcessingTaskId != ActiveProcessingTaskId.SET_mailbox_channel && Module1.pcvIsProjectLoaded())
-                this.timer1_channelCreated();
+            {
+                // Both views are fitted to the loaded project.
+                PcvPanel active = this.pcvPanelActive;
+                foreach (PcvPanel panel in new[] { this.pcvPanel2, this.pcvPanel })
+                {
+                    this.setActivePanel(panel);
+                    this.timer1_channelCreated();
+                }
+                this.setActivePanel(active);
+            }
             this.activeProcessingTaskId = ActiveProcessingTaskId.none;
             this.updateEnabled = true;
             this.initMultiWindowAndOGL();

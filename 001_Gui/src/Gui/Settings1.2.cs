@@ -39,10 +39,13 @@ namespace Gui
             this.initializing = false;
         }
 
-        /// <summary>Writes the settings file.</summary>
+        /// <summary>
+        /// Writes the settings file. The dialog's boxes were parsed when it closed; the pupils'
+        /// distance may since have come from the User tab's slider, which the box then shows.
+        /// </summary>
         public void save()
         {
-            this.parseNumericFields();
+            this.textBoxPupillaryDistance.Text = Convert.ToString(this.pupillaryDistance_mm);
             List<string> lines = new List<string>();
             foreach (FieldInfo field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
             {

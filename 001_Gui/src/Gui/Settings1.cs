@@ -239,6 +239,7 @@ namespace Gui
             this.textBoxGPUMemoryAllocation.Margin = new Padding(4, 5, 4, 5);
             this.textBoxGPUMemoryAllocation.Name = "textBoxGPUMemoryAllocation";
             this.textBoxGPUMemoryAllocation.Size = new Size(145, 26);
+            this.textBoxGPUMemoryAllocation.Text = "1000";
             this.textBoxGPUMemoryAllocation.TabIndex = 9;
             this.label3.AutoSize = true;
             this.label3.Location = new Point(13, 183);
@@ -269,6 +270,7 @@ namespace Gui
             this.textBoxImageWidth.Margin = new Padding(4, 5, 4, 5);
             this.textBoxImageWidth.Name = "textBoxImageWidth";
             this.textBoxImageWidth.Size = new Size(76, 26);
+            this.textBoxImageWidth.Text = "1920";
             this.textBoxImageWidth.TabIndex = 20;
             this.textBoxImageWidth.Tag = (object) "";
             this.textBoxImageWidth.Leave += new EventHandler(this.textBoxImageWidth_Leave);
@@ -283,6 +285,7 @@ namespace Gui
             this.textBoxImageHeight.Margin = new Padding(4, 5, 4, 5);
             this.textBoxImageHeight.Name = "textBoxImageHeight";
             this.textBoxImageHeight.Size = new Size(76, 26);
+            this.textBoxImageHeight.Text = "1080";
             this.textBoxImageHeight.TabIndex = 21;
             this.textBoxImageHeight.Tag = (object) "";
             this.textBoxImageHeight.Leave += new EventHandler(this.textBoxImageHeight_Leave);
@@ -367,6 +370,7 @@ namespace Gui
             this.textBoxCPUMemoryLimit.Margin = new Padding(4, 5, 4, 5);
             this.textBoxCPUMemoryLimit.Name = "textBoxCPUMemoryLimit";
             this.textBoxCPUMemoryLimit.Size = new Size(145, 26);
+            this.textBoxCPUMemoryLimit.Text = "8000";
             this.textBoxCPUMemoryLimit.TabIndex = 34;
             this.checkBoxInvertShift.AutoSize = true;
             this.checkBoxInvertShift.Location = new Point(531, 367);
@@ -414,6 +418,7 @@ namespace Gui
             this.textBoxPupillaryDistance.Margin = new Padding(4, 5, 4, 5);
             this.textBoxPupillaryDistance.Name = "textBoxPupillaryDistance";
             this.textBoxPupillaryDistance.Size = new Size(72, 26);
+            this.textBoxPupillaryDistance.Text = "65";
             this.textBoxPupillaryDistance.TabIndex = 44;
             this.textBoxPupillaryDistance.Leave += new EventHandler(this.textBoxPupillaryDistance_Leave);
             this.label18.AutoSize = true;
@@ -509,6 +514,7 @@ namespace Gui
             this.textBoxMonitorDistance_cm.Margin = new Padding(4, 5, 4, 5);
             this.textBoxMonitorDistance_cm.Name = "textBoxMonitorDistance_cm";
             this.textBoxMonitorDistance_cm.Size = new Size(72, 26);
+            this.textBoxMonitorDistance_cm.Text = "60";
             this.textBoxMonitorDistance_cm.TabIndex = 55;
             this.label23.AutoSize = true;
             this.label23.Location = new Point(243, 516);
@@ -528,11 +534,13 @@ namespace Gui
             this.textBoxMonitorHeight_cm.Margin = new Padding(4, 5, 4, 5);
             this.textBoxMonitorHeight_cm.Name = "textBoxMonitorHeight_cm";
             this.textBoxMonitorHeight_cm.Size = new Size(72, 26);
+            this.textBoxMonitorHeight_cm.Text = "30";
             this.textBoxMonitorHeight_cm.TabIndex = 58;
             this.textBoxGpuImageMem.Location = new Point(300, 218);
             this.textBoxGpuImageMem.Margin = new Padding(4, 5, 4, 5);
             this.textBoxGpuImageMem.Name = "textBoxGpuImageMem";
             this.textBoxGpuImageMem.Size = new Size(145, 26);
+            this.textBoxGpuImageMem.Text = "1000";
             this.textBoxGpuImageMem.TabIndex = 62;
             this.textBoxGpuImageMem.Leave += new EventHandler(this.textBoxGpuImageMem_Leave);
             this.label25.AutoSize = true;
@@ -605,6 +613,7 @@ namespace Gui
             this.textBoxCSWidth.Margin = new Padding(4, 5, 4, 5);
             this.textBoxCSWidth.Name = "textBoxCSWidth";
             this.textBoxCSWidth.Size = new Size(72, 26);
+            this.textBoxCSWidth.Text = "100";
             this.textBoxCSWidth.TabIndex = 69;
             this.label29.AutoSize = true;
             this.label29.Location = new Point(243, 584);
@@ -624,6 +633,7 @@ namespace Gui
             this.textBoxCSThickness.Margin = new Padding(4, 5, 4, 5);
             this.textBoxCSThickness.Name = "textBoxCSThickness";
             this.textBoxCSThickness.Size = new Size(72, 26);
+            this.textBoxCSThickness.Text = "20";
             this.textBoxCSThickness.TabIndex = 72;
             this.label31.AutoSize = true;
             this.label31.Location = new Point(243, 620);
@@ -643,6 +653,7 @@ namespace Gui
             this.textBoxPlaneOffset.Margin = new Padding(4, 5, 4, 5);
             this.textBoxPlaneOffset.Name = "textBoxPlaneOffset";
             this.textBoxPlaneOffset.Size = new Size(72, 26);
+            this.textBoxPlaneOffset.Text = "0";
             this.textBoxPlaneOffset.TabIndex = 75;
             this.label33.AutoSize = true;
             this.label33.Location = new Point(615, 218);
