@@ -374,7 +374,7 @@ namespace Gui
             this.setActivePanel(this.pcvPanel);
             Module1.pcvSetActiveViewId(0);
             this.renderPCV(true, false, true, true, true);
-            if (this.ContainsFocus)
+            if (Form.ActiveForm == this)
                 this.pcvPanel.Focus();
         }
 
