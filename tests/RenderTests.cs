@@ -132,6 +132,24 @@ public class RenderTests : IClassFixture<Views>
 	}
 
 	[Fact]
+	public void MeasurementLabelDrawnAtTheLabelScale()
+	{
+		// A Z measurement's label starts at the middle of its last segment, 24 pixels above the centre.
+		views.panels[0].rp.ad = Square(Gui.ShapeType.Z, 0xFF000000, 1);
+		int[] yellow = new int[2];
+		for (int scale = 1; scale <= 2; scale++)
+		{
+			views.panels[0].vectorModelArray.labelScaling = scale;
+			Bitmap frame = views.Frame();
+			for (int x = 100; x < 200; x++)
+				for (int y = 70; y < 130; y++)
+					yellow[scale - 1] += frame.GetPixel(x, y).R > 160 && frame.GetPixel(x, y).B < 100 ? 1 : 0;
+		}
+		views.panels[0].rp.ad = null;
+		Assert.True(yellow[0] > 20 && yellow[1] > 3 * yellow[0], yellow[0] + " " + yellow[1]);
+	}
+
+	[Fact]
 	public void CursorDrawnWhereTheMouseIs()
 	{
 		views.panels[0].xlp_pix = 50;

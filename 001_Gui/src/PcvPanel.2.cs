@@ -220,7 +220,7 @@ public partial class PcvPanel
 		GL.UseProgram (0);
 	}
 
-	/// <summary>A measurement's value at its label's place in the view.</summary>
+	/// <summary>A measurement's value at its label's place in the view, at the label scale.</summary>
 	unsafe void drawMeasurement (AfterDraw ad)
 	{
 		if (!Tesselator.isMeasurement (ad.type) || ad.digiPoints.Length < 2)
@@ -232,7 +232,7 @@ public partial class PcvPanel
 		double y = m [1] * label.x + m [5] * label.y + m [9] * label.z + m [13];
 		double w = m [3] * label.x + m [7] * label.y + m [11] * label.z + m [15];
 		if (w > 0)
-			textRendering.drawText (Tesselator.measurementText (ad, value), (int)((x / w + 1) * jSize / 2), (int)((1 - y / w) * iSize / 2), jSize, iSize, Color.Yellow);
+			textRendering.drawText (Tesselator.measurementText (ad, value), (int)((x / w + 1) * jSize / 2), (int)((1 - y / w) * iSize / 2), jSize, iSize, Color.Yellow, vectorModelArray.labelScaling);
 	}
 
 	/// <summary>Draws the shape being digitized; renderADTransparent sets the pass's style.</summary>

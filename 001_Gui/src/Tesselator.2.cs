@@ -51,7 +51,7 @@ public unsafe partial class Tesselator
   public static string measurementText(AfterDraw ad, double value) {
     if (ad.type == Gui.ShapeType.Angle)
       return value.ToString("F4") + (AfterDraw.angleType == AngleType.GON ? " gon" : " deg");
-    return value.ToString("F3") + " " + AfterDraw.unit + (ad.type == Gui.ShapeType.XYProjected || ad.type == Gui.ShapeType.Surface || ad.type == Gui.ShapeType.FilledPolygon ? "2" : "");
+    return value.ToString("F3") + " " + AfterDraw.unit + (ad.type == Gui.ShapeType.XYProjected || ad.type == Gui.ShapeType.Surface || ad.type == Gui.ShapeType.FilledPolygon || ad.type == Gui.ShapeType.OpenPolygon ? "2" : "");
   }
 
   /// <summary>

@@ -20,10 +20,10 @@ public partial class TextRendering
 	}
 
 	/// <summary>
-	/// Draws text in colour with its top left corner at (x, y) pixels from the top left of a view
-	/// of width by height pixels.
+	/// Draws text in colour, scale times its size, with its top left corner at (x, y) pixels from
+	/// the top left of a view of width by height pixels.
 	/// </summary>
-	public void drawText(string text, int x, int y, int width, int height, Color color)
+	public void drawText(string text, int x, int y, int width, int height, Color color, float scale = 1f)
 	{
 		if (oglProgram == 0 || string.IsNullOrEmpty(text))
 		{
@@ -47,8 +47,8 @@ public partial class TextRendering
 			GL.TexImage2D(TextureTarget.Texture2D, 0, PixelInternalFormat.Rgba, image.Width, image.Height, 0, OpenTK.Graphics.OpenGL.PixelFormat.Bgra, PixelType.UnsignedByte, bits.Scan0);
 			image.UnlockBits(bits);
 		}
-		float left = 2f * x / width - 1, right = 2f * (x + size.Width) / width - 1;
-		float top = 1 - 2f * y / height, bottom = 1 - 2f * (y + size.Height) / height;
+		float left = 2f * x / width - 1, right = 2f * (x + size.Width * scale) / width - 1;
+		float top = 1 - 2f * y / height, bottom = 1 - 2f * (y + size.Height * scale) / height;
 		drawQuad(oglProgram, oglVertexArray, oglVertexBuffer, oglTexture, left, bottom, right, top);
 	}
 

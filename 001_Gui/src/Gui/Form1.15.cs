@@ -11,12 +11,14 @@ namespace Gui
     /// </summary>
     public unsafe partial class Form1
     {
-        /// <summary>Adds a point to the shape being digitized and shows its measure.</summary>
+        private int dragVertexIndex;
+
+        /// <summary>Adds a point to the shape being digitized, or sets a single point's, and shows its measure.</summary>
         private void addPoint(double[] xyz)
         {
             this.startShapeModify();
             Point3Dm[] points = afterDraw.digiPoints;
-            Array.Resize(ref points, points.Length + 1);
+            Array.Resize(ref points, afterDraw.getMode() == DigitizeMode.point ? 1 : points.Length + 1);
             points[points.Length - 1] = new Point3Dm { x = xyz[0], y = xyz[1], z = xyz[2], color = afterDraw.color };
             afterDraw.digiPoints = points;
             this.endShapeModify();
@@ -30,6 +32,97 @@ namespace Gui
             LabelPoint label;
             double value = Tesselator.measure(afterDraw, &label);
             this.pointCoordinatesLabel.Text = afterDraw.digiPoints.Length > 1 ? Tesselator.measurementText(afterDraw, value) : "";
+        }
+
+        /// <summary>
+        /// How far, in pixels, the shape shows from pixel (x, y) of the panel: from its nearest
+        /// segment, or, without segments, from its nearest vertex, which vertex gives.
+        /// </summary>
+        private static double pixelsTo(PcvPanel panel, int x, int y, AfterDraw ad, bool segments, out int vertex)
+        {
+            double[] c = panel.camera.camPos, r = panel.camera.rotMatrix, ray = panel.getMouseRay(x, y), next = panel.getMouseRay(x + 1, y);
+            double mu = ray[0] * r[0] + ray[1] * r[1] + ray[2] * r[2], mv = ray[0] * r[3] + ray[1] * r[4] + ray[2] * r[5];
+            double pixel = next[0] * r[0] + next[1] * r[1] + next[2] * r[2] - mu, best = double.MaxValue;
+            Point3Dm[] p = ad.digiPoints;
+            double[] u = new double[p.Length], v = new double[p.Length];
+            vertex = -1;
+            for (int i = 0; i < p.Length; i++)
+            {
+                // Where the vertex shows, in pixels from (x, y); behind the camera, nowhere.
+                double dx = p[i].x - c[0], dy = p[i].y - c[1], dz = p[i].z - c[2], depth = -(dx * r[6] + dy * r[7] + dz * r[8]);
+                u[i] = depth > 0 ? ((dx * r[0] + dy * r[1] + dz * r[2]) / depth - mu) / pixel : double.NaN;
+                v[i] = depth > 0 ? ((dx * r[3] + dy * r[4] + dz * r[5]) / depth - mv) / pixel : double.NaN;
+                int a = segments && i > 0 ? i - 1 : i;
+                double su = u[i] - u[a], sv = v[i] - v[a], length2 = su * su + sv * sv;
+                double t = length2 > 0 ? Math.Max(0, Math.Min(1, -(u[a] * su + v[a] * sv) / length2)) : 0;
+                double distance = Math.Sqrt((u[a] + t * su) * (u[a] + t * su) + (v[a] + t * sv) * (v[a] + t * sv));
+                if (distance < best)
+                {
+                    best = distance;
+                    vertex = i;
+                }
+            }
+            return best;
+        }
+
+        /// <summary>In modify mode a press within ten pixels of a vertex of the active shape grabs it.</summary>
+        private void grabVertex(PcvPanel panel, int x, int y)
+        {
+            if (pixelsTo(panel, x, y, afterDraw, false, out this.dragVertexIndex) < 10)
+                afterDraw.isDragging = true;
+        }
+
+        /// <summary>The grabbed vertex goes to the 3D cursor, one shape modification a move; drop ends the drag.</summary>
+        private void dragVertex(bool drop)
+        {
+            this.startShapeModify();
+            Point3Dm q = afterDraw.digiPoints[this.dragVertexIndex];
+            q.x = this.cursor3D[0];
+            q.y = this.cursor3D[1];
+            q.z = this.cursor3D[2];
+            if (drop)
+                afterDraw.drop();
+            this.endShapeModify();
+            this.showMeasurement();
+            if (drop)
+                this.renderAllViews();
+        }
+
+        /// <summary>
+        /// The shape of the reference layers nearest to where the panel was clicked: its feature
+        /// code and measure go to the status bar, or, to select, it becomes the active shape.
+        /// </summary>
+        private void identifyShape(PcvPanel panel, int x, int y, bool select)
+        {
+            AfterDraw nearest = null;
+            double best = double.MaxValue;
+            int vertex;
+            for (int layer = 1; layer < this.refDraw.Length; layer++)
+            {
+                foreach (AfterDraw ad in this.refDraw[layer])
+                {
+                    double distance = pixelsTo(panel, x, y, ad, true, out vertex);
+                    if (distance < best)
+                    {
+                        best = distance;
+                        nearest = ad;
+                    }
+                }
+            }
+            if (nearest == null)
+                return;
+            LabelPoint label;
+            if (!select)
+            {
+                this.pointCoordinatesLabel.Text = nearest.featureCode + " " + Tesselator.measurementText(nearest, Tesselator.measure(nearest, &label));
+                return;
+            }
+            this.startShapeModify();
+            afterDraw = new AfterDraw(nearest);
+            this.endShapeModify();
+            this.reflectDigitizing2Menu();
+            this.showMeasurement();
+            this.renderAllViews();
         }
 
         private void activeToolStripMenuItem_Click(object sender, EventArgs e)
@@ -143,7 +236,7 @@ namespace Gui
             cameraLockedDraw.setShapeType(ShapeType.eShapeXSection);
             cameraLockedDraw.digiPoints = new[] { a.clone(), b.clone() };
             this.pcvPanel.rp.camLocked = this.pcvPanel2.rp.camLocked = cameraLockedDraw;
-            double fx = dy / length, fy = -dx / length;
+            double fx = -dy / length, fy = dx / length;
             DualBufferCamera cam = this.pcvPanelActive.camera;
             Array.Copy(new[] { fy, -fx, 0, 0, 0, 1, -fx, -fy, 0 }, cam.rotMatrix, 9);
             cam.camPos[0] = (a.x + b.x) / 2 - fx * length;
@@ -228,13 +321,25 @@ namespace Gui
             double side = (upLeft ? 1 : -1) * fixedX / 1000;
             for (int i = 0; i < p.Length; i++)
             {
-                double angle = Corner.getElementAngle_deg(afterDraw, Math.Min(i, p.Length - 2)) * Math.PI / 180;
+                // An inner vertex goes along the bisector to where the two offset segments meet.
+                double before = Corner.getElementAngle_deg(afterDraw, Math.Max(i - 1, 0)) * Math.PI / 180;
+                double half = (Corner.getElementAngle_deg(afterDraw, Math.Min(i, p.Length - 2)) * Math.PI / 180 - before) / 2;
                 Point3Dm q = offsetElement.digiPoints[i];
-                q.x -= side * Math.Sin(angle);
-                q.y += side * Math.Cos(angle);
+                q.x -= side * Math.Sin(before + half) / Math.Cos(half);
+                q.y += side * Math.Cos(before + half) / Math.Cos(half);
                 q.z += fixedZ / 1000 + (adjust4Dz ? fixedX / 1000 * slope / 100 : 0);
             }
             this.pcvPanel.rp.afterDrawOverlay = this.pcvPanel2.rp.afterDrawOverlay = offsetElement;
+            this.renderAllViews();
+        }
+
+        /// <summary>The offset element moves up by dz.</summary>
+        private void bumpOffsetElement(double dz)
+        {
+            this.startShapeModify();
+            foreach (Point3Dm q in offsetElement.digiPoints)
+                q.z += dz;
+            this.endShapeModify();
             this.renderAllViews();
         }
     }

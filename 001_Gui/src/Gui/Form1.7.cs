@@ -281,6 +281,7 @@ namespace Gui
         private void resetZoomAndPerspective(ProjectionImageData* view)
         {
             view->zoom = 1;
+            Module1.pcvResetClip();
         }
 
         /// <summary>
@@ -381,7 +382,7 @@ namespace Gui
             this.mousePrevious = e.Location;
             this.mouseLocation = e.Location;
             this.mouseStopped.Restart();
-            if ((this.leftButtonPressed || this.rightButtonPressed) && !this.preventMouseMove)
+            if ((this.leftButtonPressed || this.rightButtonPressed) && !this.preventMouseMove && !afterDraw.isDragging)
             {
                 if (this.leftButtonPressed)
                 {
@@ -414,12 +415,16 @@ namespace Gui
             this.toolStripStatusLabelCoordinates.Text = string.Format("N {0:F3}  E {1:F3}  Z {2:F3}", this.cursor3D[1], this.cursor3D[0], this.cursor3D[2]);
             if (this.radioButtonStereoAuto.Checked)
                 this.applyStereo();
+            if (afterDraw.isDragging)
+                this.dragVertex(false);
             this.renderOpenGL((int)ThreadOpenGLMessage.MULTI_LAYER);
         }
 
         /// <summary>The middle button opens the cursor menu; the others start a drag.</summary>
         private void pcvPanel_MouseDown(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Left && this.activeOperationMode == ActiveOperationMode.modifyGeometry)
+                this.grabVertex((PcvPanel)sender, e.X, e.Y);
             this.mousePrevious = this.mouseDownAt = e.Location;
             this.leftButtonPressedBefore = this.leftButtonPressed;
             this.middleButtonPressedBefore = this.middleButtonPressed;
@@ -439,7 +444,11 @@ namespace Gui
                 this.stealthMouseCompanionButtonRelease(e);
             bool click = this.leftButtonPressed && Math.Abs(e.X - this.mouseDownAt.X) + Math.Abs(e.Y - this.mouseDownAt.Y) < 3;
             this.leftButtonPressed = this.middleButtonPressed = this.rightButtonPressed = false;
-            if (click && (this.activeOperationMode == ActiveOperationMode.normal || this.activeOperationMode == ActiveOperationMode.createGeometry))
+            if (afterDraw.isDragging)
+                this.dragVertex(true);
+            else if (click && (this.identifyShapeToolStripMenuItem.Checked || this.activeOperationMode == ActiveOperationMode.DIGITIZE && this.subOperationMode == SubOperationMode.SELECT_POINT))
+                this.identifyShape((PcvPanel)sender, e.X, e.Y, !this.identifyShapeToolStripMenuItem.Checked);
+            else if (click && (this.activeOperationMode == ActiveOperationMode.normal || this.activeOperationMode == ActiveOperationMode.createGeometry))
                 this.addPoint(this.cursor3D);
         }
 
@@ -451,7 +460,9 @@ namespace Gui
         {
             this.wheelRolling = true;
             this.lastWheel_ms = Module1.GetTickCount();
-            if (this.wheelOperationMode == 1 || this.wheelOperationMode == 2)
+            if (this.subOperationMode == SubOperationMode.elementZBump)
+                this.bumpOffsetElement(e.Delta / 120.0 * this.settings.deltaZ / 1000);
+            else if (this.wheelOperationMode == 1 || this.wheelOperationMode == 2)
             {
                 this.camera.move(e.Delta / 120.0 * this.cursorDepth * 0.1, false);
                 this.renderPCV(true);
