@@ -72,16 +72,21 @@ namespace Gui
                 afterDraw.isDragging = true;
         }
 
-        /// <summary>The grabbed vertex goes to the 3D cursor, one shape modification a move; drop ends the drag.</summary>
+        /// <summary>The grabbed vertex goes to the 3D cursor, or drop ends the drag: each one shape modification.</summary>
         private void dragVertex(bool drop)
         {
-            this.startShapeModify();
             Point3Dm q = afterDraw.digiPoints[this.dragVertexIndex];
-            q.x = this.cursor3D[0];
-            q.y = this.cursor3D[1];
-            q.z = this.cursor3D[2];
+            this.startShapeModify();
             if (drop)
+            {
                 afterDraw.drop();
+            }
+            else
+            {
+                q.x = this.cursor3D[0];
+                q.y = this.cursor3D[1];
+                q.z = this.cursor3D[2];
+            }
             this.endShapeModify();
             this.showMeasurement();
             if (drop)
@@ -114,7 +119,7 @@ namespace Gui
             LabelPoint label;
             if (!select)
             {
-                this.pointCoordinatesLabel.Text = nearest.featureCode + " " + Tesselator.measurementText(nearest, Tesselator.measure(nearest, &label));
+                this.pointCoordinatesLabel.Text = (nearest.featureCode + " " + Tesselator.measurementText(nearest, Tesselator.measure(nearest, &label))).Trim();
                 return;
             }
             this.startShapeModify();
