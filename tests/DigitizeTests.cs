@@ -61,7 +61,7 @@ public class DigitizeTests : IClassFixture<MainWindow>
 		Mouse("OnMouseUp", MouseButtons.Left, cx + 104, cy + 50);
 		Window.Field<ToolStripItem>(form, "createElementsToolStripMenuItem").PerformClick();
 		Assert.True(p[1].y < 0 && p[1].x > p[0].x && !Gui.Form1.afterDraw.isDragging);
-		Assert.Equal(new[] { 0, 0, 10.0 }, form.pcvPanel.camera.camPos);
+		Assert.Equal(new[] { 0, 0, ground + 10 }, form.pcvPanel.camera.camPos);
 		double lastX = p[2].x;
 		Window.Field<ToolStripItem>(form, "reverseOrderOfVerticesshiftRToolStripMenuItem").PerformClick();
 		Assert.Equal(lastX, Gui.Form1.afterDraw.digiPoints[0].x);
@@ -111,7 +111,7 @@ public class DigitizeTests : IClassFixture<MainWindow>
 		Mouse("OnMouseWheel", MouseButtons.None, 10, 10, 240);
 		Window.Field<ToolStripItem>(form, "createElementsToolStripMenuItem").PerformClick();
 		Assert.Equal(z + form.settings.deltaZ / 500.0, corner.z, 9);
-		Assert.Equal(new[] { 0, 0, 10.0 }, form.pcvPanel.camera.camPos);
+		Assert.Equal(new[] { 0, 0, ground + 10 }, form.pcvPanel.camera.camPos);
 	}
 
 	[Fact]
