@@ -123,14 +123,17 @@ internal static unsafe partial class Module1
 		imageMemoryFlushed = flush;
 	}
 
-	/// <summary>Writes the camera's corrections and lens to camera&lt;id&gt;.cal beside the mission.</summary>
+	/// <summary>
+	/// Writes the camera's adjustments (lever arm included), corrections and lens to
+	/// camera&lt;id&gt;.cal beside the mission.
+	/// </summary>
 	public static void pcvSaveCamera(uint camId)
 	{
 		savedCameras.Add(camId);
 		MissionCamera cam = pcvGetCamera((int)camId);
 		if (cam != null && attachedMission != null)
 		{
-			File.WriteAllLines(Path.Combine(Path.GetDirectoryName(attachedMission), "camera" + camId + ".cal"), new[] { "Name=" + cam.name, "Correction=" + string.Join(" ", cam.correction), "Lens=" + string.Join(" ", cam.lens) });
+			File.WriteAllLines(Path.Combine(Path.GetDirectoryName(attachedMission), "camera" + camId + ".cal"), new[] { "Name=" + cam.name, "Adjustment=" + string.Join(" ", cam.adjustment), "Correction=" + string.Join(" ", cam.correction), "Lens=" + string.Join(" ", cam.lens) });
 		}
 	}
 
@@ -332,10 +335,26 @@ internal static unsafe partial class Module1
 		}
 	}
 
-	/// <summary>Starts showing a channel that the project holds; false when it holds none such.</summary>
+	/// <summary>
+	/// The channels that a combined channel shows together, as its name says (RGB 1, Intensity 5,
+	/// Elevation 6, Classification 7, Surface 16, Surfel 21, Groups 31, Assigned Image 40,
+	/// Gaussian Splat 50); No Color and Transparent need none.
+	/// </summary>
+	static readonly Dictionary<int, ulong> combinedChannels = new Dictionary<int, ulong>
+	{
+		{ 0, 0 }, { 52, 0 }, { 9, 1UL << 6 | 1UL << 16 }, { 10, 1UL << 1 | 1UL << 16 }, { 12, 1UL << 7 | 1UL << 5 },
+		{ 20, 1UL << 1 | 1UL << 5 | 1UL << 21 }, { 22, 1UL << 31 | 1UL << 50 }, { 23, 1UL << 31 | 1UL << 21 },
+		{ 27, 1UL << 31 | 1UL << 5 }, { 45, 1UL << 31 | 1UL << 1 }, { 46, 1UL << 40 | 1UL << 21 }
+	};
+
+	/// <summary>
+	/// Starts showing a channel that the project holds, or a combined one whose channels it
+	/// holds; false when it holds none such.
+	/// </summary>
 	public static bool pcvSetChannel(int channel)
 	{
-		if (!projectLoaded || channel < 0 || channel >= 64 || (channels & 1UL << channel) == 0)
+		ulong needed = combinedChannels.ContainsKey(channel) ? combinedChannels[channel] : 1UL << channel;
+		if (!projectLoaded || channel < 0 || channel >= 64 || (channels & needed) != needed)
 		{
 			return false;
 		}

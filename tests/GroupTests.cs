@@ -49,7 +49,7 @@ public class GroupTests
 
 			PickClass(form, "disableSnapOnClassToolStripMenuItem", 1);
 			Assert.False(Bit(Module1.snapMask, 6));
-			Assert.True(Bit(Module1.snapMask, 2));
+			Assert.False(Bit(Module1.visibleMask, 2));
 
 			Click(form, "selectAllToolStripMenuItem");
 			PickClass(form, "classifySelectedToolStripMenuItem", 1);

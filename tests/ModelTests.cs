@@ -89,6 +89,7 @@ public class ModelTests : IClassFixture<MainWindow>
 		unsafe
 		{
 			Assert.Equal(0xFFFF0000, model.color_data[2]);
+			Assert.Equal(0xFFFFFFFF, form.pcvPanel2.vectorModelArray.models[1000].color_data[0]);
 		}
 	}
 }

@@ -58,7 +58,10 @@ public class ProjectTests
 		Gui.Form1 form = Window.Open(dir);
 		try
 		{
+			Window.Answering(dialog => { ((Gui.ScannerFrequency)dialog).textBoxScannerFreq1.Text = "250000"; dialog.DialogResult = DialogResult.OK; return true; }, () => Window.Field<ToolStripItem>(form, "setScannerFrequencyToolStripMenuItem").PerformClick());
 			Load(form, TwoFiles(dir));
+			Assert.Equal(250000, Module1.scannerFrequency_Hz);
+			Assert.True(Window.Field<CheckBox>(form.channelSelection, "checkBoxSurfel").Enabled);
 			Assert.True(Module1.pcvIsProjectLoaded());
 			Assert.Equal(150ul, Module1.pointCount);
 			Assert.Equal(new[] { 0, 0, -5, 30, 40, 5.0 }, Module1.bounds);
@@ -93,6 +96,8 @@ public class ProjectTests
 			Assert.Equal(0ul, Module1.channels & 2);
 			Assert.Equal(7, Module1.activeChannel);
 			Assert.True(Window.Field<ToolStripItem>(form, "toolStripMenuItemFile").Enabled);
+			Window.Field<ToolStripItem>(form, "noColoringToolStripMenuItem").PerformClick();
+			Window.Pump(() => Module1.activeChannel == 0);
 		}
 		finally
 		{
@@ -111,6 +116,7 @@ public class ProjectTests
 			File.WriteAllLines(project, new[] { "[TerraScan project]", "Block gone.las" });
 			string[] answered = Window.Answering(dialog => { dialog.DialogResult = DialogResult.OK; return true; }, () => Window.Call(form, "convertProject", project, Gui.ActiveProcessingTaskId.CONVERT_TERRA_SCAN_PROJECT)).ToArray();
 			Assert.Contains("Error", answered);
+			Assert.Null(form.projectFileName);
 			Assert.Equal(Gui.ActiveProcessingTaskId.none, form.activeProcessingTaskId);
 		}
 		finally

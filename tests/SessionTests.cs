@@ -45,6 +45,9 @@ public class SessionTests
 		Gui.Form1 form = Window.Open(dir);
 		string project = Module1.pcvCreateProject(new[] { ProjectTests.Las(dir, "a.las", 10, 0, 0, 0, 10, 20, 5) });
 		ProjectTests.Load(form, project, ptc, trajectories);
+		File.WriteAllLines(Path.Combine(dir, "f.mis"), new[] { "CameraCount=1", "Name0=Front" });
+		File.WriteAllLines(Path.Combine(dir, "f.iml"), new[] { "Image=a" });
+		Window.Call(form, "attachMission", Path.Combine(dir, "f.mis"), Path.Combine(dir, "f.iml"));
 		Assert.Equal(new object[] { "Ground", "Building" }, new object[] { form.classificationSelect.comboBoxClassificationCode.Items[0], form.classificationSelect.comboBoxClassificationCode.Items[1] });
 		form.pcvPanel.camera.camPos[0] = 123;
 		form.settings.defaultSessionFile = session;
@@ -61,6 +64,7 @@ public class SessionTests
 			Assert.Equal(ptc, form.classificationMask.ptcFile);
 			Assert.Equal(1, form.numTrj);
 			Assert.Equal(123, form.pcvPanel.camera.camPos[0]);
+			Assert.False(Window.Field<CheckBox>(form, "checkBoxCam1").Enabled);
 		}
 		finally
 		{

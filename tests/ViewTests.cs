@@ -50,7 +50,9 @@ public class ViewTests
 			Size recorded = new Bitmap(frames[0]).Size;
 			Assert.Equal(form.pcvPanel.Size, recorded);
 
+			File.Copy(frames[1], Path.Combine(Directory.CreateDirectory(Path.Combine(records, "old")).FullName, "tstereoL0_00009.jpg"));
 			Click(form, "playbackARecordingToolStripMenuItem_Click");
+			Assert.Equal(frames.OrderBy(f => f, StringComparer.Ordinal), form.playBackL);
 			Assert.False(form.pcvPanel2.Visible);
 			// The window takes the size at which the view shows the frames as recorded.
 			Window.Pump(() => form.pcvPanel.Size == recorded && form.playBackPosition >= 1);

@@ -56,7 +56,9 @@ public static unsafe class ModelFile
     }
     if (uvs.Count == 0)
       uvs.AddRange(new float[] { 0, 0 });
-    ThreadOpenGLParams p = new ThreadOpenGLParams { pointCnt = points.Count / 3, triangleCnt = triangles.Count / 3, texture = texture ?? new Bitmap(1, 1) };
+    if (texture == null)
+      (texture = new Bitmap(1, 1)).SetPixel(0, 0, Color.White);
+    ThreadOpenGLParams p = new ThreadOpenGLParams { pointCnt = points.Count / 3, triangleCnt = triangles.Count / 3, texture = texture };
     p.points = (int*)copy(points.ToArray());
     p.triIndexes = (int*)copy(triangles.ToArray());
     p.uvIndexes = (int*)copy(uvMaps.ToArray());

@@ -20,13 +20,19 @@ namespace Gui
         {
         }
 
+        /// <summary>Raised when the Attach PTC button has taken a class file.</summary>
+        public event EventHandler PtcFileAttached;
+
         private void buttonLoadPTC_Click(object sender, EventArgs e)
         {
             using (OpenFileDialog dialog = new OpenFileDialog())
             {
                 dialog.Filter = "Point classes (*.ptc)|*.ptc|All files (*.*)|*.*";
-                if (dialog.ShowDialog(this) == DialogResult.OK)
-                    this.setPtcFile(dialog.FileName);
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                    return;
+                this.setPtcFile(dialog.FileName);
+                if (this.PtcFileAttached != null)
+                    this.PtcFileAttached(this, EventArgs.Empty);
             }
         }
 

@@ -57,7 +57,7 @@ namespace Gui
 
         /// <summary>
         /// Puts the cameras back, then loads the project without fitting the view, and attaches
-        /// the class file and the trajectories of the session.
+        /// the mission, the class file and the trajectories of the session.
         /// </summary>
         private void loadSession(string sessionFile)
         {
@@ -84,8 +84,8 @@ namespace Gui
                     Array.Copy(values, 3, panels[v].camera.rotMatrix, 0, 9);
                 }
             }
-            this.missionFilename = session.ContainsKey("mission") ? session["mission"] : null;
-            this.imagelistFilename = session.ContainsKey("imagelist") ? session["imagelist"] : null;
+            if (session.ContainsKey("mission") && session["mission"].Length > 0)
+                this.attachMission(session["mission"], session.ContainsKey("imagelist") ? session["imagelist"] : "");
             if (session.ContainsKey("trajectories") && Directory.Exists(session["trajectories"]))
                 this.attachTrajectories(session["trajectories"]);
             if (session.ContainsKey("project") && session["project"].Length > 0)
@@ -201,7 +201,7 @@ namespace Gui
             this.customTrajectory.Add(new DualBufferCamera(this.pcvPanelActive.camera));
             if (this.customTrajectory.Count < 2)
                 return;
-            TrjPosition[] positions = this.customTrajectory.ConvertAll(c => new TrjPosition { x = c.camPos[0], y = c.camPos[1], z = c.camPos[2], Heading = Math.Atan2(-c.rotMatrix[6], -c.rotMatrix[7]) * 180 / Math.PI }).ToArray();
+            TrjPosition[] positions = this.customTrajectory.ConvertAll(c => new TrjPosition { x = c.camPos[0], y = c.camPos[1], z = c.camPos[2], Heading = (c.rotMatrix[6] * c.rotMatrix[6] + c.rotMatrix[7] * c.rotMatrix[7] < 1e-12 ? Math.Atan2(c.rotMatrix[3], c.rotMatrix[4]) : Math.Atan2(-c.rotMatrix[6], -c.rotMatrix[7])) * 180 / Math.PI }).ToArray();
             this.numTrj = Module1.pcvSetVisualizationTrajectory(positions);
             this.pcvPanel.camera.trjCnt = this.pcvPanel2.camera.trjCnt = this.numTrj;
             this.detachToolStripMenuItem.Enabled = true;

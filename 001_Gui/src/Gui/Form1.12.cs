@@ -48,6 +48,7 @@ namespace Gui
                 MessageBox.Show("Cannot open the mission " + mission + "\nor its image list " + imageList + "\n", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
+            Module1.pcvEnableImageList(!this.noTextureToolStripMenuItem.Checked);
             this.missionFilename = mission;
             this.imagelistFilename = imageList;
             CheckBox[] enables = this.getCameraEnableCheckBoxes();

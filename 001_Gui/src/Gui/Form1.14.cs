@@ -14,8 +14,7 @@ namespace Gui
         {
             if (this.classificationMask == null || this.classificationMask.ShowDialog(this) != DialogResult.OK)
                 return;
-            Module1.pcvSetVisibilityMask(this.classificationMask.cMask256);
-            this.renderPCV(true);
+            this.updateClassMasks();
         }
 
         /// <summary>The visible and snappable lists of the groups dialog go to the engine.</summary>
@@ -23,19 +22,33 @@ namespace Gui
         {
             if (this.classificationWithGroups == null || this.classificationWithGroups.ShowDialog(this) != DialogResult.OK)
                 return;
+            ClassMask.fill(this.classificationMask.cMask256, this.classificationWithGroups.checkedListBoxClassesVisible, this.classificationMask.getClassificationLevels());
+            this.classificationMask.updateGui();
             this.updateClassMasks();
         }
 
+        /// <summary>
+        /// The classes shown, kept as the classification dialog's mask, which the groups dialog's
+        /// visible list shows too, and the snappable list go to the engine.
+        /// </summary>
         private void updateClassMasks()
         {
-            this.classificationWithGroups.validateSnappable();
-            ClassificationMask256 visible, snap;
             uint[] levels = this.classificationMask.getClassificationLevels();
-            ClassMask.fill(&visible, this.classificationWithGroups.checkedListBoxClassesVisible, levels);
+            for (int i = 0; i < this.classificationWithGroups.checkedListBoxClassesVisible.Items.Count; i++)
+                this.classificationWithGroups.checkedListBoxClassesVisible.SetItemChecked(i, ClassMask.has(this.classificationMask.cMask256, levels[i]));
+            this.classificationWithGroups.validateSnappable();
+            ClassificationMask256 snap;
             ClassMask.fill(&snap, this.classificationWithGroups.checkedListBoxClassesSnappable, levels);
-            Module1.pcvSetVisibilityMask(&visible);
+            Module1.pcvSetVisibilityMask(this.classificationMask.cMask256);
             Module1.pcvSetSnapMask(&snap);
             this.renderPCV(true);
+        }
+
+        /// <summary>A class file that the visibility dialog attached becomes the other dialogs' classes.</summary>
+        private void classificationMask_PtcFileAttached(object sender, EventArgs e)
+        {
+            this.channelSelection.setClassificationMask(this.classificationMask);
+            this.setClassificationForGui();
         }
 
         /// <summary>The class chosen in the classify dialog, as a level; -1 when none.</summary>

@@ -811,6 +811,9 @@ namespace Gui
             classificationSelect = csel;
             classificationWithGroups = new ClassificationWithGroups(classificationMask, csel);
             channelSelection = new ChannelSelection(classificationMask);
+            channelSelection.frequency1_Hz = scannerFrequency_Hz;
+            if (Module1.pcvGetGPUDetectedMemory() > 0)
+                channelSelection.setGpuMode();
 
             // These dialogs are owned by the form and reused; they are hidden instead of disposed.
             classificationMask.Owner =
@@ -835,6 +838,7 @@ namespace Gui
                 classificationMask.setPtcFile(classificationMask.getPtcFileName(projectName));
 
             channelSelection.setClassificationMask(classificationMask);
+            classificationMask.PtcFileAttached += new EventHandler(this.classificationMask_PtcFileAttached);
             // set only old style one per project classification levels
             classificationSelect.setClassificationLevels(classificationMask.getClassificationLevels());
             classificationWithGroups.setClassificationLevels(classificationMask.getClassificationLevels());

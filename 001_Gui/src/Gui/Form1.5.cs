@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 
@@ -643,7 +644,7 @@ namespace Gui
 			// still set up below.
 			try
 				{
-				var rightFiles = Directory.EnumerateFiles(path, "tstereoL*.jpg", SearchOption.AllDirectories);
+				var rightFiles = Directory.EnumerateFiles(path, "tstereoL*.jpg", SearchOption.TopDirectoryOnly).OrderBy(f => f, StringComparer.Ordinal);
 
 				if (rightFiles != null)
 				    {
@@ -665,7 +666,7 @@ namespace Gui
 				{
 				pbImageL                = new Bitmap[0];
 
-				var leftFiles = Directory.EnumerateFiles(path, "tstereoR*.jpg", SearchOption.AllDirectories);
+				var leftFiles = Directory.EnumerateFiles(path, "tstereoR*.jpg", SearchOption.TopDirectoryOnly).OrderBy(f => f, StringComparer.Ordinal);
 				if (leftFiles != null)
 				    {
 				    playBackListR	= leftFiles.GetEnumerator();
@@ -1079,13 +1080,11 @@ namespace Gui
 			{
 			getCameraEnableCheckBoxes();
 
-			// A new step size takes effect right away: the GUI is refreshed for the active camera
-			// and the camera is adjusted again with the new range.
+			// A new step size takes effect right away: the sliders show the active camera's
+			// adjustments at the new step, which leaves the adjustments as they are.
 			int camera_id				= getActiveCamId();
 
 			setActiveCamGUI(camera_id);
-
-			adjustCamera(camera_id);
 
 			renderPCV(true);
 			}
@@ -1280,7 +1279,9 @@ namespace Gui
 			// using disposes the dialog after it closes modally.
 			using (ScannerFrequency frequencyDlg = new ScannerFrequency ())
 				{
-				frequencyDlg.ShowDialog();
+				frequencyDlg.textBoxScannerFreq1.Text = Convert.ToString(scannerFrequency_Hz);
+				if (frequencyDlg.ShowDialog() == DialogResult.OK)
+					scannerFrequency_Hz = Convert.ToDouble(frequencyDlg.textBoxScannerFreq1.Text);
 				}
 			GC.KeepAlive(this);
 		}

@@ -203,6 +203,8 @@ namespace Gui
         private void renderPCV(bool updateImage, bool moving, bool overlays, bool cursor, bool otherView)
         {
             PcvPanel panel = this.pcvPanelActive;
+            Module1.pcvSetRenderingParameter("timeStampFilter", this.checkBoxTimeStamp.Checked ? 1 : 0);
+            Module1.pcvSetRenderingParameter("timeStamp", this.trackBarTimeStamp.Value);
             if (updateImage && panel.leftBuf != null && panel.Height <= panel.maxISize && panel.Width <= panel.maxJSize)
             {
                 Module1.pcvLockPageSec(panel.viewId);
@@ -444,14 +446,17 @@ namespace Gui
         }
 
         /// <summary>
-        /// The wheel moves the camera along its view, a tenth of the distance to the cursor a
-        /// notch, or raises the highlighted elevation a decimetre a notch.
+        /// The wheel rolls through the attached images in Image Selection Mode, else moves the
+        /// camera along its view, a tenth of the distance to the cursor a notch, or raises the
+        /// highlighted elevation a decimetre a notch.
         /// </summary>
         private void pcvPanel_MouseWheel(object sender, MouseEventArgs e)
         {
             this.wheelRolling = true;
             this.lastWheel_ms = Module1.GetTickCount();
-            if (this.wheelOperationMode == 1 || this.wheelOperationMode == 2)
+            if (this.imageSelectionModeToolStripMenuItem.Checked)
+                this.rollingImageIndex = Math.Max(0, Math.Min(Module1.imageCount - 1, this.rollingImageIndex + e.Delta / 120));
+            else if (this.wheelOperationMode == 1 || this.wheelOperationMode == 2)
             {
                 this.camera.move(e.Delta / 120.0 * this.cursorDepth * 0.1, false);
                 this.renderPCV(true);

@@ -10,6 +10,9 @@ namespace Gui
     /// </summary>
     public unsafe partial class Form1
     {
+        /// <summary>The scanner frequency that Set Scanner Frequency keeps for the conversions.</summary>
+        private double scannerFrequency_Hz;
+
         /// <summary>Opens a TerraScan project, with the channels that the conversion dialog asks for.</summary>
         private void ConvertTerraScanProject(ActiveProcessingTaskId taskId)
         {
@@ -39,16 +42,25 @@ namespace Gui
 
         /// <summary>
         /// Sets up the project's classification dialogs and, when the conversion dialog says OK,
-        /// starts loading it with the first channel that it asks for.
+        /// starts loading it with the first channel that it asks for; else, or when the engine
+        /// can't open it, the loaded project's name and dialogs stay.
         /// </summary>
         private void convertProject(string projectFile, ActiveProcessingTaskId taskId)
         {
-            this.projectFileName = projectFile;
             this.settings.defaultTerraScanProjectDir = Path.GetDirectoryName(projectFile);
             this.settings.needSave = true;
+            ClassificationMask mask = this.classificationMask;
+            ClassificationSelect select = this.classificationSelect;
+            ClassificationWithGroups groups = this.classificationWithGroups;
             this.InitClassificationMaskDialogs(null, null, projectFile, "");
-            if (this.channelSelection.ShowDialog(this) != DialogResult.OK)
+            if (this.channelSelection.ShowDialog(this) != DialogResult.OK || !this.ConvertTerraScanProjectStart(projectFile, (uint)Utility.getBitMaskValueAtK(this.channelSelection.getChannelMask(), 0), taskId))
+            {
+                this.classificationMask = mask;
+                this.classificationSelect = select;
+                this.classificationWithGroups = groups;
                 return;
+            }
+            this.projectFileName = projectFile;
             if (this.channelSelection.textBoxPTC.Text.Length > 2)
             {
                 this.classificationMask.setPtcFile(this.channelSelection.textBoxPTC.Text);
@@ -58,22 +70,19 @@ namespace Gui
             }
             if (Directory.Exists(this.channelSelection.textBoxTrajectory.Text))
                 this.attachTrajectories(this.channelSelection.textBoxTrajectory.Text);
-            uint initialChannel = (uint)Utility.getBitMaskValueAtK(this.channelSelection.getChannelMask(), 0);
-            if (taskId == ActiveProcessingTaskId.LAS_FILES_PROJECT_RELOAD)
-                this.ReloadTerraScanProjectStart(initialChannel);
-            else
-                this.ConvertTerraScanProjectStart(projectFile, initialChannel, taskId);
         }
 
-        private void ConvertTerraScanProjectStart(string projectFileName, uint initialChannel, ActiveProcessingTaskId taskId)
+        /// <summary>Starts loading the project; false, told to the user, when it can't be opened.</summary>
+        private bool ConvertTerraScanProjectStart(string projectFileName, uint initialChannel, ActiveProcessingTaskId taskId)
         {
             Module1.pcvSetConversionOptions(this.channelSelection.getCreateShadowProjectOption(), this.channelSelection.shadowBlockSize_MPoints, this.channelSelection.frequency1_Hz);
             if (!Module1.pcvOpenProject(projectFileName, this.channelSelection.getChannelMask(), initialChannel))
             {
                 MessageBox.Show("Cannot open the project " + projectFileName + "\nor a point file that it lists.\n", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
+                return false;
             }
             this.startTask(taskId);
+            return true;
         }
 
         /// <summary>Shows a channel of the project.</summary>
