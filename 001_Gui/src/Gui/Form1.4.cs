@@ -813,6 +813,9 @@ namespace Gui
             classificationSelect = csel;
             classificationWithGroups = new ClassificationWithGroups(classificationMask, csel);
             channelSelection = new ChannelSelection(classificationMask);
+            channelSelection.frequency1_Hz = scannerFrequency_Hz;
+            if (Module1.pcvGetGPUDetectedMemory() > 0)
+                channelSelection.setGpuMode();
 
             // These dialogs are owned by the form and reused; they are hidden instead of disposed.
             classificationMask.Owner =
@@ -837,6 +840,7 @@ namespace Gui
                 classificationMask.setPtcFile(classificationMask.getPtcFileName(projectName));
 
             channelSelection.setClassificationMask(classificationMask);
+            classificationMask.PtcFileAttached += new EventHandler(this.classificationMask_PtcFileAttached);
             // set only old style one per project classification levels
             classificationSelect.setClassificationLevels(classificationMask.getClassificationLevels());
             classificationWithGroups.setClassificationLevels(classificationMask.getClassificationLevels());
@@ -855,9 +859,9 @@ namespace Gui
             // Snappability is checked after the masks are set, so it sees the final masks.
             classificationWithGroups.validateSnappable();
         }
-        private void ReloadTerraScanProjectStart(UInt32 initialChannel)
+        private bool ReloadTerraScanProjectStart(UInt32 initialChannel)
         {
-            ConvertTerraScanProjectStart(projectFileName, initialChannel, ActiveProcessingTaskId.LAS_FILES_PROJECT_RELOAD);
+            return ConvertTerraScanProjectStart(projectFileName, initialChannel, ActiveProcessingTaskId.LAS_FILES_PROJECT_RELOAD);
         }
 
         private void ConvertTerraScanProjectToolStripMenuItem_Click(object sender, EventArgs e)
