@@ -80,10 +80,13 @@ public class ProjectTests
 		try
 		{
 			Load(form, TwoFiles(dir));
+			Window.Field<TabControl>(form, "tabLayers").SelectedTab = Window.Field<TabPage>(form, "tabPageChannel");
 			Window.Field<ToolStripItem>(form, "elevationChannelToolStripMenuItem").PerformClick();
 			Assert.False(Window.Field<ToolStripItem>(form, "toolStripMenuItemFile").Enabled);
 			Window.Pump(() => form.activeProcessingTaskId == Gui.ActiveProcessingTaskId.none);
 			Assert.Equal(6, Module1.activeChannel);
+			GroupBox elevation = Window.Field<GroupBox>(form, "groupBoxElevation");
+			Assert.True(elevation.Visible && elevation.Top < elevation.Height);
 			Window.Field<ToolStripItem>(form, "classificationToolStripMenuItem").PerformClick();
 			Window.Pump(() => form.activeProcessingTaskId == Gui.ActiveProcessingTaskId.none);
 			Assert.Equal(7, Module1.activeChannel);

@@ -103,7 +103,7 @@ namespace Gui
 
         /// <summary>
         /// Follows the task; when it has ended, a loaded or computed project is fitted into the
-        /// view and the views are drawn.
+        /// view, the Channel tab shows the groups of the channel shown and the views are drawn.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -120,6 +120,7 @@ namespace Gui
             if (this.activeProcessingTaskId != ActiveProcessingTaskId.SET_mailbox_channel && Module1.pcvIsProjectLoaded())
                 this.timer1_channelCreated();
             this.activeProcessingTaskId = ActiveProcessingTaskId.none;
+            this.setTabsForSelectedView();
             this.updateEnabled = true;
             this.initMultiWindowAndOGL();
         }
