@@ -263,6 +263,7 @@ internal static unsafe partial class Module1
 		projectLoaded = false;
 		bounds = null;
 		pointCount = 0;
+		points.Clear();
 		pointFiles = files;
 		foreach (string file in files)
 		{
@@ -293,7 +294,13 @@ internal static unsafe partial class Module1
 		return string.Join(Environment.NewLine, lines);
 	}
 
-	/// <summary>Adds a LAS file's bounds and point count from its header.</summary>
+	/// <summary>The loaded points' x, y and z, one after the other.</summary>
+	public static List<double> points = new List<double>();
+
+	/// <summary>
+	/// Adds a LAS file's bounds and point count from its header, and its points: each record
+	/// starts with x, y and z as integers of the header's scale and offset.
+	/// </summary>
 	static void readPointFile(string file)
 	{
 		using (BinaryReader reader = new BinaryReader(File.OpenRead(file)))
@@ -304,11 +311,15 @@ internal static unsafe partial class Module1
 			}
 			reader.BaseStream.Position = 25;
 			byte minor = reader.ReadByte();
-			reader.BaseStream.Position = 107;
+			reader.BaseStream.Position = 96;
+			long dataOffset = reader.ReadUInt32();
+			reader.BaseStream.Position = 105;
+			long recordLength = reader.ReadUInt16();
 			ulong count = reader.ReadUInt32();
-			reader.BaseStream.Position = 179;
-			double[] header = new double[6];
-			for (int i = 0; i < 6; i++)
+			// Scale and offset of x, y, z, then max x, min x, max y, min y, max z, min z.
+			reader.BaseStream.Position = 131;
+			double[] header = new double[12];
+			for (int i = 0; i < 12; i++)
 			{
 				header[i] = reader.ReadDouble();
 			}
@@ -318,8 +329,16 @@ internal static unsafe partial class Module1
 				count = reader.ReadUInt64();
 			}
 			pointCount += count;
-			// The header holds max x, min x, max y, min y, max z, min z.
-			double[] fileBounds = { header[1], header[3], header[5], header[0], header[2], header[4] };
+			// As many records as the file holds of those that the header counts.
+			for (long i = 0; i < (long)count && dataOffset + (i + 1) * recordLength <= reader.BaseStream.Length; i++)
+			{
+				reader.BaseStream.Position = dataOffset + i * recordLength;
+				for (int k = 0; k < 3; k++)
+				{
+					points.Add(reader.ReadInt32() * header[k] + header[3 + k]);
+				}
+			}
+			double[] fileBounds = { header[7], header[9], header[11], header[6], header[8], header[10] };
 			if (bounds == null)
 			{
 				bounds = fileBounds;
@@ -330,6 +349,33 @@ internal static unsafe partial class Module1
 				bounds[3 + i] = Math.Max(bounds[3 + i], fileBounds[3 + i]);
 			}
 		}
+	}
+
+	/// <summary>
+	/// The height of the points under (x, y): the highest of those within radius of it across,
+	/// else the nearest one's; false without points.
+	/// </summary>
+	public static bool pcvGetPointsHeight(double x, double y, double radius, double* z)
+	{
+		double nearest = double.MaxValue, highest = double.MinValue;
+		for (int i = 0; i + 2 < points.Count; i += 3)
+		{
+			double d = (points[i] - x) * (points[i] - x) + (points[i + 1] - y) * (points[i + 1] - y);
+			if (d <= radius * radius)
+			{
+				highest = Math.Max(highest, points[i + 2]);
+			}
+			if (d < nearest)
+			{
+				nearest = d;
+				*z = points[i + 2];
+			}
+		}
+		if (highest > double.MinValue)
+		{
+			*z = highest;
+		}
+		return nearest < double.MaxValue;
 	}
 
 	/// <summary>Starts showing a channel that the project holds; false when it holds none such.</summary>

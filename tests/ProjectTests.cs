@@ -6,16 +6,25 @@ using Xunit;
 
 public class ProjectTests
 {
-	/// <summary>A LAS 1.2 header of the points' count and bounds, without the points.</summary>
-	public static string Las(string dir, string name, uint count, double minX, double minY, double minZ, double maxX, double maxY, double maxZ)
+	/// <summary>
+	/// A LAS 1.2 header of the points' count and bounds, with the points xyz given (records of
+	/// 20 bytes, in millimetres).
+	/// </summary>
+	public static string Las(string dir, string name, uint count, double minX, double minY, double minZ, double maxX, double maxY, double maxZ, params double[] xyz)
 	{
-		byte[] header = new byte[227];
+		byte[] header = new byte[227 + xyz.Length / 3 * 20];
 		System.Text.Encoding.ASCII.GetBytes("LASF").CopyTo(header, 0);
 		header[24] = 1;
 		header[25] = 2;
 		BitConverter.GetBytes((ushort)227).CopyTo(header, 94);
 		BitConverter.GetBytes(227u).CopyTo(header, 96);
+		BitConverter.GetBytes((ushort)20).CopyTo(header, 105);
 		BitConverter.GetBytes(count).CopyTo(header, 107);
+		for (int i = 0; i < xyz.Length; i++)
+		{
+			BitConverter.GetBytes(0.001).CopyTo(header, 131 + 8 * (i % 3));
+			BitConverter.GetBytes((int)(xyz[i] * 1000)).CopyTo(header, 227 + i / 3 * 20 + 4 * (i % 3));
+		}
 		double[] bounds = { maxX, minX, maxY, minY, maxZ, minZ };
 		for (int i = 0; i < 6; i++)
 		{
@@ -48,7 +57,7 @@ public class ProjectTests
 
 	static string TwoFiles(string dir)
 	{
-		return Module1.pcvCreateProject(new[] { Las(dir, "a.las", 100, 0, 0, 0, 10, 20, 5), Las(dir, "b.las", 50, 20, 10, -5, 30, 40, 2) });
+		return Module1.pcvCreateProject(new[] { Las(dir, "a.las", 100, 0, 0, 0, 10, 20, 5, 10, 20, 5), Las(dir, "b.las", 50, 20, 10, -5, 30, 40, 2, 25, 25, 2) });
 	}
 
 	[Fact]
@@ -65,6 +74,11 @@ public class ProjectTests
 			Assert.Equal(new[] { 15, 20.0 }, new[] { form.pcvPanel.camera.camPos[0], form.pcvPanel.camera.camPos[1] });
 			Assert.True(form.pcvPanel.camera.camPos[2] > 5);
 			Assert.Equal(7, Module1.activeChannel);
+			// Attached to the points, twelve wheel notches towards the ground stop above them.
+			Window.Field<ToolStripMenuItem>(form, "lockElevationToPointsToolStripMenuItem").PerformClick();
+			Window.Call(form, "pcvPanel_MouseMove", form.pcvPanel, new MouseEventArgs(MouseButtons.None, 0, form.pcvPanel.Width / 2, form.pcvPanel.Height / 2, 0));
+			Window.Call(form, "pcvPanel_MouseWheel", form.pcvPanel, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 12 * 120));
+			Assert.True(form.pcvPanel.camera.camPos[2] > 5);
 		}
 		finally
 		{

@@ -198,11 +198,15 @@ namespace Gui
         /// <summary>
         /// Renders the active view: the engine draws its image when updateImage asks, then the
         /// render thread draws the frame. The other flags choose how the engine draws points
-        /// (faster while moving, which overlays), which the stand-in draws none of.
+        /// (faster while moving, which overlays), which the stand-in draws none of. Attached to
+        /// the points, the camera that a move brought here stays the near clip above those under it.
         /// </summary>
         private void renderPCV(bool updateImage, bool moving, bool overlays, bool cursor, bool otherView)
         {
             PcvPanel panel = this.pcvPanelActive;
+            double ground;
+            if (this.lockElevationToPointsToolStripMenuItem.Checked && Module1.pcvGetPointsHeight(panel.camera.camPos[0], panel.camera.camPos[1], panel.nearClip, &ground))
+                panel.camera.camPos[2] = Math.Max(panel.camera.camPos[2], ground + panel.nearClip);
             if (updateImage && panel.leftBuf != null && panel.Height <= panel.maxISize && panel.Width <= panel.maxJSize)
             {
                 Module1.pcvLockPageSec(panel.viewId);
