@@ -99,10 +99,18 @@ public class DisplayTests : IClassFixture<MainWindow>
 	{
 		Window.Call(form, "button2X_Click", form, EventArgs.Empty);
 		Assert.Equal(2, form.pcvPanel.rp.view->zoom);
+		// Parallel, the data 10 m below keeps its size; Auto stereo comes back with the camera.
+		Module1.bounds = new[] { -1, -1, -1, 1, 1, 1.0 };
+		form.pcvPanel.camera.camPos[2] = 10;
+		Control<RadioButton>("radioButtonStereoAuto").Checked = true;
 		Control<RadioButton>("radioButtonCameraOff").Checked = true;
 		Assert.Equal(1, form.pcvPanel.rp.view->parallel);
+		ThreadOpenGL.waitIdleAll();
+		Module1.bounds = null;
+		Assert.Equal(2 / Math.Tan(PcvPanel.fieldOfView_deg * Math.PI / 360) * form.pcvPanel.Height / form.pcvPanel.Width / 10, form.pcvPanel.rp.vpl->m[0], 9);
 		Control<RadioButton>("radioButtonCameraOn").Checked = true;
 		Assert.Equal(0, form.pcvPanel.rp.view->parallel);
+		Assert.True(Control<RadioButton>("radioButtonStereoAuto").Checked);
 		Window.Call(form, "button1X_Click", form, EventArgs.Empty);
 		Assert.Equal(1, form.pcvPanel.rp.view->zoom);
 	}

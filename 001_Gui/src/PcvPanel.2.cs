@@ -244,7 +244,8 @@ public partial class PcvPanel
 
 	/// <summary>
 	/// Sets the matrices from the camera: a perspective view of fieldOfView_deg, or parallel
-	/// when the view asks for it, taking int vertices in UOR to the window. In stereo the eyes
+	/// when the view asks for it, of the scale that the perspective has at the distance of what
+	/// the view looks at, taking int vertices in UOR to the window. In stereo the eyes
 	/// stand eyeSeparation apart across the view and see nothing apart at zeroParallaxDistance;
 	/// the image pair's offsets move each eye's picture sideways.
 	/// </summary>
@@ -253,12 +254,12 @@ public partial class PcvPanel
 		double []r = camera.rotMatrix;
 		double []pos = camera.camPos;
 		double f = focalLength (), fx = f * iSize / jSize;
-		double far = 100000;
+		double far = 100000, depth = lookDistance ();
 		for (int eye = 0; eye < 2; eye++) {
 			double side = stereoEnabled ? (eye == 0 ? -0.5 : 0.5) * eyeSeparation : 0;
 			double shift = 2.0 * (eye == 0 ? leftOffset : rightOffset) / jSize;
 			double [,]proj = rp.view->parallel != 0
-				? new double [,] { { fx / zeroParallaxDistance, 0, 0, shift }, { 0, f / zeroParallaxDistance, 0, 0 }, { 0, 0, -2 / (far - nearClip), -(far + nearClip) / (far - nearClip) }, { 0, 0, 0, 1 } }
+				? new double [,] { { fx / depth, 0, 0, shift }, { 0, f / depth, 0, 0 }, { 0, 0, -2 / (far - nearClip), -(far + nearClip) / (far - nearClip) }, { 0, 0, 0, 1 } }
 				: new double [,] { { fx, 0, -fx * side / zeroParallaxDistance - shift, 0 }, { 0, f, 0, 0 }, { 0, 0, (far + nearClip) / (nearClip - far), 2 * far * nearClip / (nearClip - far) }, { 0, 0, -1, 0 } };
 			double [,]view = new double [4, 4];
 			for (int i = 0; i < 3; i++) {
@@ -279,6 +280,21 @@ public partial class PcvPanel
 				}
 			}
 		}
+	}
+
+	/// <summary>
+	/// The distance along the view to the data's middle, which fitView looks at, the near clip's
+	/// at least; the screen plane's before there is data.
+	/// </summary>
+	unsafe double lookDistance ()
+	{
+		double *min = stackalloc double [3], max = stackalloc double [3];
+		if (!Module1.pcvGetBounds (min, max))
+			return zeroParallaxDistance;
+		double d = 0;
+		for (int i = 0; i < 3; i++)
+			d -= camera.rotMatrix [6 + i] * ((min [i] + max [i]) / 2 - camera.camPos [i]);
+		return Math.Max (d, nearClip);
 	}
 
 	unsafe double focalLength ()

@@ -9,6 +9,9 @@ namespace Gui
     /// </summary>
     public unsafe partial class Form1
     {
+        /// <summary>Whether the stereo that camera off turned off was Auto rather than Static.</summary>
+        private bool autoStereoBeforeParallelProjection;
+
         /// <summary>Hands a rendering parameter to the engine and renders the selected view.</summary>
         private void setRenderingParameter(string name, double value)
         {
@@ -179,13 +182,16 @@ namespace Gui
             this.setRenderingParameter("reverseSideDimmed", 1);
         }
 
-        /// <summary>Camera on shows the selected view in perspective, off in parallel, without stereo.</summary>
+        /// <summary>
+        /// Camera on shows the selected view in perspective, with the stereo that it had; off in
+        /// parallel, without stereo.
+        /// </summary>
         private void radioButtonCameraOn_CheckedChanged(object sender, EventArgs e)
         {
             if (!this.radioButtonCameraOn.Checked)
                 return;
             this.pcvPanelSelected.rp.view->parallel = 0;
-            this.radioButtonStereoStatic.Checked = this.stereoModeBeforeParallelProjection;
+            (this.autoStereoBeforeParallelProjection ? this.radioButtonStereoAuto : this.radioButtonStereoStatic).Checked = this.stereoModeBeforeParallelProjection;
             this.applyStereo();
         }
 
@@ -194,6 +200,7 @@ namespace Gui
             if (!this.radioButtonCameraOff.Checked)
                 return;
             this.stereoModeBeforeParallelProjection = !this.radioButtonStereoOff.Checked;
+            this.autoStereoBeforeParallelProjection = this.radioButtonStereoAuto.Checked;
             this.pcvPanelSelected.rp.view->parallel = 1;
             this.radioButtonStereoOff.Checked = true;
             this.applyStereo();
