@@ -133,7 +133,7 @@ public class DisplayTests : IClassFixture<MainWindow>
 	{
 		Control<ToolStripMenuItem>("elevationHighlightToolStripMenuItem").PerformClick();
 		Assert.Equal(3, form.wheelOperationMode);
-		Module1.renderingParameters.Remove("highlightElevation");
+		Module1.renderingParameters["highlightElevation"] = 5;
 		typeof(Control).GetMethod("OnMouseWheel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.pcvPanel, new object[] { new MouseEventArgs(MouseButtons.None, 0, 10, 10, 240) });
 		Assert.Equal(0.2, Engine("highlightElevation"), 9);
 		Control<ToolStripMenuItem>("zoomToolStripMenuItem").PerformClick();

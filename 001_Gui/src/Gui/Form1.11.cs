@@ -11,6 +11,8 @@ namespace Gui
     {
         /// <summary>Whether the stereo that camera off turned off was Auto rather than Static.</summary>
         private bool autoStereoBeforeParallelProjection;
+        /// <summary>The elevation that the wheel highlights, in metres.</summary>
+        private double highlightElevation;
 
         /// <summary>Hands a rendering parameter to the engine and renders the selected view.</summary>
         private void setRenderingParameter(string name, double value)

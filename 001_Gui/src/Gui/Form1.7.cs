@@ -470,9 +470,8 @@ namespace Gui
             }
             else if (this.wheelOperationMode == 3)
             {
-                double elevation;
-                Module1.renderingParameters.TryGetValue("highlightElevation", out elevation);
-                this.setRenderingParameter("highlightElevation", elevation + e.Delta / 120.0 * 0.1);
+                this.highlightElevation += e.Delta / 120.0 * 0.1;
+                this.setRenderingParameter("highlightElevation", this.highlightElevation);
             }
             this.wheelRolling = false;
         }
