@@ -148,5 +148,8 @@ public class DisplayTests : IClassFixture<MainWindow>
 		Assert.IsType<CursorPlane>(form.pcvPanel2.cursor);
 		Assert.NotSame(form.pcvPanel.cursor, form.pcvPanel2.cursor);
 		Assert.Equal(4, form.pcvPanel2.shapeMode);
+		Control<ComboBox>("comboBoxCursor").SelectedIndex = 4;
+		Assert.IsType<CursorPointSelect>(form.pcvPanel2.cursor);
+		Assert.Equal(Gui.SubOperationMode.SELECT_POINT, form.subOperationMode);
 	}
 }

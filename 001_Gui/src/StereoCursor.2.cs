@@ -145,3 +145,31 @@ public partial class CursorPlane
 		pointsCnt = 4;
 	}
 }
+
+/// <summary>Group Select's pointer: a cyan ring of points round the centre.</summary>
+public class CursorGroupSelect : StereoCursor
+{
+	protected override void addVertices(List<float> v)
+	{
+		add(v, 0, 0, 0, 1, 1);
+		for (int i = 0; i < 16; i++)
+		{
+			add(v, (float)(12 * Math.Cos(Math.PI * i / 8)), (float)(12 * Math.Sin(Math.PI * i / 8)), 0, 1, 1);
+		}
+	}
+}
+
+/// <summary>Point Select's pointer: a magenta square of nine points, the centre one of them.</summary>
+public class CursorPointSelect : StereoCursor
+{
+	protected override void addVertices(List<float> v)
+	{
+		for (int x = -6; x <= 6; x += 6)
+		{
+			for (int y = -6; y <= 6; y += 6)
+			{
+				add(v, x, y, 1, 0, 1);
+			}
+		}
+	}
+}

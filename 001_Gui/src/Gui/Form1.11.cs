@@ -302,14 +302,20 @@ namespace Gui
 
         /// <summary>
         /// Puts the chosen pointer into both views, each its own, with the occlusion and lines
-        /// modes of their combos.
+        /// modes of their combos. Group Select and Point Select, chosen, digitize nothing: each
+        /// views in its own sub mode.
         /// </summary>
         private void comboBoxCursor_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (sender == this.comboBoxCursor && this.comboBoxCursor.SelectedIndex >= 3)
+            {
+                this.activeOperationMode = ActiveOperationMode.viewOnly;
+                this.subOperationMode = this.comboBoxCursor.SelectedIndex == 3 ? SubOperationMode.normal : SubOperationMode.SELECT_POINT;
+            }
             ThreadOpenGLParams[] p = new ThreadOpenGLParams[2];
             for (int v = 0; v < 2; v++)
             {
-                StereoCursor cursor = this.comboBoxCursor.SelectedIndex == 1 ? new CursorPlane() : this.comboBoxCursor.SelectedIndex == 2 ? (StereoCursor)new Cursor2xPlane() : new StereoCursor();
+                StereoCursor cursor = new StereoCursor[] { new StereoCursor(), new CursorPlane(), new Cursor2xPlane(), new CursorGroupSelect(), new CursorPointSelect() }[Math.Max(this.comboBoxCursor.SelectedIndex, 0)];
                 p[v] = new ThreadOpenGLParams { newCursor = cursor, shapeMode = Math.Max(this.comboBoxShapes.SelectedIndex, 0), lineMode = Math.Max(this.comboBoxLines.SelectedIndex, 0) };
             }
             ThreadOpenGL.fireRequests(ThreadOpenGLMessage.updateCursor, p[0], p[1]);
