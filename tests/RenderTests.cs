@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -99,14 +100,21 @@ public class RenderTests : IClassFixture<Views>
 	public void LayerModelReachesBothViewsAndShows()
 	{
 		AfterDraw square = Square(Gui.ShapeType.FilledPolygon, 0xFFFF0000, 2);
-		ThreadOpenGLParams p = new ThreadOpenGLParams { extraDraw = new[] { square }, showFill = true, layerId = 3 };
+		ThreadOpenGLParams p = new ThreadOpenGLParams { extraDraw = new[] { square, Square(Gui.ShapeType.Chain, 0xFFFFFFFF, 3) }, showFill = true, layerId = 3 };
 		ThreadOpenGL.fireRequests(ThreadOpenGLMessage.ADD_POINTS, p);
 		ThreadOpenGL.fireRequests(ThreadOpenGLMessage.ADD_POLYGONS, p);
 		Assert.Same(square, views.panels[1].extraDraws[3][0]);
-		Assert.Equal(6, views.panels[0].vectorModelArray.models[3].vertex_cnt);
-		Assert.Equal(6, views.panels[1].vectorModelArray.models[3].vertex_cnt);
+		Assert.Equal(10, views.panels[0].vectorModelArray.models[3].vertex_cnt);
+		Assert.Equal(10, views.panels[1].vectorModelArray.models[3].vertex_cnt);
 		Color centre = views.Frame().GetPixel(100, 100);
 		Window.Near(Color.FromArgb(255, 0, 0), centre);
+		// The chain's side at x = 3 shows with lines on top, not with lines off.
+		for (int mode = 0; mode < 2; mode++)
+		{
+			ThreadOpenGL.fireRequests(ThreadOpenGLMessage.updateCursor, new ThreadOpenGLParams { newCursor = new StereoCursor(), lineMode = mode }, new ThreadOpenGLParams { newCursor = new StereoCursor(), lineMode = mode });
+			Bitmap frame = views.Frame();
+			Assert.Equal(mode == 1, Enumerable.Range(165, 15).Max(x => frame.GetPixel(x, 100).G) > 150);
+		}
 		ThreadOpenGL.fireRequests(ThreadOpenGLMessage.clearVectorModels, new ThreadOpenGLParams { layerId = 3 });
 		Window.Near(Color.Black, views.Frame().GetPixel(100, 100));
 	}

@@ -203,8 +203,13 @@ public partial class PcvPanel
 			models.updateUniform (snapMouse, rp.view, rightFrame ? rp.mvpr : rp.mvpl, anaglyphMode, rightFrame, false);
 			models.setAlpha (0);
 			models.draw ();
-			models.drawLines ();
 		}
+		// The lines as the lines mode says, as renderADTransparent draws by the occlusion mode:
+		// none when off, over everything on top, else depth-tested.
+		GL.DepthFunc (lineMode == 1 ? DepthFunction.Always : DepthFunction.Less);
+		for (int i = 0; i < arrays.Length && lineMode != 0; i++)
+			arrays [i].drawLines ();
+		GL.DepthFunc (DepthFunction.Less);
 		GL.Disable (EnableCap.DepthTest);
 		if (rp.ad != null) {
 			renderADTransparent (rp.ad, rp.view, snapMouse);

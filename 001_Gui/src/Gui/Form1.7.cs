@@ -91,6 +91,8 @@ namespace Gui
             this.threadHandle2.Start();
             this.setSelectedPanel(this.pcvPanel);
             ThreadOpenGL.init(this.oglThread, this.oglThread2, this.refDraw);
+            // Lines show on top until the Lines combo says otherwise.
+            this.comboBoxLines.SelectedIndex = 1;
             Corner.setGuiHandler(this);
             if (useMses != 0)
             {
