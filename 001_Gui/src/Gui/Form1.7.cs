@@ -321,14 +321,14 @@ namespace Gui
 
         /// <summary>
         /// The tabs act on the selected view, whose number they show; the Channel tab shows the
-        /// groups of what the channel shown has: surfaces, RGB or intensity, classes and groups,
-        /// surfels, density, elevation, distance.
+        /// groups of what the channel shown has: a surface, RGB or intensity, classes or groups,
+        /// surfels or splats, density, elevation, distance.
         /// </summary>
         private void setTabsForSelectedView()
         {
             this.groupBoxFitView.Text = "View " + (this.selectedViewId + 1);
             GroupBox[] groups = { this.groupBoxSurface, this.groupBoxRGB, this.groupBoxRGBI, this.groupBoxGeometry, this.groupBoxDensityClip, this.groupBoxElevation, this.groupBoxDistance };
-            int[][] channels = { new[] { 9, 10, 16, 20, 21, 22, 23, 25, 26, 46, 48, 49, 50, 51 }, new[] { 0, 1, 5, 10, 12, 17, 20, 24, 27, 30, 45 }, new[] { 7, 12, 20, 22, 23, 27, 30, 31, 45, 52 }, new[] { 20, 21, 22, 23, 25, 26, 46, 48, 49, 50, 51 }, new[] { 28 }, new[] { 6, 9 }, new[] { 47, 48 } };
+            int[][] channels = { new[] { 9, 10, 16 }, new[] { 1, 5, 10, 12, 17, 20, 24, 27, 30, 45 }, new[] { 7, 12, 20, 22, 23, 27, 30, 31, 45, 52 }, new[] { 20, 21, 22, 23, 25, 26, 46, 48, 49, 50, 51 }, new[] { 28 }, new[] { 6, 9 }, new[] { 47, 48 } };
             for (int i = 0; i < groups.Length; i++)
                 groups[i].Visible = Array.IndexOf(channels[i], Module1.pcvGetChannel()) >= 0;
         }
