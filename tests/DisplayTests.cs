@@ -99,10 +99,18 @@ public class DisplayTests : IClassFixture<MainWindow>
 	{
 		Window.Call(form, "button2X_Click", form, EventArgs.Empty);
 		Assert.Equal(2, form.pcvPanel.rp.view->zoom);
+		// Parallel, the data 10 m below keeps its size; Auto stereo comes back with the camera.
+		Module1.bounds = new[] { -1, -1, -1, 1, 1, 1.0 };
+		form.pcvPanel.camera.camPos[2] = 10;
+		Control<RadioButton>("radioButtonStereoAuto").Checked = true;
 		Control<RadioButton>("radioButtonCameraOff").Checked = true;
 		Assert.Equal(1, form.pcvPanel.rp.view->parallel);
+		ThreadOpenGL.waitIdleAll();
+		Module1.bounds = null;
+		Assert.Equal(2 / Math.Tan(PcvPanel.fieldOfView_deg * Math.PI / 360) * form.pcvPanel.Height / form.pcvPanel.Width / 10, form.pcvPanel.rp.vpl->m[0], 9);
 		Control<RadioButton>("radioButtonCameraOn").Checked = true;
 		Assert.Equal(0, form.pcvPanel.rp.view->parallel);
+		Assert.True(Control<RadioButton>("radioButtonStereoAuto").Checked);
 		Window.Call(form, "button1X_Click", form, EventArgs.Empty);
 		Assert.Equal(1, form.pcvPanel.rp.view->zoom);
 	}
@@ -125,7 +133,7 @@ public class DisplayTests : IClassFixture<MainWindow>
 	{
 		Control<ToolStripMenuItem>("elevationHighlightToolStripMenuItem").PerformClick();
 		Assert.Equal(3, form.wheelOperationMode);
-		Module1.renderingParameters.Remove("highlightElevation");
+		Module1.renderingParameters["highlightElevation"] = 5;
 		typeof(Control).GetMethod("OnMouseWheel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.pcvPanel, new object[] { new MouseEventArgs(MouseButtons.None, 0, 10, 10, 240) });
 		Assert.Equal(0.2, Engine("highlightElevation"), 9);
 		Control<ToolStripMenuItem>("zoomToolStripMenuItem").PerformClick();
@@ -140,5 +148,8 @@ public class DisplayTests : IClassFixture<MainWindow>
 		Assert.IsType<CursorPlane>(form.pcvPanel2.cursor);
 		Assert.NotSame(form.pcvPanel.cursor, form.pcvPanel2.cursor);
 		Assert.Equal(4, form.pcvPanel2.shapeMode);
+		Control<ComboBox>("comboBoxCursor").SelectedIndex = 4;
+		Assert.IsType<CursorPointSelect>(form.pcvPanel2.cursor);
+		Assert.Equal(Gui.SubOperationMode.SELECT_POINT, form.subOperationMode);
 	}
 }

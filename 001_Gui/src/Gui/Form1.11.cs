@@ -9,6 +9,11 @@ namespace Gui
     /// </summary>
     public unsafe partial class Form1
     {
+        /// <summary>Whether the stereo that camera off turned off was Auto rather than Static.</summary>
+        private bool autoStereoBeforeParallelProjection;
+        /// <summary>The elevation that the wheel highlights, in metres.</summary>
+        private double highlightElevation;
+
         /// <summary>Hands a rendering parameter to the engine and renders the selected view.</summary>
         private void setRenderingParameter(string name, double value)
         {
@@ -179,13 +184,16 @@ namespace Gui
             this.setRenderingParameter("reverseSideDimmed", 1);
         }
 
-        /// <summary>Camera on shows the selected view in perspective, off in parallel, without stereo.</summary>
+        /// <summary>
+        /// Camera on shows the selected view in perspective, with the stereo that it had; off in
+        /// parallel, without stereo.
+        /// </summary>
         private void radioButtonCameraOn_CheckedChanged(object sender, EventArgs e)
         {
             if (!this.radioButtonCameraOn.Checked)
                 return;
             this.pcvPanelSelected.rp.view->parallel = 0;
-            this.radioButtonStereoStatic.Checked = this.stereoModeBeforeParallelProjection;
+            (this.autoStereoBeforeParallelProjection ? this.radioButtonStereoAuto : this.radioButtonStereoStatic).Checked = this.stereoModeBeforeParallelProjection;
             this.applyStereo();
         }
 
@@ -194,6 +202,7 @@ namespace Gui
             if (!this.radioButtonCameraOff.Checked)
                 return;
             this.stereoModeBeforeParallelProjection = !this.radioButtonStereoOff.Checked;
+            this.autoStereoBeforeParallelProjection = this.radioButtonStereoAuto.Checked;
             this.pcvPanelSelected.rp.view->parallel = 1;
             this.radioButtonStereoOff.Checked = true;
             this.applyStereo();
@@ -293,14 +302,20 @@ namespace Gui
 
         /// <summary>
         /// Puts the chosen pointer into both views, each its own, with the occlusion and lines
-        /// modes of their combos.
+        /// modes of their combos. Group Select and Point Select, chosen, digitize nothing: each
+        /// views in its own sub mode.
         /// </summary>
         private void comboBoxCursor_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (sender == this.comboBoxCursor && this.comboBoxCursor.SelectedIndex >= 3)
+            {
+                this.activeOperationMode = ActiveOperationMode.viewOnly;
+                this.subOperationMode = this.comboBoxCursor.SelectedIndex == 3 ? SubOperationMode.normal : SubOperationMode.SELECT_POINT;
+            }
             ThreadOpenGLParams[] p = new ThreadOpenGLParams[2];
             for (int v = 0; v < 2; v++)
             {
-                StereoCursor cursor = this.comboBoxCursor.SelectedIndex == 1 ? new CursorPlane() : this.comboBoxCursor.SelectedIndex == 2 ? (StereoCursor)new Cursor2xPlane() : new StereoCursor();
+                StereoCursor cursor = new StereoCursor[] { new StereoCursor(), new CursorPlane(), new Cursor2xPlane(), new CursorGroupSelect(), new CursorPointSelect() }[Math.Max(this.comboBoxCursor.SelectedIndex, 0)];
                 p[v] = new ThreadOpenGLParams { newCursor = cursor, shapeMode = Math.Max(this.comboBoxShapes.SelectedIndex, 0), lineMode = Math.Max(this.comboBoxLines.SelectedIndex, 0) };
             }
             ThreadOpenGL.fireRequests(ThreadOpenGLMessage.updateCursor, p[0], p[1]);

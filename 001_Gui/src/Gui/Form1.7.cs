@@ -103,6 +103,8 @@ namespace Gui
             this.threadHandle2.Start();
             this.setSelectedPanel(this.pcvPanel);
             ThreadOpenGL.init(this.oglThread, this.oglThread2, this.refDraw);
+            // Lines show on top until the Lines combo says otherwise.
+            this.comboBoxLines.SelectedIndex = 1;
             Corner.setGuiHandler(this);
             if (useMses != 0)
             {
@@ -223,13 +225,17 @@ namespace Gui
         /// <summary>
         /// Renders the active view: the engine draws its image when updateImage asks, then the
         /// render thread draws the frame. The other flags choose how the engine draws points
-        /// (faster while moving, which overlays), which the stand-in draws none of.
+        /// (faster while moving, which overlays), which the stand-in draws none of. Attached to
+        /// the points, the camera that a move brought here stays the near clip above those under it.
         /// </summary>
         private void renderPCV(bool updateImage, bool moving, bool overlays, bool cursor, bool otherView)
         {
             PcvPanel panel = this.pcvPanelActive;
             Module1.pcvSetRenderingParameter("timeStampFilter", this.checkBoxTimeStamp.Checked ? 1 : 0);
             Module1.pcvSetRenderingParameter("timeStamp", this.trackBarTimeStamp.Value);
+            double ground;
+            if (this.lockElevationToPointsToolStripMenuItem.Checked && Module1.pcvGetPointsHeight(panel.camera.camPos[0], panel.camera.camPos[1], panel.nearClip, &ground))
+                panel.camera.camPos[2] = Math.Max(panel.camera.camPos[2], ground + panel.nearClip);
             if (updateImage && panel.leftBuf != null && panel.Height <= panel.maxISize && panel.Width <= panel.maxJSize)
             {
                 Module1.pcvLockPageSec(panel.viewId);
@@ -341,10 +347,18 @@ namespace Gui
             this.renderPCV(true);
         }
 
-        /// <summary>The tabs act on the selected view, whose number they show.</summary>
+        /// <summary>
+        /// The tabs act on the selected view, whose number they show; the Channel tab shows the
+        /// groups of what the channel shown has: a surface, RGB or intensity, classes or groups,
+        /// surfels or splats, density, elevation, distance.
+        /// </summary>
         private void setTabsForSelectedView()
         {
             this.groupBoxFitView.Text = "View " + (this.selectedViewId + 1);
+            GroupBox[] groups = { this.groupBoxSurface, this.groupBoxRGB, this.groupBoxRGBI, this.groupBoxGeometry, this.groupBoxDensityClip, this.groupBoxElevation, this.groupBoxDistance };
+            int[][] channels = { new[] { 9, 10, 16 }, new[] { 1, 5, 10, 12, 17, 20, 24, 27, 30, 45 }, new[] { 7, 12, 20, 22, 23, 27, 30, 31, 45, 52 }, new[] { 20, 21, 22, 23, 25, 26, 46, 48, 49, 50, 51 }, new[] { 28 }, new[] { 6, 9 }, new[] { 47, 48 } };
+            for (int i = 0; i < groups.Length; i++)
+                groups[i].Visible = Array.IndexOf(channels[i], Module1.pcvGetChannel()) >= 0;
         }
 
         /// <summary>Hands the offset element's inputs of the User tab to Corner.</summary>
@@ -507,9 +521,8 @@ namespace Gui
             }
             else if (this.wheelOperationMode == 3)
             {
-                double elevation;
-                Module1.renderingParameters.TryGetValue("highlightElevation", out elevation);
-                this.setRenderingParameter("highlightElevation", elevation + e.Delta / 120.0 * 0.1);
+                this.highlightElevation += e.Delta / 120.0 * 0.1;
+                this.setRenderingParameter("highlightElevation", this.highlightElevation);
             }
             this.wheelRolling = false;
         }

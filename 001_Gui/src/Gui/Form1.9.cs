@@ -121,7 +121,7 @@ namespace Gui
 
         /// <summary>
         /// Follows the task; when it has ended, a loaded or computed project is fitted into both
-        /// views and the views are drawn.
+        /// views, the Channel tab shows the groups of the channel shown and the views are drawn.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -147,6 +147,7 @@ namespace Gui
                 this.setActivePanel(active);
             }
             this.activeProcessingTaskId = ActiveProcessingTaskId.none;
+            this.setTabsForSelectedView();
             this.updateEnabled = true;
             this.initMultiWindowAndOGL();
         }
