@@ -81,5 +81,9 @@ public class ImageTests : IClassFixture<MainWindow>
 		Control<TrackBar>("trackBarTimeStamp").Value = 40;
 		Control<CheckBox>("checkBoxTimeStamp").Checked = true;
 		Assert.Equal(new[] { 1, 40.0 }, new[] { Module1.renderingParameters["timeStampFilter"], Module1.renderingParameters["timeStamp"] });
+
+		Control<ToolStripMenuItem>("detachMissionToolStripMenuItem").PerformClick();
+		Window.Call(form, "saveSession", Path.Combine(dir, "after.ses"));
+		Assert.Contains("mission=", File.ReadAllLines(Path.Combine(dir, "after.ses")));
 	}
 }

@@ -105,7 +105,8 @@ public class MainWindowTests
 		{
 			Assert.True(key(Keys.Z));
 			Assert.True(Window.Field<ToolStripMenuItem>(form, "zToolStripMenuItem").Checked);
-			Assert.False(key(Keys.D | Keys.Alt));
+			Assert.True(key(Keys.D | Keys.Alt));
+			Assert.True(Window.Field<ToolStripMenuItem>(form, "enableProgilingToolStripMenuItem").Checked);
 			key(Keys.W);
 			Assert.Equal(3, form.wheelOperationMode);
 			key(Keys.W);

@@ -140,6 +140,8 @@ public class ViewTests
 		InWindow((form, records) =>
 		{
 			ProjectTests.Load(form, Module1.pcvCreateProject(new[] { ProjectTests.Las(records, "a.las", 100, 0, 0, 0, 10, 20, 5) }));
+			Window.Call(form, "pcvPanel2_MouseEnter", form.pcvPanel2, EventArgs.Empty);
+			Assert.True(form.pcvPanel2.Focused);
 			Click(form, "enterCenteredMouseOperationModeToolStripMenuItem_Click");
 			// The enter that the warp causes keeps the mode.
 			Window.Call(form, "pcvPanel_MouseEnter", form.pcvPanel, EventArgs.Empty);
@@ -157,6 +159,8 @@ public class ViewTests
 			// Without the device, the stealth mouse's reader ends at once; the mode stays.
 			Click(form, "centeredSMouseModeToolStripMenuItem_Click");
 			Assert.True(form.SM);
+			Window.Call(form, "pcvPanel_MouseMove", form.pcvPanel2, new MouseEventArgs(MouseButtons.None, 0, 10, 10, 0));
+			Assert.Same(form.pcvPanel, form.pcvPanelActive);
 			Gui.StealthMouse.readThreadHandle.Join();
 			Click(form, "centeredSMouseModeToolStripMenuItem_Click");
 			Assert.False(form.SM);

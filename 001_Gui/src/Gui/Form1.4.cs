@@ -41,7 +41,7 @@ namespace Gui
             {
                 // In single panel mode input focus stays on the first panel, and panel2 becomes
                 // tracked but not active.
-                if (Form.ActiveForm == this)
+                if (Form.ActiveForm == this || Form.ActiveForm == null)
                     pcvPanel.Focus();
                 mouseOnTop = true;
                 return;
@@ -66,7 +66,7 @@ namespace Gui
             Module1.pcvSetActiveViewId(1);       // not zero for terrastereo rendering
 
             renderPCV(true, false, true, true, true);
-            if (Form.ActiveForm == this)
+            if (Form.ActiveForm == this || Form.ActiveForm == null)
                 pcvPanel2.Focus();
         }
 

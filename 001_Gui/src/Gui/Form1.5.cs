@@ -625,6 +625,7 @@ namespace Gui
 		private void detachMissionToolStripMenuItem_Click(object sender, EventArgs e)
 			{
 		    Module1.pcvDetachImageList();
+			missionFilename = imagelistFilename = null;
 			// After detaching there is no image list, so image selection commands are disabled.
 			imageSelectionModeToolStripMenuItem.Enabled = false;
 			assignImageToSelectionToolStripMenuItem.Enabled	= false;

@@ -175,6 +175,8 @@ namespace Gui
                     }
                     this.shortcuts[key].Add(menuItem);
                 }
+                if (menuItem.ShortcutKeys != Keys.None)
+                    this.shortcuts[menuItem.ShortcutKeys.ToString()] = new List<ToolStripMenuItem> { menuItem };
                 this.collectShortcuts(menuItem.DropDownItems);
             }
         }
@@ -391,7 +393,7 @@ namespace Gui
             this.setActivePanel(this.pcvPanel);
             Module1.pcvSetActiveViewId(0);
             this.renderPCV(true, false, true, true, true);
-            if (Form.ActiveForm == this)
+            if (Form.ActiveForm == this || Form.ActiveForm == null)
                 this.pcvPanel.Focus();
         }
 
@@ -407,7 +409,8 @@ namespace Gui
         private void pcvPanel_MouseMove(object sender, MouseEventArgs e)
         {
             PcvPanel panel = (PcvPanel)sender;
-            if (panel != this.pcvPanelActive)
+            // In the static centered mode view 1 stays active while view 2 is tracked.
+            if (panel != this.pcvPanelActive && !this.SM)
                 this.setActivePanel(panel);
             if (this.lockedCenteredModeToolStripMenuItem.Checked)
             {
@@ -555,6 +558,10 @@ namespace Gui
             if (e.KeyCode == Keys.Space)
             {
                 this.openCursorMenu(this.pcvPanelActive, this.pcvPanelActive.PointToClient(Cursor.Position));
+                e.Handled = true;
+            }
+            else if ((e.Alt || e.Control) && this.clickShortcut(e.KeyData.ToString()))
+            {
                 e.Handled = true;
             }
             else if (key != null && !e.Alt && this.clickShortcut((e.Control ? "ctrl+" : "") + (e.Shift ? "shift+" : "") + key))
