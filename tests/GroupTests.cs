@@ -27,7 +27,7 @@ public class GroupTests
 	}
 
 	[Fact]
-	public void ClassesShowSnapClassifyAndGroupChangesCommit()
+	public unsafe void ClassesShowSnapClassifyAndGroupChangesCommit()
 	{
 		string dir = Window.ProgramDir();
 		string ptc = Path.Combine(dir, "classes.ptc");
@@ -61,6 +61,10 @@ public class GroupTests
 			Assert.False(Module1.pointEditing);
 			Click(form, "commitGroupChangesToTerraScanProjectToolStripMenuItem");
 			Assert.Equal(new[] { "Merge", "Trim" }, File.ReadAllLines(Path.ChangeExtension(project, ".groups")));
+			// Disposed twice, the classification dialog frees its mask once.
+			form.classificationMask.Dispose();
+			form.classificationMask.Dispose();
+			Assert.True(form.classificationMask.cMask256 == null);
 		}
 		finally
 		{

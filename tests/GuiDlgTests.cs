@@ -91,6 +91,8 @@ public unsafe class GuiDlgTests
 			Assert.Equal("Ground", dlg.checkedListBoxClasses.Items[2]);
 			Assert.True(MaskBit(dlg, 0) && MaskBit(dlg, 31));
 			Assert.False(MaskBit(dlg, 32));
+			dlg.Dispose();
+			Assert.True(dlg.cMask256 == null);
 		}
 	}
 

@@ -6,13 +6,16 @@ using Xunit;
 public class MainWindowTests
 {
 	[Fact]
-	public void OpensAndClosesWithItsThreadsEnded()
+	public unsafe void OpensAndClosesWithItsThreadsEnded()
 	{
 		Gui.Form1 form = Window.Open(Window.ProgramDir());
 		Assert.True(form.threadHandle.IsAlive && form.threadHandle2.IsAlive);
 		Assert.Same(form.pcvPanel, form.pcvPanelActive);
 		Window.Close(form);
 		Assert.True(form.threadHandle.Join(5000) && form.threadHandle2.Join(5000));
+		// A view disposed again frees no matrix twice.
+		form.pcvPanel.Dispose();
+		Assert.True(form.pcvPanel.rp.mvpl == null && form.pcvPanel.rp.vpir == null);
 	}
 
 	[Fact]
@@ -28,6 +31,9 @@ public class MainWindowTests
 		Window.Field<ToolStripItem>(form, "settingsToolStripMenuItem").PerformClick();
 		form.settings.Shown += (s, e) =>
 		{
+			// A size box left without a number keeps the size, with no restart.
+			form.settings.textBoxImageWidth.Text = "";
+			Window.Call(form.settings, "textBoxImageWidth_Leave", form.settings, EventArgs.Empty);
 			form.settings.textBoxUnits.Text = "ft";
 			form.settings.comboBoxAngleUnits.SelectedIndex = 1;
 			form.settings.DialogResult = DialogResult.OK;

@@ -60,6 +60,12 @@ public class ProjectTests
 		return Module1.pcvCreateProject(new[] { Las(dir, "a.las", 100, 0, 0, 0, 10, 20, 5, 10, 20, 5), Las(dir, "b.las", 50, 20, 10, -5, 30, 40, 2, 25, 25, 2) });
 	}
 
+	/// <summary>Answers the scanner frequency dialog with text and OK.</summary>
+	static Func<Form, bool> Frequency(string text)
+	{
+		return dialog => { ((Gui.ScannerFrequency)dialog).textBoxScannerFreq1.Text = text; dialog.DialogResult = DialogResult.OK; return true; };
+	}
+
 	[Fact]
 	public void ProjectOfTwoLasFilesLoadsAndFitsTheirJoinedBounds()
 	{
@@ -67,9 +73,13 @@ public class ProjectTests
 		Gui.Form1 form = Window.Open(dir);
 		try
 		{
-			Window.Answering(dialog => { ((Gui.ScannerFrequency)dialog).textBoxScannerFreq1.Text = "250000"; dialog.DialogResult = DialogResult.OK; return true; }, () => Window.Field<ToolStripItem>(form, "setScannerFrequencyToolStripMenuItem").PerformClick());
+			Window.Answering(Frequency("250000"), () => Window.Field<ToolStripItem>(form, "setScannerFrequencyToolStripMenuItem").PerformClick());
+			// An empty box keeps the frequency, in the menu's dialog and in the conversion's Params.
+			Window.Answering(Frequency(""), () => Window.Field<ToolStripItem>(form, "setScannerFrequencyToolStripMenuItem").PerformClick());
 			Load(form, TwoFiles(dir));
 			Assert.Equal(250000, Module1.scannerFrequency_Hz);
+			Window.Answering(Frequency(""), () => Window.Call(form.channelSelection, "buttonParams_Click", null, EventArgs.Empty));
+			Assert.Equal(250000, form.channelSelection.frequency1_Hz);
 			Assert.True(Window.Field<CheckBox>(form.channelSelection, "checkBoxSurfel").Enabled);
 			Assert.True(Module1.pcvIsProjectLoaded());
 			Assert.Equal(150ul, Module1.pointCount);

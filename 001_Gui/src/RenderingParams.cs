@@ -70,6 +70,8 @@ public class RenderingParams : IDisposable
 			Module1.delete (mvpr, 128);
 		if (mvpl != null)
 			Module1.delete (mvpl, 128);
+		// A second Dispose finds nothing left to free.
+		mvpl = mvpr = vpl = vpr = vpil = vpir = null;
 		GC.KeepAlive (this);
 	}
 

@@ -32,6 +32,7 @@ public unsafe partial class Tesselator : IDisposable
     foreach (IntPtr elem in tesselationExtraVertexes) {
       free(elem.ToPointer());
     }
+    tesselationExtraVertexes = new IntPtr[0];
     // Keeps this instance reachable until the loop over its native pointers has finished.
     GC.KeepAlive(this);
   }

@@ -199,13 +199,17 @@ public partial class VectorModelArray : ModelArray {
 	}
 
 	/// <summary>
-	/// Builds one slave model per master slot, sharing the master's vertex pointers.
+	/// Builds one slave model per master slot, sharing the master's vertex pointers; an empty
+	/// master slot stays empty.
 	/// </summary>
 	public void cloneFromMaster() {
 		VectorModel[] masterModels = master.models;
 		VectorModel[] array = new VectorModel[masterModels.Length];
 		models = array;
 		for (int i = 0; i < array.Length; i++) {
+			if (null == masterModels[i]) {
+				continue;
+			}
 			models[i] = new VectorModel();
 			VectorModel model = masterModels[i];
 			models[i].init(model.layerId, model.lineWidth, model.lineStyle, model.code);

@@ -527,10 +527,14 @@ namespace Gui
         private void buttonParams_Click(object sender, EventArgs e)
         {
             Settings1 settings = new Settings1("", false);
-            ScannerFrequency newDialog = new ScannerFrequency();
-            DialogResult result = newDialog.ShowDialog();
-            if (result == DialogResult.OK)
-                frequency1_Hz = Convert.ToDouble(newDialog.textBoxScannerFreq1.Text);
+            // A box that holds no number keeps the frequency.
+            using (ScannerFrequency newDialog = new ScannerFrequency())
+            {
+                DialogResult result = newDialog.ShowDialog();
+                double frequency;
+                if (result == DialogResult.OK && double.TryParse(newDialog.textBoxScannerFreq1.Text, out frequency))
+                    frequency1_Hz = frequency;
+            }
         }
     }
 }

@@ -81,8 +81,10 @@ namespace Gui
             }
             // The native mask block was allocated with the same 0x24-byte size in
             // makeDefaultClassificationList; both sizes must stay equal. This runs after the
-            // components are disposed and is reached only on the disposing path.
+            // components are disposed and is reached only on the disposing path; a second Dispose
+            // finds the pointer cleared.
             Module1.delete(this.cMask256, 0x24L);
+            this.cMask256 = null;
             GC.KeepAlive(this);
         }
 

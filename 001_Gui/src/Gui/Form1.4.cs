@@ -153,11 +153,11 @@ namespace Gui
                 stereoModeOld = 0;
 
             // Old values are captured before the dialog opens, so they can be compared after OK.
-            // Convert throws if a text box does not hold an integer.
-            imageWidthOld = Convert.ToInt32(settings.textBoxImageWidth.Text);
-            imageHeightOld = Convert.ToInt32(settings.textBoxImageHeight.Text);
-            gpuMemoryAlloc = Convert.ToInt64(settings.textBoxGPUMemoryAllocation.Text);
-            gpuImageMem = Convert.ToInt64(settings.textBoxGpuImageMem.Text);
+            // They are the parsed fields, which a box without a number leaves as they were.
+            imageWidthOld = settings.maxWidth;
+            imageHeightOld = settings.maxHeight;
+            gpuMemoryAlloc = settings.gpuAlloc;
+            gpuImageMem = settings.gpuImageMem;
 
             DialogResult result = settings.ShowDialog(this);
             if (result == System.Windows.Forms.DialogResult.OK)
@@ -182,10 +182,10 @@ namespace Gui
                 }
                 // Only growing the image size needs a restart, because a smaller image fits the
                 // existing buffers. Any change to either GPU memory value also needs a restart.
-                if (Convert.ToInt32(settings.textBoxImageWidth.Text) > imageWidthOld ||
-                    Convert.ToInt32(settings.textBoxImageHeight.Text) > imageHeightOld || Convert.ToInt64(settings.textBoxGPUMemoryAllocation.Text) != gpuMemoryAlloc)
+                if (settings.maxWidth > imageWidthOld ||
+                    settings.maxHeight > imageHeightOld || settings.gpuAlloc != gpuMemoryAlloc)
                     restartRequired = true;
-                if (Convert.ToInt64(settings.textBoxGpuImageMem.Text) != gpuImageMem)
+                if (settings.gpuImageMem != gpuImageMem)
                     restartRequired = true;
                 // On a restart the form closes without applying the remaining settings. Otherwise
                 // they take effect at once.
@@ -198,7 +198,7 @@ namespace Gui
                 {
                     // The CPU memory limit, record directories, units and angle type are applied
                     // live. The angle type is DEG for index 0 and GON for any other index.
-                    Module1.pcvSetCpuMemoryUsageLimit((ulong)Convert.ToInt64(settings.textBoxCPUMemoryLimit.Text));
+                    Module1.pcvSetCpuMemoryUsageLimit((ulong)settings.cpuLimit);
                     pcvPanel.setRecordDir(settings.textBoxRecordDir.Text);
                     pcvPanel2.setRecordDir(settings.textBoxRecordDir.Text);
                     highResImage.setRecordDir(settings.textBoxRecordDir.Text);
@@ -729,9 +729,9 @@ namespace Gui
                                 newSize = this.Size;
                                 height += (UInt32)newSize.Height;
                                 // The resize keeps the form's outer border and only adds the
-                                // panel's width and height difference. The flag value 32 is passed
-                                // to the native call as is.
-                                Module1.SetWindowPos((HWND__ *)ptrOGL, 0, 0, 0, newSize.Width + (int)width, (int)height, 32);
+                                // panel's width and height difference; the form keeps its place
+                                // and z-order.
+                                Module1.SetWindowPos((HWND__ *)ptrOGL, 0, 0, 0, newSize.Width + (int)width, (int)height, 32 | 2 | 4);    // SWP_FRAMECHANGED | SWP_NOMOVE | SWP_NOZORDER
                                 renderOpenGL(14);
                             }
 

@@ -30,7 +30,7 @@ namespace Gui
             PcvPanel saveView = pcvPanelActive;
 
 		   	// Required to update panel for modified viewing attributes
-            if (saveView != pcvPanel)
+            if (saveView != pcvPanelSelected)
                 {
                 // Make the active view the selected view and update
                 // the dispay so it refreshes with IPD changes
@@ -41,7 +41,7 @@ namespace Gui
                 renderPCV(true);
                 setActivePanel(saveView);
                	}
-		    else       // The selected view is Right so Refresh if the needed
+		    else       // The selected view is the active one, so render it
                 {
 			    renderPCV(true);
 			    }
@@ -390,7 +390,7 @@ namespace Gui
 	        pcvPanel.vectorModelArray.labelScaling	= lscale;
 		    pcvPanel2.vectorModelArray.labelScaling	= lscale;
 
-		    renderPCV(true);                        // Render ALL Views
+		    renderAllViews();                       // Render ALL Views
 		    settings.labelScaling = trackBarLabelSize.Value;
 			GC.KeepAlive(this);
 		}
@@ -767,8 +767,10 @@ namespace Gui
 			    int cy								= Module1.GetSystemMetrics(1);
 
 				updateEnabled						= true;
-				// Puts back the style saved on entry. The window size itself is not set here.
+				// Puts back the style saved on entry, then has the frame applied at the screen's
+				// size.
 				Module1.SetWindowLongPtrW(hwnd, -16, Module1.tm);
+			    Module1.SetWindowPos(hwnd, null, 0, 0, cx, cy, 32u);					// SWP_FRAMECHANGED
 				}
 			GC.KeepAlive(this);
 		}	
@@ -1281,8 +1283,9 @@ namespace Gui
 			using (ScannerFrequency frequencyDlg = new ScannerFrequency ())
 				{
 				frequencyDlg.textBoxScannerFreq1.Text = Convert.ToString(scannerFrequency_Hz);
-				if (frequencyDlg.ShowDialog() == DialogResult.OK)
-					scannerFrequency_Hz = Convert.ToDouble(frequencyDlg.textBoxScannerFreq1.Text);
+				double frequency;
+				if (frequencyDlg.ShowDialog() == DialogResult.OK && double.TryParse(frequencyDlg.textBoxScannerFreq1.Text, out frequency))
+					scannerFrequency_Hz = frequency;
 				}
 			GC.KeepAlive(this);
 		}

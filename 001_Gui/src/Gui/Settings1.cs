@@ -785,8 +785,10 @@ namespace Gui
 
         private void Settings1_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // This runs on every close, Cancel included, so the public fields always hold whatever
-            // the boxes contained at close time.
+            // Only OK takes the boxes into the public fields and publishes the line width; Cancel
+            // leaves both as they were.
+            if (this.DialogResult != DialogResult.OK)
+                return;
             this.parseNumericFields();
             // The field stays an integer while the shared model gets 0.1 added, so a width of 2 is
             // published as 2.1.
@@ -830,11 +832,13 @@ namespace Gui
             if (!this.initializing)
             {
                 // Re-read on each call, so the detected value replaces the placeholder text set in
-                // the designer.
+                // the designer. The sizes are the parsed fields, which a box without a number leaves
+                // as they were.
+                this.parseNumericFields();
                 ulong num1 = Module1.pcvGetGPUDetectedMemory();
                 this.labelDetectedMaxGPUMemory.Text = Convert.ToString(num1);
-                int int32_1 = Convert.ToInt32(this.textBoxImageHeight.Text);
-                int int32_2 = Convert.ToInt32(this.textBoxImageWidth.Text);
+                int int32_1 = this.maxHeight;
+                int int32_2 = this.maxWidth;
                 // Unlike the memory estimate below, the frame buffer size is passed height first,
                 // then width.
                 ulong num2 = Module1.pcvCalcFrameBufMemory(int32_1, int32_2, true);
@@ -844,7 +848,7 @@ namespace Gui
                 // right, so for 1920x1080: 1080/8 = 135, 135*1920 = 259200, /8 = 32400, +1 =
                 // 32401, *4 = 129604 bytes = 0.1296 MB. With a 1000 MB budget that gives (1000 -
                 // 0.1296) / 148.96 ≈ 6.71, shown as "6.71".
-                double num3 = (Convert.ToDouble(this.textBoxGpuImageMem.Text) - (double)(ulong)(long)((int32_1 / 8 * int32_2 / 8 + 1) * 4) / 1000000.0) / 148.96;
+                double num3 = ((double)this.gpuImageMem - (double)(ulong)(long)((int32_1 / 8 * int32_2 / 8 + 1) * 4) / 1000000.0) / 148.96;
                 this.labelMaxVisibleGs.Text = num3.ToString("F2");
             }
 
@@ -908,9 +912,6 @@ namespace Gui
             }
         }
 
-        /// <summary>
-        /// Only recomputes the labels; the numeric fields are not re-parsed here.
-        /// </summary>
         private void textBoxGpuImageMem_Leave(object sender, EventArgs e)
         {
             this.Settings1_Validated((object)this, EventArgs.Empty);

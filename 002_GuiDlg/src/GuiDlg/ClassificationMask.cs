@@ -58,8 +58,10 @@ namespace GuiDlg
 			{
 				((IDisposable)container).Dispose();
 			}
-			// Runs only through Dispose(true). The finalizer path never frees this block.
+			// Runs only through Dispose(true). The finalizer path never frees this block, and a
+			// second Dispose finds the pointer cleared.
 			Module1.delete((void*)this.cMask256);
+			this.cMask256 = null;
 			GC.KeepAlive(this);
 		}
 		private void InitializeComponent()
@@ -208,7 +210,8 @@ namespace GuiDlg
 		private unsafe void makeDefaultClassificationList()
 		{
 			this.hasRgb = false;
-			void* ptr = Module1.@new(36uL);
+			// A later call keeps the block allocated at construction.
+			void* ptr = this.cMask256 != null ? this.cMask256 : Module1.@new(36uL);
 			this.cMask256 = (ClassificationMask256*)ptr;
 			*(int*)ptr = 1;
 			this.classificationLevels = new uint[256];
@@ -274,9 +277,10 @@ namespace GuiDlg
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool setPtcFile(string prjFileName)
 		{
+			StreamReader streamReader = null;
 			try
 			{
-				StreamReader streamReader = new StreamReader(prjFileName);
+				streamReader = new StreamReader(prjFileName);
 				string line = null;
 				while (true)
 				{
@@ -317,6 +321,8 @@ namespace GuiDlg
 			}
 			catch (Exception)
 			{
+				if (streamReader != null)
+					streamReader.Close();
 				makeDefaultClassificationList();
 			}
 			return false;

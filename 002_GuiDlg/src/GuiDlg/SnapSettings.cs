@@ -289,9 +289,10 @@ namespace GuiDlg
 
 		private void textBoxSnapRadius_TextChanged(object sender, EventArgs e)
 		{
-			// Runs the same check on every keystroke, so the radius is tidied while it is typed,
-			// not only when focus leaves the box.
-			textBoxSnapRadius_Validated(sender, e);
+			// Text set by the program is tidied at once; what the user types is checked when focus
+			// leaves the box.
+			if (!textBoxSnapRadius.Focused)
+				textBoxSnapRadius_Validated(sender, e);
 		}
 
 		private void textBoxSnapRadius_Validated(object sender, EventArgs e)
