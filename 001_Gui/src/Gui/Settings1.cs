@@ -832,9 +832,8 @@ namespace Gui
             if (!this.initializing)
             {
                 // Re-read on each call, so the detected value replaces the placeholder text set in
-                // the designer. The sizes are the parsed fields, which a box without a number leaves
-                // as they were.
-                this.parseNumericFields();
+                // the designer. The sizes are the fields that the Leave handlers parsed, which a box
+                // without a number leaves as they were.
                 ulong num1 = Module1.pcvGetGPUDetectedMemory();
                 this.labelDetectedMaxGPUMemory.Text = Convert.ToString(num1);
                 int int32_1 = this.maxHeight;
@@ -914,6 +913,7 @@ namespace Gui
 
         private void textBoxGpuImageMem_Leave(object sender, EventArgs e)
         {
+            this.parseNumericFields();
             this.Settings1_Validated((object)this, EventArgs.Empty);
         }
 
