@@ -1,731 +1,1007 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+
 namespace Gui
 {
-    public partial class Form1 : System.Windows.Forms.Form
+    public partial class Form1 : Form
     {
-        private void InitializeComponentPart2()
+        #region private void InitializeComponent()
+        /// <summary>
+        /// Every control is created here first, so the Part2 to Part5 calls must stay last.
+        /// </summary>
+        private void InitializeComponent()
         {
-            this.gaussianSplatToolStripMenuItem.Visible = false;
-            this.gaussianSplatToolStripMenuItem.Click += new System.EventHandler(this.gaussianSplatToolStripMenuItem_Click);
-            this.gaussianSHToolStripMenuItem.Name = "gaussianSHToolStripMenuItem";
-            this.gaussianSHToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.gaussianSHToolStripMenuItem.Text = "Gaussian Splat";
-            this.gaussianSHToolStripMenuItem.Click += new System.EventHandler(this.gaussianSHToolStripMenuItem_Click);
-            this.gaussianHQToolStripMenuItem.Name = "gaussianHQToolStripMenuItem";
-            this.gaussianHQToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.gaussianHQToolStripMenuItem.Text = "Gaussian HQ";
-            this.gaussianHQToolStripMenuItem.Visible = false;
-            this.gaussianHQToolStripMenuItem.Click += new System.EventHandler(this.gaussianHQToolStripMenuItem_Click);
-            this.gaussianSurfelToolStripMenuItem1.Name = "gaussianSurfelToolStripMenuItem1";
-            this.gaussianSurfelToolStripMenuItem1.Size = new System.Drawing.Size(361, 34);
-            this.gaussianSurfelToolStripMenuItem1.Text = "Gaussian Surfel";
-            this.gaussianSurfelToolStripMenuItem1.Visible = false;
-            this.gaussianSurfelToolStripMenuItem1.Click += new System.EventHandler(this.gaussianSurfelToolStripMenuItem1_Click);
-            this.transparentToolStripMenuItem.Name = "transparentToolStripMenuItem";
-            this.transparentToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.transparentToolStripMenuItem.Text = "Transparent";
-            this.transparentToolStripMenuItem.Visible = false;
-            this.transparentToolStripMenuItem.Click += new System.EventHandler(this.transparentToolStripMenuItem_Click);
-            this.toolStripSeparator1.Name = "toolStripSeparator1";
-            this.toolStripSeparator1.Size = new System.Drawing.Size(450, 6);
-            this.createMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.eigenvalueChannelToolStripMenuItem,
-            this.classificationChannelToolStripMenuItem,
-            this.elevationChannelToolStripMenuItem,
-            this.intensityChannelToolStripMenuItem,
-            this.rGBChannelToolStripMenuItem,
-            this.terraScanGoupsChannelToolStripMenuItem,
-            this.terraScanNormalVectorChannelToolStripMenuItem,
-            this.timeStampChannelToolStripMenuItem,
-            this.trajectoryChannelToolStripMenuItem,
-            this.toolStripSeparator8,
-            this.densityCrChannelToolStripMenuItem,
-            this.surfaceChannelToolStripMenuItem,
-            this.averageIntensityChannelToolStripMenuItem,
-            this.averageRGBChannelToolStripMenuItem,
-            this.edgeChannelToolStripMenuItem,
-            this.connectivityChannelToolStripMenuItem,
-            this.kDistanceChannelToolStripMenuItem,
-            this.distanceChannelToolStripMenuItem,
-            this.gaussianSplatChannelToolStripMenuItem,
-            this.gaussianSHChannelToolStripMenuItem,
-            this.gaussianHQChannelToolStripMenuItem,
-            this.gaussianSurfelToolStripMenuItem});
-            this.createMenuItem.Name = "createMenuItem";
-            this.createMenuItem.Size = new System.Drawing.Size(453, 34);
-            this.createMenuItem.Text = "Create";
-            this.eigenvalueChannelToolStripMenuItem.Name = "eigenvalueChannelToolStripMenuItem";
-            this.eigenvalueChannelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.eigenvalueChannelToolStripMenuItem.Text = "Surfel";
-            this.eigenvalueChannelToolStripMenuItem.Click += new System.EventHandler(this.eigenvalueChannelToolStripMenuItem_Click);
-            this.classificationChannelToolStripMenuItem.Name = "classificationChannelToolStripMenuItem";
-            this.classificationChannelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.classificationChannelToolStripMenuItem.Text = "Classification";
-            this.classificationChannelToolStripMenuItem.Click += new System.EventHandler(this.classificationChannelToolStripMenuItem_Click);
-            this.elevationChannelToolStripMenuItem.Name = "elevationChannelToolStripMenuItem";
-            this.elevationChannelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.elevationChannelToolStripMenuItem.Text = "Elevation";
-            this.elevationChannelToolStripMenuItem.Click += new System.EventHandler(this.elevationChannelToolStripMenuItem_Click);
-            this.intensityChannelToolStripMenuItem.Name = "intensityChannelToolStripMenuItem";
-            this.intensityChannelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.intensityChannelToolStripMenuItem.Text = "Intensity";
-            this.intensityChannelToolStripMenuItem.Click += new System.EventHandler(this.intensityChannelToolStripMenuItem_Click);
-            this.rGBChannelToolStripMenuItem.Name = "rGBChannelToolStripMenuItem";
-            this.rGBChannelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.rGBChannelToolStripMenuItem.Text = "RGB";
-            this.rGBChannelToolStripMenuItem.Click += new System.EventHandler(this.rGBChannelToolStripMenuItem_Click);
-            this.terraScanGoupsChannelToolStripMenuItem.Name = "terraScanGoupsChannelToolStripMenuItem";
-            this.terraScanGoupsChannelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.terraScanGoupsChannelToolStripMenuItem.Text = "TerraScan Groups";
-            this.terraScanGoupsChannelToolStripMenuItem.Click += new System.EventHandler(this.terraScanGoupsChannelToolStripMenuItem_Click);
-            this.terraScanNormalVectorChannelToolStripMenuItem.Name = "terraScanNormalVectorChannelToolStripMenuItem";
-            this.terraScanNormalVectorChannelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.terraScanNormalVectorChannelToolStripMenuItem.Text = "TerraScan Normal Vector";
-            this.terraScanNormalVectorChannelToolStripMenuItem.Click += new System.EventHandler(this.terraScanNormalVectorToolStripMenuItem_Click);
-            this.timeStampChannelToolStripMenuItem.Name = "timeStampChannelToolStripMenuItem";
-            this.timeStampChannelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.timeStampChannelToolStripMenuItem.Text = "Time Stamp";
-            this.timeStampChannelToolStripMenuItem.Click += new System.EventHandler(this.timeStampChannelToolStripMenuItem_Click);
-            this.trajectoryChannelToolStripMenuItem.Name = "trajectoryChannelToolStripMenuItem";
-            this.trajectoryChannelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.trajectoryChannelToolStripMenuItem.Text = "Trajectory";
-            this.trajectoryChannelToolStripMenuItem.Click += new System.EventHandler(this.trajectoryChannelToolStripMenuItem_Click);
-            this.toolStripSeparator8.Name = "toolStripSeparator8";
-            this.toolStripSeparator8.Size = new System.Drawing.Size(358, 6);
-            this.densityCrChannelToolStripMenuItem.Name = "densityCrChannelToolStripMenuItem";
-            this.densityCrChannelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.densityCrChannelToolStripMenuItem.Text = "Local Density";
-            this.densityCrChannelToolStripMenuItem.Click += new System.EventHandler(this.densityCrChannelToolStripMenuItem_Click);
-            this.surfaceChannelToolStripMenuItem.Name = "surfaceChannelToolStripMenuItem";
-            this.surfaceChannelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.surfaceChannelToolStripMenuItem.Text = "Surface";
-            this.surfaceChannelToolStripMenuItem.Click += new System.EventHandler(this.surfaceChannelToolStripMenuItem_Click);
-            this.averageIntensityChannelToolStripMenuItem.Name = "averageIntensityChannelToolStripMenuItem";
-            this.averageIntensityChannelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.averageIntensityChannelToolStripMenuItem.Text = "Filtered Intensity";
-            this.averageIntensityChannelToolStripMenuItem.Click += new System.EventHandler(this.averageIntensityChannelToolStripMenuItem_Click);
-            this.averageRGBChannelToolStripMenuItem.Name = "averageRGBChannelToolStripMenuItem";
-            this.averageRGBChannelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.averageRGBChannelToolStripMenuItem.Text = "Filtered RGB";
-            this.averageRGBChannelToolStripMenuItem.Click += new System.EventHandler(this.averageRGBChannelToolStripMenuItem_Click);
-            this.edgeChannelToolStripMenuItem.Name = "edgeChannelToolStripMenuItem";
-            this.edgeChannelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.edgeChannelToolStripMenuItem.Text = "Edge";
-            this.edgeChannelToolStripMenuItem.Visible = false;
-            this.edgeChannelToolStripMenuItem.Click += new System.EventHandler(this.edgeChannelToolStripMenuItem_Click);
-            this.connectivityChannelToolStripMenuItem.Name = "connectivityChannelToolStripMenuItem";
-            this.connectivityChannelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.connectivityChannelToolStripMenuItem.Text = "Assigned Image";
-            this.connectivityChannelToolStripMenuItem.Click += new System.EventHandler(this.connectivityChannelToolStripMenuItem_Click);
-            this.kDistanceChannelToolStripMenuItem.Name = "kDistanceChannelToolStripMenuItem";
-            this.kDistanceChannelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.kDistanceChannelToolStripMenuItem.Text = "Mean Vector";
-            this.kDistanceChannelToolStripMenuItem.Visible = false;
-            this.kDistanceChannelToolStripMenuItem.Click += new System.EventHandler(this.kDistanceChannelToolStripMenuItem_Click);
-            this.distanceChannelToolStripMenuItem.Name = "distanceChannelToolStripMenuItem";
-            this.distanceChannelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.distanceChannelToolStripMenuItem.Text = "Distance";
-            this.distanceChannelToolStripMenuItem.Click += new System.EventHandler(this.distanceChannelToolStripMenuItem_Click);
-            this.gaussianSplatChannelToolStripMenuItem.Name = "gaussianSplatChannelToolStripMenuItem";
-            this.gaussianSplatChannelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.gaussianSplatChannelToolStripMenuItem.Text = "Gaussian Splat Spherical Colors";
-            this.gaussianSplatChannelToolStripMenuItem.Visible = false;
-            this.gaussianSplatChannelToolStripMenuItem.Click += new System.EventHandler(this.gaussianSplatChannelToolStripMenuItem_Click);
-            this.gaussianSHChannelToolStripMenuItem.Name = "gaussianSHChannelToolStripMenuItem";
-            this.gaussianSHChannelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.gaussianSHChannelToolStripMenuItem.Text = "Gaussian Splat";
-            this.gaussianSHChannelToolStripMenuItem.Click += new System.EventHandler(this.gaussianSHChannelToolStripMenuItem_Click);
-            this.gaussianHQChannelToolStripMenuItem.Name = "gaussianHQChannelToolStripMenuItem";
-            this.gaussianHQChannelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.gaussianHQChannelToolStripMenuItem.Text = "Gaussian HQ";
-            this.gaussianHQChannelToolStripMenuItem.Visible = false;
-            this.gaussianHQChannelToolStripMenuItem.Click += new System.EventHandler(this.gaussianHQChannelToolStripMenuItem_Click);
-            this.gaussianSurfelToolStripMenuItem.Name = "gaussianSurfelToolStripMenuItem";
-            this.gaussianSurfelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
-            this.gaussianSurfelToolStripMenuItem.Text = "Gaussian Surfel";
-            this.gaussianSurfelToolStripMenuItem.Visible = false;
-            this.gaussianSurfelToolStripMenuItem.Click += new System.EventHandler(this.gaussianSurfelToolStripMenuItem_Click);
-            this.updateToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.reconvertProjectToolStripMenuItem});
-            this.updateToolStripMenuItem.Name = "updateToolStripMenuItem";
-            this.updateToolStripMenuItem.Size = new System.Drawing.Size(453, 34);
-            this.updateToolStripMenuItem.Text = "Update";
-            this.reconvertProjectToolStripMenuItem.Name = "reconvertProjectToolStripMenuItem";
-            this.reconvertProjectToolStripMenuItem.Size = new System.Drawing.Size(252, 34);
-            this.reconvertProjectToolStripMenuItem.Text = "Reconvert project";
-            this.reconvertProjectToolStripMenuItem.Click += new System.EventHandler(this.reconvertProjectToolStripMenuItem_Click);
-            this.toolStripSeparator3.Name = "toolStripSeparator3";
-            this.toolStripSeparator3.Size = new System.Drawing.Size(450, 6);
-            this.settingsToolStripMenuItem.Name = "settingsToolStripMenuItem";
-            this.settingsToolStripMenuItem.Size = new System.Drawing.Size(453, 34);
-            this.settingsToolStripMenuItem.Text = "Settings";
-            this.settingsToolStripMenuItem.Click += new System.EventHandler(this.settingsToolStripMenuItem_Click);
-            this.toolStripSeparator4.Name = "toolStripSeparator4";
-            this.toolStripSeparator4.Size = new System.Drawing.Size(450, 6);
-            this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
-            this.exitToolStripMenuItem.Size = new System.Drawing.Size(453, 34);
-            this.exitToolStripMenuItem.Text = "Exit";
-            this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
-            this.imagesToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.attachTerraPhotoMissionToolStripMenuItem,
-            this.detachMissionToolStripMenuItem,
-            this.toolStripSeparator12,
-            this.commitImageIndexChangesToTerraScanProjectToolStripMenuItem,
-            this.toolStripSeparator13,
-            this.saveActiveCameraToolStripMenuItem,
-            this.saveAllCamerasToolStripMenuItem,
-            this.clearActiveCameraToolStripMenuItem});
-            this.imagesToolStripMenuItem.Name = "imagesToolStripMenuItem";
-            this.imagesToolStripMenuItem.Size = new System.Drawing.Size(165, 30);
-            this.imagesToolStripMenuItem.Text = "Hires Point Cloud";
-            this.attachTerraPhotoMissionToolStripMenuItem.Name = "attachTerraPhotoMissionToolStripMenuItem";
-            this.attachTerraPhotoMissionToolStripMenuItem.Size = new System.Drawing.Size(514, 34);
-            this.attachTerraPhotoMissionToolStripMenuItem.Text = "Attach TerraPhoto Mission";
-            this.attachTerraPhotoMissionToolStripMenuItem.Click += new System.EventHandler(this.attachTerraPhotoMissionToolStripMenuItem_Click);
-            this.detachMissionToolStripMenuItem.Name = "detachMissionToolStripMenuItem";
-            this.detachMissionToolStripMenuItem.Size = new System.Drawing.Size(514, 34);
-            this.detachMissionToolStripMenuItem.Text = "Detach Mission";
-            this.detachMissionToolStripMenuItem.Click += new System.EventHandler(this.detachMissionToolStripMenuItem_Click);
-            this.toolStripSeparator12.Name = "toolStripSeparator12";
-            this.toolStripSeparator12.Size = new System.Drawing.Size(511, 6);
-            this.commitImageIndexChangesToTerraScanProjectToolStripMenuItem.Name = "commitImageIndexChangesToTerraScanProjectToolStripMenuItem";
-            this.commitImageIndexChangesToTerraScanProjectToolStripMenuItem.Size = new System.Drawing.Size(514, 34);
-            this.commitImageIndexChangesToTerraScanProjectToolStripMenuItem.Text = "Commit Image Index Changes to TerraScan Project";
-            this.commitImageIndexChangesToTerraScanProjectToolStripMenuItem.Click += new System.EventHandler(this.commitImageIndexChangesToTerraScanProjectToolStripMenuItem_Click);
-            this.toolStripSeparator13.Name = "toolStripSeparator13";
-            this.toolStripSeparator13.Size = new System.Drawing.Size(511, 6);
-            this.saveActiveCameraToolStripMenuItem.Name = "saveActiveCameraToolStripMenuItem";
-            this.saveActiveCameraToolStripMenuItem.Size = new System.Drawing.Size(514, 34);
-            this.saveActiveCameraToolStripMenuItem.Text = "Save Active Camera";
-            this.saveActiveCameraToolStripMenuItem.Click += new System.EventHandler(this.saveActiveCameraToolStripMenuItem_Click);
-            this.saveAllCamerasToolStripMenuItem.Name = "saveAllCamerasToolStripMenuItem";
-            this.saveAllCamerasToolStripMenuItem.Size = new System.Drawing.Size(514, 34);
-            this.saveAllCamerasToolStripMenuItem.Text = "Save All Cameras";
-            this.saveAllCamerasToolStripMenuItem.Click += new System.EventHandler(this.saveAllCamerasToolStripMenuItem_Click);
-            this.clearActiveCameraToolStripMenuItem.Name = "clearActiveCameraToolStripMenuItem";
-            this.clearActiveCameraToolStripMenuItem.Size = new System.Drawing.Size(514, 34);
-            this.clearActiveCameraToolStripMenuItem.Text = "Clear Active Camera";
-            this.clearActiveCameraToolStripMenuItem.Click += new System.EventHandler(this.clearActiveCameraToolStripMenuItem_Click);
-            this.vectorsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.importObjModelToolStripMenuItem,
-            this.importSurfaceModelToolStripMenuItem,
-            this.clearModelsToolStripMenuItem,
-            this.importRawTetrahedrawModelToolStripMenuItem});
-            this.vectorsToolStripMenuItem.Name = "vectorsToolStripMenuItem";
-            this.vectorsToolStripMenuItem.Size = new System.Drawing.Size(86, 30);
-            this.vectorsToolStripMenuItem.Text = "Vectors";
-            this.importObjModelToolStripMenuItem.Name = "importObjModelToolStripMenuItem";
-            this.importObjModelToolStripMenuItem.Size = new System.Drawing.Size(470, 34);
-            this.importObjModelToolStripMenuItem.Text = "Import Textured Triangles (Wave Front) - beta";
-            this.importObjModelToolStripMenuItem.Click += new System.EventHandler(this.importObjModelToolStripMenuItem_Click);
-            this.importSurfaceModelToolStripMenuItem.Name = "importSurfaceModelToolStripMenuItem";
-            this.importSurfaceModelToolStripMenuItem.Size = new System.Drawing.Size(470, 34);
-            this.importSurfaceModelToolStripMenuItem.Text = "Import TerraModeller Surface";
-            this.importSurfaceModelToolStripMenuItem.Click += new System.EventHandler(this.importSurfaceModelToolStripMenuItem_Click);
-            this.clearModelsToolStripMenuItem.Name = "clearModelsToolStripMenuItem";
-            this.clearModelsToolStripMenuItem.Size = new System.Drawing.Size(470, 34);
-            this.clearModelsToolStripMenuItem.Text = "Clear Models";
-            this.clearModelsToolStripMenuItem.Click += new System.EventHandler(this.clearModelsToolStripMenuItem_Click);
-            this.importRawTetrahedrawModelToolStripMenuItem.Name = "importRawTetrahedrawModelToolStripMenuItem";
-            this.importRawTetrahedrawModelToolStripMenuItem.Size = new System.Drawing.Size(470, 34);
-            this.importRawTetrahedrawModelToolStripMenuItem.Text = "Import Raw Tetrahedraw Model";
-            this.importRawTetrahedrawModelToolStripMenuItem.Visible = false;
-            this.importRawTetrahedrawModelToolStripMenuItem.Click += new System.EventHandler(this.importRawTetrahedrawModelToolStripMenuItem_Click);
-            this.groupsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.clearSelectionsToolStripMenuItem,
-            this.selectAllToolStripMenuItem,
-            this.mergeSelectedGroupsToolStripMenuItem,
-            this.resetCurrentSplitToolStripMenuItem,
-            this.splitCurrentGroupToolStripMenuItem,
-            this.classifySelectedToolStripMenuItem,
-            this.toolStripSeparator6,
-            this.classificationVisibilityUpdateToolStripMenuItem,
-            this.commitClassificationChangesToTerraScanProjectToolStripMenuItem,
-            this.commitGroupChangesToTerraScanProjectToolStripMenuItem});
-            this.groupsToolStripMenuItem.Name = "groupsToolStripMenuItem";
-            this.groupsToolStripMenuItem.Size = new System.Drawing.Size(86, 30);
-            this.groupsToolStripMenuItem.Text = "Groups";
-            this.clearSelectionsToolStripMenuItem.Name = "clearSelectionsToolStripMenuItem";
-            this.clearSelectionsToolStripMenuItem.Size = new System.Drawing.Size(518, 34);
-            this.clearSelectionsToolStripMenuItem.Text = "Clear Selections";
-            this.clearSelectionsToolStripMenuItem.Click += new System.EventHandler(this.clearSelectionsToolStripMenuItem_Click);
-            this.selectAllToolStripMenuItem.Name = "selectAllToolStripMenuItem";
-            this.selectAllToolStripMenuItem.Size = new System.Drawing.Size(518, 34);
-            this.selectAllToolStripMenuItem.Text = "Select All <ctrl-a>";
-            this.selectAllToolStripMenuItem.Click += new System.EventHandler(this.selectAllToolStripMenuItem_Click);
-            this.mergeSelectedGroupsToolStripMenuItem.Name = "mergeSelectedGroupsToolStripMenuItem";
-            this.mergeSelectedGroupsToolStripMenuItem.Size = new System.Drawing.Size(518, 34);
-            this.mergeSelectedGroupsToolStripMenuItem.Text = "Merge Selected Groups <j>";
-            this.mergeSelectedGroupsToolStripMenuItem.Click += new System.EventHandler(this.mergeSelectedGroupsToolStripMenuItem_Click);
-            this.resetCurrentSplitToolStripMenuItem.Name = "resetCurrentSplitToolStripMenuItem";
-            this.resetCurrentSplitToolStripMenuItem.Size = new System.Drawing.Size(518, 34);
-            this.resetCurrentSplitToolStripMenuItem.Text = "Reset Current Trim <ctrl-z>";
-            this.resetCurrentSplitToolStripMenuItem.Click += new System.EventHandler(this.resetCurrentSplitToolStripMenuItem_Click);
-            this.splitCurrentGroupToolStripMenuItem.Name = "splitCurrentGroupToolStripMenuItem";
-            this.splitCurrentGroupToolStripMenuItem.Size = new System.Drawing.Size(518, 34);
-            this.splitCurrentGroupToolStripMenuItem.Text = "Trim Current Group <x>";
-            this.splitCurrentGroupToolStripMenuItem.Click += new System.EventHandler(this.splitCurrentGroupByClippingToolStripMenuItem_Click);
-            this.classifySelectedToolStripMenuItem.Name = "classifySelectedToolStripMenuItem";
-            this.classifySelectedToolStripMenuItem.Size = new System.Drawing.Size(518, 34);
-            this.classifySelectedToolStripMenuItem.Text = "Classify Selected";
-            this.classifySelectedToolStripMenuItem.Click += new System.EventHandler(this.classifySelectedToolStripMenuItem_Click);
-            this.toolStripSeparator6.Name = "toolStripSeparator6";
-            this.toolStripSeparator6.Size = new System.Drawing.Size(515, 6);
-            this.classificationVisibilityUpdateToolStripMenuItem.Name = "classificationVisibilityUpdateToolStripMenuItem";
-            this.classificationVisibilityUpdateToolStripMenuItem.Size = new System.Drawing.Size(518, 34);
-            this.classificationVisibilityUpdateToolStripMenuItem.Text = "Update Classification Visibility (Global)";
-            this.classificationVisibilityUpdateToolStripMenuItem.Click += new System.EventHandler(this.classificationVisibilityUpdateToolStripMenuItem_Click);
-            this.commitClassificationChangesToTerraScanProjectToolStripMenuItem.Name = "commitClassificationChangesToTerraScanProjectToolStripMenuItem";
-            this.commitClassificationChangesToTerraScanProjectToolStripMenuItem.Size = new System.Drawing.Size(518, 34);
-            this.commitClassificationChangesToTerraScanProjectToolStripMenuItem.Text = "Commit Classification Changes to TerraScan Project";
-            this.commitClassificationChangesToTerraScanProjectToolStripMenuItem.Click += new System.EventHandler(this.commitClassificationChangesToTerraScanProjectToolStripMenuItem_Click);
-            this.commitGroupChangesToTerraScanProjectToolStripMenuItem.Name = "commitGroupChangesToTerraScanProjectToolStripMenuItem";
-            this.commitGroupChangesToTerraScanProjectToolStripMenuItem.Size = new System.Drawing.Size(518, 34);
-            this.commitGroupChangesToTerraScanProjectToolStripMenuItem.Text = "Commit Group Changes to TerraScan Project";
-            this.commitGroupChangesToTerraScanProjectToolStripMenuItem.Click += new System.EventHandler(this.commitGroupChangesToTerraScanProjectToolStripMenuItem_Click);
-            this.pointsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.featureSelectionToolStripMenuItem,
-            this.saveRecordedPointsToolStripMenuItem,
-            this.clearSelectionToolStripMenuItem,
-            this.identifyShapeToolStripMenuItem,
-            this.exportAllShapesToolStripMenuItem,
-            this.importShapesToolStripMenuItem,
-            this.createVisualizationTrajectoryToolStripMenuItem,
-            this.selectShapeToolStripMenuItem,
-            this.digitizeModeToolStripMenuItem,
-            this.interpretPointToolStripMenuItem,
-            this.importShapeFilesToolStripMenuItem,
-            this.importTetraHedraModelToolStripMenuItem,
-            this.convertRawModelToolStripMenuItem,
-            this.reverseOrderOfVerticesshiftRToolStripMenuItem});
-            this.pointsToolStripMenuItem.Name = "pointsToolStripMenuItem";
-            this.pointsToolStripMenuItem.Size = new System.Drawing.Size(76, 30);
-            this.pointsToolStripMenuItem.Text = "Points";
-            this.featureSelectionToolStripMenuItem.Name = "featureSelectionToolStripMenuItem";
-            this.featureSelectionToolStripMenuItem.Size = new System.Drawing.Size(443, 34);
-            this.featureSelectionToolStripMenuItem.Text = "Feature Selection";
-            this.featureSelectionToolStripMenuItem.Click += new System.EventHandler(this.featureSelectionToolStripMenuItem_Click);
-            this.saveRecordedPointsToolStripMenuItem.Name = "saveRecordedPointsToolStripMenuItem";
-            this.saveRecordedPointsToolStripMenuItem.Size = new System.Drawing.Size(443, 34);
-            this.saveRecordedPointsToolStripMenuItem.Text = "Export Shape <e> / <dclick right button>";
-            this.saveRecordedPointsToolStripMenuItem.Visible = false;
-            this.saveRecordedPointsToolStripMenuItem.Click += new System.EventHandler(this.saveRecordedPointsToolStripMenuItem_Click);
-            this.clearSelectionToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.activeToolStripMenuItem,
-            this.allToolStripMenuItem});
-            this.clearSelectionToolStripMenuItem.Name = "clearSelectionToolStripMenuItem";
-            this.clearSelectionToolStripMenuItem.Size = new System.Drawing.Size(443, 34);
-            this.clearSelectionToolStripMenuItem.Text = "Clear Shape";
-            this.activeToolStripMenuItem.Name = "activeToolStripMenuItem";
-            this.activeToolStripMenuItem.Size = new System.Drawing.Size(261, 34);
-            this.activeToolStripMenuItem.Text = "Active <shift+del>";
-            this.activeToolStripMenuItem.Click += new System.EventHandler(this.activeToolStripMenuItem_Click);
-            this.allToolStripMenuItem.Name = "allToolStripMenuItem";
-            this.allToolStripMenuItem.Size = new System.Drawing.Size(261, 34);
-            this.allToolStripMenuItem.Text = "All";
-            this.allToolStripMenuItem.Click += new System.EventHandler(this.allToolStripMenuItem_Click);
-            this.identifyShapeToolStripMenuItem.Name = "identifyShapeToolStripMenuItem";
-            this.identifyShapeToolStripMenuItem.Size = new System.Drawing.Size(443, 34);
-            this.identifyShapeToolStripMenuItem.Text = "Identify Shape <p>";
-            this.identifyShapeToolStripMenuItem.Visible = false;
-            this.identifyShapeToolStripMenuItem.Click += new System.EventHandler(this.identifyShapeToolStripMenuItem_Click);
-            this.exportAllShapesToolStripMenuItem.Name = "exportAllShapesToolStripMenuItem";
-            this.exportAllShapesToolStripMenuItem.Size = new System.Drawing.Size(443, 34);
-            this.exportAllShapesToolStripMenuItem.Text = "Export all Shapes";
-            this.exportAllShapesToolStripMenuItem.Click += new System.EventHandler(this.exportAllShapesToolStripMenuItem_Click);
-            this.importShapesToolStripMenuItem.Name = "importShapesToolStripMenuItem";
-            this.importShapesToolStripMenuItem.Size = new System.Drawing.Size(443, 34);
-            this.importShapesToolStripMenuItem.Text = "Import Shapes";
-            this.importShapesToolStripMenuItem.Click += new System.EventHandler(this.importShapesToolStripMenuItem_Click);
-            this.createVisualizationTrajectoryToolStripMenuItem.Name = "createVisualizationTrajectoryToolStripMenuItem";
-            this.createVisualizationTrajectoryToolStripMenuItem.Size = new System.Drawing.Size(443, 34);
-            this.createVisualizationTrajectoryToolStripMenuItem.Text = "CreateVisualization Trajectory";
-            this.createVisualizationTrajectoryToolStripMenuItem.Click += new System.EventHandler(this.createVisualizationTrajectoryToolStripMenuItem_Click);
-            this.selectShapeToolStripMenuItem.Name = "selectShapeToolStripMenuItem";
-            this.selectShapeToolStripMenuItem.Size = new System.Drawing.Size(443, 34);
-            this.selectShapeToolStripMenuItem.Text = "Select Shape";
-            this.selectShapeToolStripMenuItem.Visible = false;
-            this.selectShapeToolStripMenuItem.Click += new System.EventHandler(this.selectShapeToolStripMenuItem_Click);
-            this.digitizeModeToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.singlePointToolStripMenuItem,
-            this.toolStripMenuItem2,
-            this.chainToolStripMenuItem,
-            this.closedChainToolStripMenuItem,
-            this.offsetElementZToolStripMenuItem,
-            this.toolStripSeparator15,
-            this.openPolygonToolStripMenuItem,
-            this.filledPolygonToolStripMenuItem});
-            this.digitizeModeToolStripMenuItem.Name = "digitizeModeToolStripMenuItem";
-            this.digitizeModeToolStripMenuItem.Size = new System.Drawing.Size(443, 34);
-            this.digitizeModeToolStripMenuItem.Text = "Digitize Mode";
-            this.singlePointToolStripMenuItem.Name = "singlePointToolStripMenuItem";
-            this.singlePointToolStripMenuItem.Size = new System.Drawing.Size(271, 34);
-            this.singlePointToolStripMenuItem.Text = "Single Point";
-            this.singlePointToolStripMenuItem.Click += new System.EventHandler(this.singlePointToolStripMenuItem_Click);
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(268, 6);
-            this.chainToolStripMenuItem.Checked = true;
-            this.chainToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.chainToolStripMenuItem.Name = "chainToolStripMenuItem";
-            this.chainToolStripMenuItem.Size = new System.Drawing.Size(271, 34);
-            this.chainToolStripMenuItem.Text = "Chain <E>";
-            this.chainToolStripMenuItem.Click += new System.EventHandler(this.chainToolStripMenuItem_Click);
-            this.closedChainToolStripMenuItem.Name = "closedChainToolStripMenuItem";
-            this.closedChainToolStripMenuItem.Size = new System.Drawing.Size(271, 34);
-            this.closedChainToolStripMenuItem.Text = "Closed Chain <S>";
-            this.closedChainToolStripMenuItem.Click += new System.EventHandler(this.closedChainToolStripMenuItem_Click);
-            this.offsetElementZToolStripMenuItem.Name = "offsetElementZToolStripMenuItem";
-            this.offsetElementZToolStripMenuItem.Size = new System.Drawing.Size(271, 34);
-            this.offsetElementZToolStripMenuItem.Text = "Offset Element <Z>";
-            this.offsetElementZToolStripMenuItem.Click += new System.EventHandler(this.offsetElementZToolStripMenuItem_Click);
-            this.toolStripSeparator15.Name = "toolStripSeparator15";
-            this.toolStripSeparator15.Size = new System.Drawing.Size(268, 6);
-            this.openPolygonToolStripMenuItem.Name = "openPolygonToolStripMenuItem";
-            this.openPolygonToolStripMenuItem.Size = new System.Drawing.Size(271, 34);
-            this.openPolygonToolStripMenuItem.Text = "Open Polygon <O>";
-            this.openPolygonToolStripMenuItem.Click += new System.EventHandler(this.openPolygonToolStripMenuItem_Click);
-            this.filledPolygonToolStripMenuItem.Name = "filledPolygonToolStripMenuItem";
-            this.filledPolygonToolStripMenuItem.Size = new System.Drawing.Size(271, 34);
-            this.filledPolygonToolStripMenuItem.Text = "Filled Polygon <P>";
-            this.filledPolygonToolStripMenuItem.Click += new System.EventHandler(this.filledPolygonToolStripMenuItem_Click);
-            this.interpretPointToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.betweenLastTwoPointsToolStripMenuItem});
-            this.interpretPointToolStripMenuItem.Name = "interpretPointToolStripMenuItem";
-            this.interpretPointToolStripMenuItem.Size = new System.Drawing.Size(443, 34);
-            this.interpretPointToolStripMenuItem.Text = "Interpret Point";
-            this.betweenLastTwoPointsToolStripMenuItem.Name = "betweenLastTwoPointsToolStripMenuItem";
-            this.betweenLastTwoPointsToolStripMenuItem.Size = new System.Drawing.Size(342, 34);
-            this.betweenLastTwoPointsToolStripMenuItem.Text = "Between last two points <d>";
-            this.betweenLastTwoPointsToolStripMenuItem.Click += new System.EventHandler(this.betweenLastTwoPointsToolStripMenuItem_Click);
-            this.importShapeFilesToolStripMenuItem.Name = "importShapeFilesToolStripMenuItem";
-            this.importShapeFilesToolStripMenuItem.Size = new System.Drawing.Size(443, 34);
-            this.importShapeFilesToolStripMenuItem.Text = "Import Shape Files";
-            this.importShapeFilesToolStripMenuItem.Visible = false;
-            this.importShapeFilesToolStripMenuItem.Click += new System.EventHandler(this.importShapeFilesToolStripMenuItem_Click);
-            this.importTetraHedraModelToolStripMenuItem.Name = "importTetraHedraModelToolStripMenuItem";
-            this.importTetraHedraModelToolStripMenuItem.Size = new System.Drawing.Size(443, 34);
-            this.importTetraHedraModelToolStripMenuItem.Text = "Import TetraHedra Model";
-            this.importTetraHedraModelToolStripMenuItem.Visible = false;
-            this.importTetraHedraModelToolStripMenuItem.Click += new System.EventHandler(this.importTetraHedraModelToolStripMenuItem_Click);
-            this.convertRawModelToolStripMenuItem.Name = "convertRawModelToolStripMenuItem";
-            this.convertRawModelToolStripMenuItem.Size = new System.Drawing.Size(443, 34);
-            this.convertRawModelToolStripMenuItem.Text = "Convert Raw Model";
-            this.convertRawModelToolStripMenuItem.Visible = false;
-            this.convertRawModelToolStripMenuItem.Click += new System.EventHandler(this.convertRawModelToolStripMenuItem_Click);
-            this.reverseOrderOfVerticesshiftRToolStripMenuItem.Name = "reverseOrderOfVerticesshiftRToolStripMenuItem";
-            this.reverseOrderOfVerticesshiftRToolStripMenuItem.Size = new System.Drawing.Size(443, 34);
-            this.reverseOrderOfVerticesshiftRToolStripMenuItem.Text = "Reverse Order of Vertices <shift+R>";
-            this.reverseOrderOfVerticesshiftRToolStripMenuItem.Click += new System.EventHandler(this.reverseOrderOfVerticesshiftRToolStripMenuItem_Click);
-            this.measurementsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.linearToolStripMenuItem,
-            this.areaToolStripMenuItem,
-            this.angleToolStripMenuItem});
-            this.measurementsToolStripMenuItem.Name = "measurementsToolStripMenuItem";
-            this.measurementsToolStripMenuItem.Size = new System.Drawing.Size(144, 30);
-            this.measurementsToolStripMenuItem.Text = "Measurements";
-            this.linearToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.zToolStripMenuItem,
-            this.xYToolStripMenuItem,
-            this.dToolStripMenuItem});
-            this.linearToolStripMenuItem.Name = "linearToolStripMenuItem";
-            this.linearToolStripMenuItem.Size = new System.Drawing.Size(200, 34);
-            this.linearToolStripMenuItem.Text = "Linear";
-            this.zToolStripMenuItem.Name = "zToolStripMenuItem";
-            this.zToolStripMenuItem.Size = new System.Drawing.Size(160, 34);
-            this.zToolStripMenuItem.Text = "Z (z)";
-            this.zToolStripMenuItem.Click += new System.EventHandler(this.zToolStripMenuItem_Click);
-            this.xYToolStripMenuItem.Name = "xYToolStripMenuItem";
-            this.xYToolStripMenuItem.Size = new System.Drawing.Size(160, 34);
-            this.xYToolStripMenuItem.Text = "XY (l)";
-            this.xYToolStripMenuItem.Click += new System.EventHandler(this.xYToolStripMenuItem_Click);
-            this.dToolStripMenuItem.Name = "dToolStripMenuItem";
-            this.dToolStripMenuItem.Size = new System.Drawing.Size(160, 34);
-            this.dToolStripMenuItem.Text = "3D (L)";
-            this.dToolStripMenuItem.Click += new System.EventHandler(this.dToolStripMenuItem_Click);
-            this.areaToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.xYProjectedToolStripMenuItem,
-            this.surfaceToolStripMenuItem1});
-            this.areaToolStripMenuItem.Name = "areaToolStripMenuItem";
-            this.areaToolStripMenuItem.Size = new System.Drawing.Size(200, 34);
-            this.areaToolStripMenuItem.Text = "Area";
-            this.xYProjectedToolStripMenuItem.Name = "xYProjectedToolStripMenuItem";
-            this.xYProjectedToolStripMenuItem.Size = new System.Drawing.Size(199, 34);
-            this.xYProjectedToolStripMenuItem.Text = "XY (a)";
-            this.xYProjectedToolStripMenuItem.Click += new System.EventHandler(this.xYProjectedToolStripMenuItem_Click);
-            this.surfaceToolStripMenuItem1.Enabled = false;
-            this.surfaceToolStripMenuItem1.Name = "surfaceToolStripMenuItem1";
-            this.surfaceToolStripMenuItem1.Size = new System.Drawing.Size(199, 34);
-            this.surfaceToolStripMenuItem1.Text = "Surface (A)";
-            this.surfaceToolStripMenuItem1.Click += new System.EventHandler(this.surfaceToolStripMenuItem1_Click);
-            this.angleToolStripMenuItem.Name = "angleToolStripMenuItem";
-            this.angleToolStripMenuItem.Size = new System.Drawing.Size(200, 34);
-            this.angleToolStripMenuItem.Text = "Angle <g>";
-            this.angleToolStripMenuItem.Click += new System.EventHandler(this.angleToolStripMenuItem_Click);
-            this.renderingToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.hiresStillImageRenderToolStripMenuItem,
-            this.treeOnlyToolStripMenuItem,
-            this.noTextureToolStripMenuItem,
-            this.reverseSideColorToolStripMenuItem});
-            this.renderingToolStripMenuItem.Name = "renderingToolStripMenuItem";
-            this.renderingToolStripMenuItem.Size = new System.Drawing.Size(108, 30);
-            this.renderingToolStripMenuItem.Text = "Rendering";
-            this.hiresStillImageRenderToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem4,
-            this.toolStripMenuItem5,
-            this.toolStripMenuItem6,
-            this.toolStripMenuItem7});
-            this.hiresStillImageRenderToolStripMenuItem.Name = "hiresStillImageRenderToolStripMenuItem";
-            this.hiresStillImageRenderToolStripMenuItem.Size = new System.Drawing.Size(377, 34);
-            this.hiresStillImageRenderToolStripMenuItem.Text = "High resolution still image render";
-            this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-            this.toolStripMenuItem4.Size = new System.Drawing.Size(174, 34);
-            this.toolStripMenuItem4.Text = "#1 <1>";
-            this.toolStripMenuItem4.Click += new System.EventHandler(this.toolStripMenuItem4_Click);
-            this.toolStripMenuItem5.Name = "toolStripMenuItem5";
-            this.toolStripMenuItem5.Size = new System.Drawing.Size(174, 34);
-            this.toolStripMenuItem5.Text = "#2 <2>";
-            this.toolStripMenuItem5.Click += new System.EventHandler(this.toolStripMenuItem5_Click);
-            this.toolStripMenuItem6.Name = "toolStripMenuItem6";
-            this.toolStripMenuItem6.Size = new System.Drawing.Size(174, 34);
-            this.toolStripMenuItem6.Text = "#3 <3>";
-            this.toolStripMenuItem6.Click += new System.EventHandler(this.toolStripMenuItem6_Click);
-            this.toolStripMenuItem7.Name = "toolStripMenuItem7";
-            this.toolStripMenuItem7.Size = new System.Drawing.Size(174, 34);
-            this.toolStripMenuItem7.Text = "#4 <4>";
-            this.toolStripMenuItem7.Click += new System.EventHandler(this.toolStripMenuItem7_Click);
-            this.treeOnlyToolStripMenuItem.Name = "treeOnlyToolStripMenuItem";
-            this.treeOnlyToolStripMenuItem.Size = new System.Drawing.Size(377, 34);
-            this.treeOnlyToolStripMenuItem.Text = "Tree only";
-            this.treeOnlyToolStripMenuItem.Click += new System.EventHandler(this.treeOnlyToolStripMenuItem_Click);
-            this.noTextureToolStripMenuItem.Name = "noTextureToolStripMenuItem";
-            this.noTextureToolStripMenuItem.Size = new System.Drawing.Size(377, 34);
-            this.noTextureToolStripMenuItem.Text = "No texture ";
-            this.noTextureToolStripMenuItem.Click += new System.EventHandler(this.noTextureToolStripMenuItem_Click);
-            this.reverseSideColorToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.normalToolStripMenuItem,
-            this.dimmedToolStripMenuItem});
-            this.reverseSideColorToolStripMenuItem.Name = "reverseSideColorToolStripMenuItem";
-            this.reverseSideColorToolStripMenuItem.Size = new System.Drawing.Size(377, 34);
-            this.reverseSideColorToolStripMenuItem.Text = "Reverse side color";
-            this.normalToolStripMenuItem.Checked = true;
-            this.normalToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.normalToolStripMenuItem.Name = "normalToolStripMenuItem";
-            this.normalToolStripMenuItem.Size = new System.Drawing.Size(183, 34);
-            this.normalToolStripMenuItem.Text = "Normal";
-            this.normalToolStripMenuItem.Click += new System.EventHandler(this.normalToolStripMenuItem_Click);
-            this.dimmedToolStripMenuItem.Name = "dimmedToolStripMenuItem";
-            this.dimmedToolStripMenuItem.Size = new System.Drawing.Size(183, 34);
-            this.dimmedToolStripMenuItem.Text = "Dimmed";
-            this.dimmedToolStripMenuItem.Click += new System.EventHandler(this.dimmedToolStripMenuItem_Click);
-            this.cameraToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.lockHorizonToolStripMenuItem,
-            this.recordViewToolStripMenuItem,
-            this.recordResetToolStripMenuItem,
-            this.takeASnapshotToolStripMenuItem,
-            this.createAHiresSnapshotiToolStripMenuItem,
-            this.attachToTrajectoryToolStripMenuItem,
-            this.detachToolStripMenuItem,
-            this.reattachToolStripMenuItem,
-            this.fitViewdclickWheelButtonToolStripMenuItem,
-            this.resetZoomAndPerspectiveToolStripMenuItem,
-            this.useTopDownViewOnAttachToolStripMenuItem,
-            this.automaticMovementToolStripMenuItem,
-            this.positionToolStripMenuItem,
-            this.defineCrossSectionToolStripMenuItem,
-            this.defineMappingCrossSectionToolStripMenuItem,
-            this.kViewToolStripMenuItem,
-            this.toggleToolbarshiftescToolStripMenuItem,
-            this.lockElevationToPointsToolStripMenuItem,
-            this.clipToolStripMenuItem,
-            this.toggleMenubarVisibilityToolStripMenuItem});
-            this.cameraToolStripMenuItem.Name = "cameraToolStripMenuItem";
-            this.cameraToolStripMenuItem.Size = new System.Drawing.Size(88, 30);
-            this.cameraToolStripMenuItem.Text = "Camera";
-            this.lockHorizonToolStripMenuItem.Checked = true;
-            this.lockHorizonToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.lockHorizonToolStripMenuItem.Name = "lockHorizonToolStripMenuItem";
-            this.lockHorizonToolStripMenuItem.Size = new System.Drawing.Size(472, 34);
-            this.lockHorizonToolStripMenuItem.Text = "Lock Horizon";
-            this.lockHorizonToolStripMenuItem.Click += new System.EventHandler(this.lockHorizonToolStripMenuItem_Click);
-            this.recordViewToolStripMenuItem.Name = "recordViewToolStripMenuItem";
-            this.recordViewToolStripMenuItem.Size = new System.Drawing.Size(472, 34);
-            this.recordViewToolStripMenuItem.Text = "Record view <r>";
-            this.recordViewToolStripMenuItem.Click += new System.EventHandler(this.recordViewToolStripMenuItem_Click);
-            this.recordResetToolStripMenuItem.Name = "recordResetToolStripMenuItem";
-            this.recordResetToolStripMenuItem.Size = new System.Drawing.Size(472, 34);
-            this.recordResetToolStripMenuItem.Text = "Record reset";
-            this.recordResetToolStripMenuItem.Click += new System.EventHandler(this.recordResetToolStripMenuItem_Click);
-            this.takeASnapshotToolStripMenuItem.Name = "takeASnapshotToolStripMenuItem";
-            this.takeASnapshotToolStripMenuItem.Size = new System.Drawing.Size(472, 34);
-            this.takeASnapshotToolStripMenuItem.Text = "Take a snapshot <s>";
-            this.takeASnapshotToolStripMenuItem.Click += new System.EventHandler(this.takeASnapshotToolStripMenuItem_Click);
-            this.createAHiresSnapshotiToolStripMenuItem.Name = "createAHiresSnapshotiToolStripMenuItem";
-            this.createAHiresSnapshotiToolStripMenuItem.Size = new System.Drawing.Size(472, 34);
-            this.createAHiresSnapshotiToolStripMenuItem.Text = "Create a High Resolution Snapshot Image<i>";
-            this.createAHiresSnapshotiToolStripMenuItem.Click += new System.EventHandler(this.createAHiresSnapshotiToolStripMenuItem_Click);
-            this.attachToTrajectoryToolStripMenuItem.Name = "attachToTrajectoryToolStripMenuItem";
-            this.attachToTrajectoryToolStripMenuItem.Size = new System.Drawing.Size(472, 34);
-            this.attachToTrajectoryToolStripMenuItem.Text = "Attach to Trajectory";
-            this.attachToTrajectoryToolStripMenuItem.Click += new System.EventHandler(this.attachToTrajectoryToolStripMenuItem_Click);
-            this.detachToolStripMenuItem.Name = "detachToolStripMenuItem";
-            this.detachToolStripMenuItem.Size = new System.Drawing.Size(472, 34);
-            this.detachToolStripMenuItem.Text = "Detach";
-            this.detachToolStripMenuItem.Click += new System.EventHandler(this.detachToolStripMenuItem_Click);
-            this.reattachToolStripMenuItem.Name = "reattachToolStripMenuItem";
-            this.reattachToolStripMenuItem.Size = new System.Drawing.Size(472, 34);
-            this.reattachToolStripMenuItem.Text = "Re-Attach";
-            this.reattachToolStripMenuItem.Click += new System.EventHandler(this.reattachToolStripMenuItem_Click);
-            this.fitViewdclickWheelButtonToolStripMenuItem.Name = "fitViewdclickWheelButtonToolStripMenuItem";
-            this.fitViewdclickWheelButtonToolStripMenuItem.Size = new System.Drawing.Size(472, 34);
-            this.fitViewdclickWheelButtonToolStripMenuItem.Text = "Fit view <dclick wheel button>";
-            this.fitViewdclickWheelButtonToolStripMenuItem.Click += new System.EventHandler(this.fitViewdclickWheelButtonToolStripMenuItem_Click);
-            this.resetZoomAndPerspectiveToolStripMenuItem.Name = "resetZoomAndPerspectiveToolStripMenuItem";
-            this.resetZoomAndPerspectiveToolStripMenuItem.Size = new System.Drawing.Size(472, 34);
-            this.resetZoomAndPerspectiveToolStripMenuItem.Text = "Remove Clip<esc>";
-            this.resetZoomAndPerspectiveToolStripMenuItem.Click += new System.EventHandler(this.resetZoomAndPerspectiveToolStripMenuItem_Click);
-            this.useTopDownViewOnAttachToolStripMenuItem.Name = "useTopDownViewOnAttachToolStripMenuItem";
-            this.useTopDownViewOnAttachToolStripMenuItem.Size = new System.Drawing.Size(472, 34);
-            this.useTopDownViewOnAttachToolStripMenuItem.Text = "Use Top-Down view on Attach";
-            this.useTopDownViewOnAttachToolStripMenuItem.Click += new System.EventHandler(this.useTopDownViewOnAttachToolStripMenuItem_Click);
-            this.automaticMovementToolStripMenuItem.Name = "automaticMovementToolStripMenuItem";
-            this.automaticMovementToolStripMenuItem.Size = new System.Drawing.Size(472, 34);
-            this.automaticMovementToolStripMenuItem.Text = "Automatic Movement <m>";
-            this.automaticMovementToolStripMenuItem.Click += new System.EventHandler(this.automaticMovementToolStripMenuItem_Click);
-            this.positionToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.restoreToolStripMenuItem,
-            this.saveToolStripMenuItem});
-            this.positionToolStripMenuItem.Name = "positionToolStripMenuItem";
-            this.positionToolStripMenuItem.Size = new System.Drawing.Size(472, 34);
-            this.positionToolStripMenuItem.Text = "Position";
-            this.restoreToolStripMenuItem.Name = "restoreToolStripMenuItem";
-            this.restoreToolStripMenuItem.Size = new System.Drawing.Size(173, 34);
-            this.restoreToolStripMenuItem.Text = "Restore";
-            this.restoreToolStripMenuItem.Click += new System.EventHandler(this.restoreToolStripMenuItem_Click);
-            this.saveToolStripMenuItem.Name = "saveToolStripMenuItem";
-            this.saveToolStripMenuItem.Size = new System.Drawing.Size(173, 34);
-            this.saveToolStripMenuItem.Text = "Save";
-            this.saveToolStripMenuItem.Click += new System.EventHandler(this.saveToolStripMenuItem_Click);
-            this.defineCrossSectionToolStripMenuItem.Name = "defineCrossSectionToolStripMenuItem";
-            this.defineCrossSectionToolStripMenuItem.Size = new System.Drawing.Size(472, 34);
-            this.defineCrossSectionToolStripMenuItem.Text = "Define Cross Section";
-            this.defineCrossSectionToolStripMenuItem.Click += new System.EventHandler(this.defineCrossSectionToolStripMenuItem_Click);
-            this.defineMappingCrossSectionToolStripMenuItem.Name = "defineMappingCrossSectionToolStripMenuItem";
-            this.defineMappingCrossSectionToolStripMenuItem.Size = new System.Drawing.Size(472, 34);
-            this.defineMappingCrossSectionToolStripMenuItem.Text = "Define Mapping Cross Section";
-            this.defineMappingCrossSectionToolStripMenuItem.Click += new System.EventHandler(this.defineMappingCrossSectionToolStripMenuItem_Click);
-            this.kViewToolStripMenuItem.Name = "kViewToolStripMenuItem";
-            this.kViewToolStripMenuItem.Size = new System.Drawing.Size(472, 34);
-            this.kViewToolStripMenuItem.Text = "Toggle Single/Dual View Mode <esc>";
-            this.kViewToolStripMenuItem.Click += new System.EventHandler(this.kViewToolStripMenuItem_Click);
-            this.toggleToolbarshiftescToolStripMenuItem.Name = "toggleToolbarshiftescToolStripMenuItem";
-            this.toggleToolbarshiftescToolStripMenuItem.Size = new System.Drawing.Size(472, 34);
-            this.toggleToolbarshiftescToolStripMenuItem.Text = "Toggle Toolbar Visibility";
-            this.toggleToolbarshiftescToolStripMenuItem.Click += new System.EventHandler(this.toggleToolbarshiftescToolStripMenuItem_Click);
-            this.lockElevationToPointsToolStripMenuItem.CheckOnClick = true;
-            this.lockElevationToPointsToolStripMenuItem.Name = "lockElevationToPointsToolStripMenuItem";
-            this.lockElevationToPointsToolStripMenuItem.Size = new System.Drawing.Size(472, 34);
-            this.lockElevationToPointsToolStripMenuItem.Text = "Attach Camera to Points <shift + m>";
-            this.clipToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.setFrontClipToolStripMenuItem,
-            this.setBackClipToolStripMenuItem,
-            this.resetClipToolStripMenuItem});
-            this.clipToolStripMenuItem.Name = "clipToolStripMenuItem";
-            this.clipToolStripMenuItem.Size = new System.Drawing.Size(472, 34);
-            this.clipToolStripMenuItem.Text = "Clip";
-            this.setFrontClipToolStripMenuItem.Name = "setFrontClipToolStripMenuItem";
-            this.setFrontClipToolStripMenuItem.Size = new System.Drawing.Size(261, 34);
-            this.setFrontClipToolStripMenuItem.Text = "Set Front Clip <C>";
-            this.setFrontClipToolStripMenuItem.Click += new System.EventHandler(this.setFrontClipToolStripMenuItem_Click);
-            this.setBackClipToolStripMenuItem.Name = "setBackClipToolStripMenuItem";
-            this.setBackClipToolStripMenuItem.Size = new System.Drawing.Size(261, 34);
-            this.setBackClipToolStripMenuItem.Text = "Set Back Clip <U>";
-            this.setBackClipToolStripMenuItem.Click += new System.EventHandler(this.setBackClipToolStripMenuItem_Click);
-            this.resetClipToolStripMenuItem.Name = "resetClipToolStripMenuItem";
-            this.resetClipToolStripMenuItem.Size = new System.Drawing.Size(261, 34);
-            this.resetClipToolStripMenuItem.Text = "Reset Clip <Esc>";
-            this.resetClipToolStripMenuItem.Click += new System.EventHandler(this.resetClipToolStripMenuItem_Click);
-            this.toggleMenubarVisibilityToolStripMenuItem.Name = "toggleMenubarVisibilityToolStripMenuItem";
-            this.toggleMenubarVisibilityToolStripMenuItem.Size = new System.Drawing.Size(472, 34);
-            this.toggleMenubarVisibilityToolStripMenuItem.Text = "Toggle Menubar Visibility";
-            this.toggleMenubarVisibilityToolStripMenuItem.Visible = false;
-            this.toggleMenubarVisibilityToolStripMenuItem.Click += new System.EventHandler(this.toggleMenubarVisibilityToolStripMenuItem_Click);
-            this.controlsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mouseWheelOperationModeToolStripMenuItem,
-            this.enterCenteredMouseOperationModeToolStripMenuItem});
-            this.controlsToolStripMenuItem.Name = "controlsToolStripMenuItem";
-            this.controlsToolStripMenuItem.Size = new System.Drawing.Size(95, 30);
-            this.controlsToolStripMenuItem.Text = "Controls";
-            this.mouseWheelOperationModeToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.zoomToolStripMenuItem,
-            this.elevationHighlightToolStripMenuItem});
-            this.mouseWheelOperationModeToolStripMenuItem.Name = "mouseWheelOperationModeToolStripMenuItem";
-            this.mouseWheelOperationModeToolStripMenuItem.Size = new System.Drawing.Size(426, 34);
-            this.mouseWheelOperationModeToolStripMenuItem.Text = "Mouse Wheel Operation Mode <w>";
-            this.zoomToolStripMenuItem.Checked = true;
-            this.zoomToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.zoomToolStripMenuItem.Name = "zoomToolStripMenuItem";
-            this.zoomToolStripMenuItem.Size = new System.Drawing.Size(263, 34);
-            this.zoomToolStripMenuItem.Text = "Zoom/Move";
-            this.zoomToolStripMenuItem.Click += new System.EventHandler(this.zoomToolStripMenuItem_Click);
-            this.elevationHighlightToolStripMenuItem.Name = "elevationHighlightToolStripMenuItem";
-            this.elevationHighlightToolStripMenuItem.Size = new System.Drawing.Size(263, 34);
-            this.elevationHighlightToolStripMenuItem.Text = "Elevation Highlight";
-            this.elevationHighlightToolStripMenuItem.Click += new System.EventHandler(this.elevationHighlightToolStripMenuItem_Click);
-            this.enterCenteredMouseOperationModeToolStripMenuItem.Name = "enterCenteredMouseOperationModeToolStripMenuItem";
-            this.enterCenteredMouseOperationModeToolStripMenuItem.Size = new System.Drawing.Size(426, 34);
-            this.enterCenteredMouseOperationModeToolStripMenuItem.Text = "Enter Centered Mouse Operation Mode";
-            this.enterCenteredMouseOperationModeToolStripMenuItem.Click += new System.EventHandler(this.enterCenteredMouseOperationModeToolStripMenuItem_Click);
-            this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.helpToolStripMenuItem1,
-            this.toolStripSeparator9,
-            this.aboutToolStripMenuItem,
-            this.telemetryInformationToolStripMenuItem,
-            this.toolStripSeparator2,
-            this.projectInfoToolStripMenuItem});
-            this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
-            this.helpToolStripMenuItem.Size = new System.Drawing.Size(65, 30);
-            this.helpToolStripMenuItem.Text = "Help";
-            this.helpToolStripMenuItem1.Name = "helpToolStripMenuItem1";
-            this.helpToolStripMenuItem1.Size = new System.Drawing.Size(288, 34);
-            this.helpToolStripMenuItem1.Text = "Help";
-            this.helpToolStripMenuItem1.Click += new System.EventHandler(this.helpToolStripMenuItem1_Click);
-            this.toolStripSeparator9.Name = "toolStripSeparator9";
-            this.toolStripSeparator9.Size = new System.Drawing.Size(285, 6);
-            this.aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
-            this.aboutToolStripMenuItem.Size = new System.Drawing.Size(288, 34);
-            this.aboutToolStripMenuItem.Text = "About TerraStereo";
-            this.aboutToolStripMenuItem.Click += new System.EventHandler(this.aboutToolStripMenuItem_Click);
-            this.telemetryInformationToolStripMenuItem.Name = "telemetryInformationToolStripMenuItem";
-            this.telemetryInformationToolStripMenuItem.Size = new System.Drawing.Size(288, 34);
-            this.telemetryInformationToolStripMenuItem.Text = "Telemetry Information";
-            this.telemetryInformationToolStripMenuItem.Click += new System.EventHandler(this.telemetryInformationToolStripMenuItem_Click);
-            this.toolStripSeparator2.Name = "toolStripSeparator2";
-            this.toolStripSeparator2.Size = new System.Drawing.Size(285, 6);
-            this.projectInfoToolStripMenuItem.Name = "projectInfoToolStripMenuItem";
-            this.projectInfoToolStripMenuItem.Size = new System.Drawing.Size(288, 34);
-            this.projectInfoToolStripMenuItem.Text = "Project Info";
-            this.projectInfoToolStripMenuItem.Click += new System.EventHandler(this.projectInfoToolStripMenuItem_Click);
-            this.debugToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.enableProgilingToolStripMenuItem,
-            this.getTrianglesToolStripMenuItem,
-            this.stripIndexesToolStripMenuItem,
-            this.loadImagelistToolStripMenuItem,
-            this.interval5ToolStripMenuItem,
-            this.interval8ToolStripMenuItem,
-            this.interval8ToolStripMenuItem1,
-            this.interval10ToolStripMenuItem,
-            this.invokeDebugToolStripMenuItem});
-            this.debugToolStripMenuItem1.Name = "debugToolStripMenuItem1";
-            this.debugToolStripMenuItem1.Size = new System.Drawing.Size(82, 30);
-            this.debugToolStripMenuItem1.Text = "Debug";
-            this.debugToolStripMenuItem1.Visible = false;
-            this.enableProgilingToolStripMenuItem.Name = "enableProgilingToolStripMenuItem";
-            this.enableProgilingToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.D | System.Windows.Forms.Keys.Alt;
-            this.enableProgilingToolStripMenuItem.Size = new System.Drawing.Size(297, 34);
-            this.enableProgilingToolStripMenuItem.Text = "Enable profiling";
-            this.enableProgilingToolStripMenuItem.Click += new System.EventHandler(this.enableProgilingToolStripMenuItem_Click);
-            this.getTrianglesToolStripMenuItem.Name = "getTrianglesToolStripMenuItem";
-            this.getTrianglesToolStripMenuItem.Size = new System.Drawing.Size(297, 34);
-            this.getTrianglesToolStripMenuItem.Text = "Get Triangles";
+            this.components = new System.ComponentModel.Container();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.pointCoordinatesLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
+            this.toolStripProgressLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusLabelCoordinates = new System.Windows.Forms.ToolStripStatusLabel();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.toolStripMenuItemFile = new System.Windows.Forms.ToolStripMenuItem();
+            this.playbackARecordingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemCreateProjectFromLAS = new System.Windows.Forms.ToolStripMenuItem();
+            this.ConvertTerraScanProjectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.loadPreviousToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.loadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveAsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.attachPTCfileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.attachTrajectoryFolderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.setScannerFrequencyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.importTexturedModelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripMenuItemClassificationMask = new System.Windows.Forms.ToolStripMenuItem();
+            this.channelsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.noColoringToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.densityCrToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.surfaceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.eigenvaluesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.elevationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.surfaceWithElevationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.distanceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.distanceWithSurfelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.terraScanNormalVectorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
+            this.classificationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.classificationWithIntensityToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.intensityAdjustedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.averageIntensityToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.timeStampToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.trajectoryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.rGBToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.averageRGBToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.rGBIntensityToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.surfaceWithRGBToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.qRDSUrfaceWithRGBToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.terraScanGroupsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.groupsWithIntensityToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.groupsWithRGBToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.groupsWithSurfelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.groupsWithGaussianToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.debugToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.assignedImagesWithSurfelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.gaussianSplatToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.gaussianSHToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.gaussianHQToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.gaussianSurfelToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.transparentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.createMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.eigenvalueChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.classificationChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.elevationChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.intensityChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.rGBChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.terraScanGoupsChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.terraScanNormalVectorChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.timeStampChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.trajectoryChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
+            this.densityCrChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.surfaceChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.averageIntensityChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.averageRGBChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.edgeChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.connectivityChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.kDistanceChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.distanceChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.gaussianSplatChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.gaussianSHChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.gaussianHQChannelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.gaussianSurfelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.updateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.reconvertProjectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            this.settingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
+            this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.imagesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.attachTerraPhotoMissionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.detachMissionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator12 = new System.Windows.Forms.ToolStripSeparator();
+            this.commitImageIndexChangesToTerraScanProjectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator13 = new System.Windows.Forms.ToolStripSeparator();
+            this.saveActiveCameraToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveAllCamerasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.clearActiveCameraToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.vectorsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.importObjModelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.importSurfaceModelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.clearModelsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.importRawTetrahedrawModelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.groupsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.clearSelectionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.selectAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mergeSelectedGroupsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.resetCurrentSplitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.splitCurrentGroupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.classifySelectedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
+            this.classificationVisibilityUpdateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.commitClassificationChangesToTerraScanProjectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.commitGroupChangesToTerraScanProjectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.pointsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.featureSelectionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveRecordedPointsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.clearSelectionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.activeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.allToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.identifyShapeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportAllShapesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.importShapesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createVisualizationTrajectoryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.selectShapeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.digitizeModeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.singlePointToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripSeparator();
+            this.chainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.closedChainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.offsetElementZToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator15 = new System.Windows.Forms.ToolStripSeparator();
+            this.openPolygonToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.filledPolygonToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.interpretPointToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.betweenLastTwoPointsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.importShapeFilesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.importTetraHedraModelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.convertRawModelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.reverseOrderOfVerticesshiftRToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.measurementsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.linearToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.xYToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.dToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.areaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.xYProjectedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.surfaceToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.angleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.renderingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.hiresStillImageRenderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem7 = new System.Windows.Forms.ToolStripMenuItem();
+            this.treeOnlyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.noTextureToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.reverseSideColorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.normalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.dimmedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.cameraToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.lockHorizonToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.recordViewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.recordResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.takeASnapshotToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createAHiresSnapshotiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.attachToTrajectoryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.detachToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.reattachToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.fitViewdclickWheelButtonToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.resetZoomAndPerspectiveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.useTopDownViewOnAttachToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.automaticMovementToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.positionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.restoreToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.defineCrossSectionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.defineMappingCrossSectionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.kViewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toggleToolbarshiftescToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.lockElevationToPointsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.clipToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.setFrontClipToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.setBackClipToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.resetClipToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toggleMenubarVisibilityToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.controlsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mouseWheelOperationModeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zoomToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.elevationHighlightToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.enterCenteredMouseOperationModeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
+            this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.telemetryInformationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.projectInfoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.debugToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.enableProgilingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.getTrianglesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.stripIndexesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.loadImagelistToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.interval5ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.interval8ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.interval8ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.interval10ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.invokeDebugToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.trackBarPointSize = new System.Windows.Forms.TrackBar();
+            this.trackBarMovementSpeed = new System.Windows.Forms.TrackBar();
+            this.tabLayers = new System.Windows.Forms.TabControl();
+            this.tabPageDisplay = new System.Windows.Forms.TabPage();
+            this.flowLayoutPanel10 = new System.Windows.Forms.FlowLayoutPanel();
+            this.groupBoxFitView = new System.Windows.Forms.GroupBox();
+            this.comboBoxScene = new System.Windows.Forms.ComboBox();
+            this.comboBoxOrientation = new System.Windows.Forms.ComboBox();
+            this.buttonFit = new System.Windows.Forms.Button();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.label19 = new System.Windows.Forms.Label();
+            this.radioButtonRenderingFine = new System.Windows.Forms.RadioButton();
+            this.radioButtonRenderingStandard = new System.Windows.Forms.RadioButton();
+            this.radioButtonRenderingFast = new System.Windows.Forms.RadioButton();
+            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.label24 = new System.Windows.Forms.Label();
+            this.trackBarRenderingContrast = new System.Windows.Forms.TrackBar();
+            this.radioButtonContrastStrong = new System.Windows.Forms.RadioButton();
+            this.radioButtonContrastMedium = new System.Windows.Forms.RadioButton();
+            this.radioButtonContrastOff = new System.Windows.Forms.RadioButton();
+            this.groupBoxCamera = new System.Windows.Forms.GroupBox();
+            this.button05X = new System.Windows.Forms.Button();
+            this.button2X = new System.Windows.Forms.Button();
+            this.button1X = new System.Windows.Forms.Button();
+            this.labelScale = new System.Windows.Forms.Label();
+            this.radioButtonCameraOn = new System.Windows.Forms.RadioButton();
+            this.trackBarZoom = new System.Windows.Forms.TrackBar();
+            this.radioButtonCameraOff = new System.Windows.Forms.RadioButton();
+            this.groupBoxStereo = new System.Windows.Forms.GroupBox();
+            this.label36 = new System.Windows.Forms.Label();
+            this.radioButtonStereoStatic = new System.Windows.Forms.RadioButton();
+            this.trackBarZeroDistance = new System.Windows.Forms.TrackBar();
+            this.radioButtonStereoOff = new System.Windows.Forms.RadioButton();
+            this.label10 = new System.Windows.Forms.Label();
+            this.radioButtonStereoAuto = new System.Windows.Forms.RadioButton();
+            this.trackBarStereoDistance = new System.Windows.Forms.TrackBar();
+            this.groupBox4 = new System.Windows.Forms.GroupBox();
+            this.label23 = new System.Windows.Forms.Label();
+            this.label22 = new System.Windows.Forms.Label();
+            this.label21 = new System.Windows.Forms.Label();
+            this.comboBoxLines = new System.Windows.Forms.ComboBox();
+            this.comboBoxShapes = new System.Windows.Forms.ComboBox();
+            this.comboBoxCursor = new System.Windows.Forms.ComboBox();
+            this.tabPageChannel = new System.Windows.Forms.TabPage();
+            this.flowLayoutPanel12 = new System.Windows.Forms.FlowLayoutPanel();
+            this.groupBoxSurface = new System.Windows.Forms.GroupBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.label20 = new System.Windows.Forms.Label();
+            this.trackBarGroundLevel = new System.Windows.Forms.TrackBar();
+            this.trackBarGroundGradientContrast = new System.Windows.Forms.TrackBar();
+            this.trackBarGammaIntensity = new System.Windows.Forms.TrackBar();
+            this.groupBoxRGB = new System.Windows.Forms.GroupBox();
+            this.label13 = new System.Windows.Forms.Label();
+            this.trackBarSaturation = new System.Windows.Forms.TrackBar();
+            this.label17 = new System.Windows.Forms.Label();
+            this.trackBarIntensityLowLimit = new System.Windows.Forms.TrackBar();
+            this.groupBoxRGBI = new System.Windows.Forms.GroupBox();
+            this.label44 = new System.Windows.Forms.Label();
+            this.trackBarTransparency = new System.Windows.Forms.TrackBar();
+            this.buttonFocusClass = new System.Windows.Forms.Button();
+            this.comboBoxHighlightColor = new System.Windows.Forms.ComboBox();
+            this.labelLuminositySource = new System.Windows.Forms.Label();
+            this.trackBarRgbIntensityRatio = new System.Windows.Forms.TrackBar();
+            this.groupBoxGeometry = new System.Windows.Forms.GroupBox();
+            this.label28 = new System.Windows.Forms.Label();
+            this.trackBarLimitSurfelSize = new System.Windows.Forms.TrackBar();
+            this.groupBoxDensityClip = new System.Windows.Forms.GroupBox();
+            this.labelClip = new System.Windows.Forms.Label();
+            this.trackBarDensity = new System.Windows.Forms.TrackBar();
+            this.groupBoxElevation = new System.Windows.Forms.GroupBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.trackBarStartElevation = new System.Windows.Forms.TrackBar();
+            this.textBoxStartElevation = new System.Windows.Forms.TextBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.label7 = new System.Windows.Forms.Label();
+            this.trackBarElevationEnd = new System.Windows.Forms.TrackBar();
+            this.textBoxEndElevation = new System.Windows.Forms.TextBox();
+            this.label18 = new System.Windows.Forms.Label();
+            this.groupBoxDistance = new System.Windows.Forms.GroupBox();
+            this.labelDistanceClip = new System.Windows.Forms.Label();
+            this.trackBarDistance = new System.Windows.Forms.TrackBar();
+            this.tabPageUser = new System.Windows.Forms.TabPage();
+            this.flowLayoutPanel2 = new System.Windows.Forms.FlowLayoutPanel();
+            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.labelIPD_mm = new System.Windows.Forms.Label();
+            this.trackBarIPD = new System.Windows.Forms.TrackBar();
+            this.label25 = new System.Windows.Forms.Label();
+            this.trackBarNearClip = new System.Windows.Forms.TrackBar();
+            this.groupBox7 = new System.Windows.Forms.GroupBox();
+            this.label30 = new System.Windows.Forms.Label();
+            this.trackBarQuality = new System.Windows.Forms.TrackBar();
+            this.groupBox8 = new System.Windows.Forms.GroupBox();
+            this.buttonDeriveCurb = new System.Windows.Forms.Button();
+            this.checkBoxUpwardsLeft = new System.Windows.Forms.CheckBox();
+            this.checkBoxAdjust4dz = new System.Windows.Forms.CheckBox();
+            this.label42 = new System.Windows.Forms.Label();
+            this.label43 = new System.Windows.Forms.Label();
+            this.textBoxOffsetSlope = new System.Windows.Forms.TextBox();
+            this.label40 = new System.Windows.Forms.Label();
+            this.label41 = new System.Windows.Forms.Label();
+            this.textBoxOffsetFixedZ = new System.Windows.Forms.TextBox();
+            this.label38 = new System.Windows.Forms.Label();
+            this.label39 = new System.Windows.Forms.Label();
+            this.textBoxOffsetFixedX = new System.Windows.Forms.TextBox();
+            this.labelDeltaZ = new System.Windows.Forms.Label();
+            this.trackBarDeltaZ = new System.Windows.Forms.TrackBar();
+            this.label26 = new System.Windows.Forms.Label();
+            this.trackBarLabelSize = new System.Windows.Forms.TrackBar();
+            this.tabPageTrj = new System.Windows.Forms.TabPage();
+            this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
+            this.groupBox6 = new System.Windows.Forms.GroupBox();
+            this.groupBox5 = new System.Windows.Forms.GroupBox();
+            this.comboBoxTrj = new System.Windows.Forms.ComboBox();
+            this.buttonTrjDetach = new System.Windows.Forms.Button();
+            this.buttonTrjAttach = new System.Windows.Forms.Button();
+            this.tabPageCameras = new System.Windows.Forms.TabPage();
+            this.groupBox9 = new System.Windows.Forms.GroupBox();
+            this.label37 = new System.Windows.Forms.Label();
+            this.label27 = new System.Windows.Forms.Label();
+            this.textBoxRasterPixSize_mm = new System.Windows.Forms.TextBox();
+            this.radioButtonCam5 = new System.Windows.Forms.RadioButton();
+            this.radioButtonCam4 = new System.Windows.Forms.RadioButton();
+            this.buttonImageFlush = new System.Windows.Forms.Button();
+            this.radioButtonCam3 = new System.Windows.Forms.RadioButton();
+            this.radioButtonCam2 = new System.Windows.Forms.RadioButton();
+            this.radioButtonCam1 = new System.Windows.Forms.RadioButton();
+            this.radioButtonCam0 = new System.Windows.Forms.RadioButton();
+            this.checkBoxCam5 = new System.Windows.Forms.CheckBox();
+            this.checkBoxCam4 = new System.Windows.Forms.CheckBox();
+            this.checkBoxCam3 = new System.Windows.Forms.CheckBox();
+            this.checkBoxCam2 = new System.Windows.Forms.CheckBox();
+            this.checkBoxCam1 = new System.Windows.Forms.CheckBox();
+            this.checkBoxCam0 = new System.Windows.Forms.CheckBox();
+            this.tabPageImages = new System.Windows.Forms.TabPage();
+            this.groupBox13 = new System.Windows.Forms.GroupBox();
+            this.labelLeverZ = new System.Windows.Forms.Label();
+            this.labelLeverY = new System.Windows.Forms.Label();
+            this.labelLeverX = new System.Windows.Forms.Label();
+            this.buttonApplyLever = new System.Windows.Forms.Button();
+            this.comboBoxAdjustmentRangeLever = new System.Windows.Forms.ComboBox();
+            this.trackBarLeverZ = new System.Windows.Forms.TrackBar();
+            this.buttonResetAdjustmentsLever = new System.Windows.Forms.Button();
+            this.trackBarLeverY = new System.Windows.Forms.TrackBar();
+            this.trackBarLeverX = new System.Windows.Forms.TrackBar();
+            this.groupBox10 = new System.Windows.Forms.GroupBox();
+            this.buttonCenterPZ = new System.Windows.Forms.Button();
+            this.buttonCenterPY = new System.Windows.Forms.Button();
+            this.buttonCenterPX = new System.Windows.Forms.Button();
+            this.buttonApplyPrincipalPointCorrection = new System.Windows.Forms.Button();
+            this.comboBoxAdjustmentRangePP = new System.Windows.Forms.ComboBox();
+            this.trackBarDz = new System.Windows.Forms.TrackBar();
+            this.buttonResetAdjustmentPP = new System.Windows.Forms.Button();
+            this.trackBarDy = new System.Windows.Forms.TrackBar();
+            this.trackBarDx = new System.Windows.Forms.TrackBar();
+            this.groupBox11 = new System.Windows.Forms.GroupBox();
+            this.buttonCenterPitch = new System.Windows.Forms.Button();
+            this.buttonCenterRoll = new System.Windows.Forms.Button();
+            this.buttonCenterHeading = new System.Windows.Forms.Button();
+            this.buttonApplyAttitudeCorr = new System.Windows.Forms.Button();
+            this.buttonResetAdjustment = new System.Windows.Forms.Button();
+            this.comboBoxAdjustmentRange = new System.Windows.Forms.ComboBox();
+            this.trackBarPitch = new System.Windows.Forms.TrackBar();
+            this.trackBarRoll = new System.Windows.Forms.TrackBar();
+            this.trackBarHeading = new System.Windows.Forms.TrackBar();
+            this.groupBox14 = new System.Windows.Forms.GroupBox();
+            this.label35 = new System.Windows.Forms.Label();
+            this.trackBarRMix = new System.Windows.Forms.TrackBar();
+            this.tabPageCameraAdjustment = new System.Windows.Forms.TabPage();
+            this.groupBox12 = new System.Windows.Forms.GroupBox();
+            this.buttonApplyLens = new System.Windows.Forms.Button();
+            this.buttonResetAdjustmentsLens = new System.Windows.Forms.Button();
+            this.label34 = new System.Windows.Forms.Label();
+            this.textBoxP2 = new System.Windows.Forms.TextBox();
+            this.label33 = new System.Windows.Forms.Label();
+            this.textBoxP1 = new System.Windows.Forms.TextBox();
+            this.label32 = new System.Windows.Forms.Label();
+            this.textBoxA5 = new System.Windows.Forms.TextBox();
+            this.label31 = new System.Windows.Forms.Label();
+            this.textBoxA3 = new System.Windows.Forms.TextBox();
+            this.label29 = new System.Windows.Forms.Label();
+            this.textBoxR0 = new System.Windows.Forms.TextBox();
+            this.trackBarF4 = new System.Windows.Forms.TrackBar();
+            this.trackBarF5 = new System.Windows.Forms.TrackBar();
+            this.trackBarF3 = new System.Windows.Forms.TrackBar();
+            this.trackBarF2 = new System.Windows.Forms.TrackBar();
+            this.checkBoxBorders = new System.Windows.Forms.CheckBox();
+            this.trackBarBorders = new System.Windows.Forms.TrackBar();
+            this.trackBarF1 = new System.Windows.Forms.TrackBar();
+            this.checkBoxTimeStamp = new System.Windows.Forms.CheckBox();
+            this.trackBarTimeStamp = new System.Windows.Forms.TrackBar();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
+            this.flowLayoutPanel4 = new System.Windows.Forms.FlowLayoutPanel();
+            this.label6 = new System.Windows.Forms.Label();
+            this.trackBar1 = new System.Windows.Forms.TrackBar();
+            this.label8 = new System.Windows.Forms.Label();
+            this.trackBar2 = new System.Windows.Forms.TrackBar();
+            this.tabPage3 = new System.Windows.Forms.TabPage();
+            this.flowLayoutPanel5 = new System.Windows.Forms.FlowLayoutPanel();
+            this.trackBar3 = new System.Windows.Forms.TrackBar();
+            this.label9 = new System.Windows.Forms.Label();
+            this.trackBar4 = new System.Windows.Forms.TrackBar();
+            this.label11 = new System.Windows.Forms.Label();
+            this.trackBar5 = new System.Windows.Forms.TrackBar();
+            this.tabPage5 = new System.Windows.Forms.TabPage();
+            this.flowLayoutPanel6 = new System.Windows.Forms.FlowLayoutPanel();
+            this.label12 = new System.Windows.Forms.Label();
+            this.trackBar6 = new System.Windows.Forms.TrackBar();
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.label14 = new System.Windows.Forms.Label();
+            this.label15 = new System.Windows.Forms.Label();
+            this.trackBar7 = new System.Windows.Forms.TrackBar();
+            this.label16 = new System.Windows.Forms.Label();
+            this.checkBox1 = new System.Windows.Forms.CheckBox();
+            this.timer2 = new System.Windows.Forms.Timer(this.components);
+            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
+            this.timer3 = new System.Windows.Forms.Timer(this.components);
+            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.enableSnapOnClassToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.disableSnapOnClassToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
+            this.imageSelectionModeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.assignImageToSelectionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator17 = new System.Windows.Forms.ToolStripSeparator();
+            this.createElementsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.modifyElementsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator11 = new System.Windows.Forms.ToolStripSeparator();
+            this.fullScreenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator16 = new System.Windows.Forms.ToolStripSeparator();
+            this.centeredSMouseModeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.centeredVMouseModeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.lockedCenteredModeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator14 = new System.Windows.Forms.ToolStripSeparator();
+            this.dynamicCSToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.defineCrossSectionToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.defaultCrossSectionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemSetDefault = new System.Windows.Forms.ToolStripMenuItem();
+            this.statusStrip1.SuspendLayout();
+            this.menuStrip1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarPointSize)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarMovementSpeed)).BeginInit();
+            this.tabLayers.SuspendLayout();
+            this.tabPageDisplay.SuspendLayout();
+            this.flowLayoutPanel10.SuspendLayout();
+            this.groupBoxFitView.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.groupBox2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarRenderingContrast)).BeginInit();
+            this.groupBoxCamera.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarZoom)).BeginInit();
+            this.groupBoxStereo.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarZeroDistance)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarStereoDistance)).BeginInit();
+            this.groupBox4.SuspendLayout();
+            this.tabPageChannel.SuspendLayout();
+            this.flowLayoutPanel12.SuspendLayout();
+            this.groupBoxSurface.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarGroundLevel)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarGroundGradientContrast)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarGammaIntensity)).BeginInit();
+            this.groupBoxRGB.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarSaturation)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarIntensityLowLimit)).BeginInit();
+            this.groupBoxRGBI.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarTransparency)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarRgbIntensityRatio)).BeginInit();
+            this.groupBoxGeometry.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarLimitSurfelSize)).BeginInit();
+            this.groupBoxDensityClip.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarDensity)).BeginInit();
+            this.groupBoxElevation.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarStartElevation)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarElevationEnd)).BeginInit();
+            this.groupBoxDistance.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarDistance)).BeginInit();
+            this.tabPageUser.SuspendLayout();
+            this.flowLayoutPanel2.SuspendLayout();
+            this.groupBox3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarIPD)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarNearClip)).BeginInit();
+            this.groupBox7.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarQuality)).BeginInit();
+            this.groupBox8.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarDeltaZ)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarLabelSize)).BeginInit();
+            this.tabPageTrj.SuspendLayout();
+            this.flowLayoutPanel1.SuspendLayout();
+            this.groupBox6.SuspendLayout();
+            this.groupBox5.SuspendLayout();
+            this.tabPageCameras.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.tabPageImages.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarLeverZ)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarLeverY)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarLeverX)).BeginInit();
+            this.groupBox10.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarDz)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarDy)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarDx)).BeginInit();
+            this.groupBox11.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarPitch)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarRoll)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarHeading)).BeginInit();
+            this.groupBox14.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarRMix)).BeginInit();
+            this.tabPageCameraAdjustment.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarF4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarF5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarF3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarF2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarBorders)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarF1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarTimeStamp)).BeginInit();
+            this.tabPage2.SuspendLayout();
+            this.flowLayoutPanel4.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBar1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBar2)).BeginInit();
+            this.tabPage3.SuspendLayout();
+            this.flowLayoutPanel5.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBar3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBar4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBar5)).BeginInit();
+            this.tabPage5.SuspendLayout();
+            this.flowLayoutPanel6.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBar6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBar7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
+            this.splitContainer1.SuspendLayout();
+            this.contextMenuStrip1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // statusStrip1
+            // 
+            this.statusStrip1.ImageScalingSize = new System.Drawing.Size(24, 24);
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.pointCoordinatesLabel,
+            this.toolStripProgressBar1,
+            this.toolStripProgressLabel,
+            this.toolStripStatusLabelCoordinates});
+            this.statusStrip1.Location = new System.Drawing.Point(0, 942);
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.Padding = new System.Windows.Forms.Padding(3, 0, 21, 0);
+            this.statusStrip1.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.statusStrip1.Size = new System.Drawing.Size(1677, 32);
+            this.statusStrip1.TabIndex = 1;
+            this.statusStrip1.Text = "statusStrip1";
+            // 
+            // pointCoordinatesLabel
+            // 
+            this.pointCoordinatesLabel.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.pointCoordinatesLabel.Name = "pointCoordinatesLabel";
+            this.pointCoordinatesLabel.Size = new System.Drawing.Size(0, 25);
+            // 
+            // toolStripProgressBar1
+            // 
+            this.toolStripProgressBar1.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.toolStripProgressBar1.Name = "toolStripProgressBar1";
+            this.toolStripProgressBar1.Size = new System.Drawing.Size(750, 37);
+            this.toolStripProgressBar1.Step = 1;
+            this.toolStripProgressBar1.ToolTipText = "Click on the progress bar to interrupt operation";
+            this.toolStripProgressBar1.Visible = false;
+            this.toolStripProgressBar1.Click += new System.EventHandler(this.toolStripProgressBar1_Click);
+            // 
+            // toolStripProgressLabel
+            // 
+            this.toolStripProgressLabel.Name = "toolStripProgressLabel";
+            this.toolStripProgressLabel.Size = new System.Drawing.Size(200, 25);
+            this.toolStripProgressLabel.Text = "Click on Bar to Interrupt";
+            this.toolStripProgressLabel.Visible = false;
+            // 
+            // toolStripStatusLabelCoordinates
+            // 
+            this.toolStripStatusLabelCoordinates.Name = "toolStripStatusLabelCoordinates";
+            this.toolStripStatusLabelCoordinates.Padding = new System.Windows.Forms.Padding(0, 0, 100, 0);
+            this.toolStripStatusLabelCoordinates.Size = new System.Drawing.Size(154, 25);
+            this.toolStripStatusLabelCoordinates.Text = "N E Z";
+            this.toolStripStatusLabelCoordinates.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.GripMargin = new System.Windows.Forms.Padding(2, 2, 0, 2);
+            this.menuStrip1.ImageScalingSize = new System.Drawing.Size(24, 24);
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripMenuItemFile,
+            this.imagesToolStripMenuItem,
+            this.vectorsToolStripMenuItem,
+            this.groupsToolStripMenuItem,
+            this.pointsToolStripMenuItem,
+            this.measurementsToolStripMenuItem,
+            this.renderingToolStripMenuItem,
+            this.cameraToolStripMenuItem,
+            this.controlsToolStripMenuItem,
+            this.helpToolStripMenuItem,
+            this.debugToolStripMenuItem1});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(1677, 36);
+            this.menuStrip1.TabIndex = 2;
+            this.menuStrip1.Text = "menuStrip1";
+            // 
+            // toolStripMenuItemFile
+            // 
+            this.toolStripMenuItemFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.playbackARecordingToolStripMenuItem,
+            this.toolStripMenuItemCreateProjectFromLAS,
+            this.ConvertTerraScanProjectToolStripMenuItem,
+            this.toolStripMenuItem1,
+            this.importTexturedModelToolStripMenuItem,
+            this.toolStripSeparator5,
+            this.toolStripMenuItemClassificationMask,
+            this.channelsMenuItem,
+            this.toolStripSeparator1,
+            this.createMenuItem,
+            this.updateToolStripMenuItem,
+            this.toolStripSeparator3,
+            this.settingsToolStripMenuItem,
+            this.toolStripSeparator4,
+            this.exitToolStripMenuItem});
+            this.toolStripMenuItemFile.Name = "toolStripMenuItemFile";
+            this.toolStripMenuItemFile.Size = new System.Drawing.Size(54, 30);
+            this.toolStripMenuItemFile.Text = "File";
+            // 
+            // playbackARecordingToolStripMenuItem
+            // 
+            this.playbackARecordingToolStripMenuItem.Name = "playbackARecordingToolStripMenuItem";
+            this.playbackARecordingToolStripMenuItem.Size = new System.Drawing.Size(453, 34);
+            this.playbackARecordingToolStripMenuItem.Text = "Playback a Recording";
+            this.playbackARecordingToolStripMenuItem.Visible = false;
+            this.playbackARecordingToolStripMenuItem.Click += new System.EventHandler(this.playbackARecordingToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItemCreateProjectFromLAS
+            // 
+            this.toolStripMenuItemCreateProjectFromLAS.Name = "toolStripMenuItemCreateProjectFromLAS";
+            this.toolStripMenuItemCreateProjectFromLAS.Size = new System.Drawing.Size(453, 34);
+            this.toolStripMenuItemCreateProjectFromLAS.Text = "Create Project from LAS or Fast Binary Files";
+            this.toolStripMenuItemCreateProjectFromLAS.Click += new System.EventHandler(this.toolStripMenuItemCreateProjectFromLAS_Click);
+            // 
+            // ConvertTerraScanProjectToolStripMenuItem
+            // 
+            this.ConvertTerraScanProjectToolStripMenuItem.Name = "ConvertTerraScanProjectToolStripMenuItem";
+            this.ConvertTerraScanProjectToolStripMenuItem.Size = new System.Drawing.Size(453, 34);
+            this.ConvertTerraScanProjectToolStripMenuItem.Text = "Open/Convert TerraScan Project";
+            this.ConvertTerraScanProjectToolStripMenuItem.Click += new System.EventHandler(this.ConvertTerraScanProjectToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem1
+            // 
+            this.toolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.loadPreviousToolStripMenuItem,
+            this.loadToolStripMenuItem,
+            this.saveToolStripMenuItem1,
+            this.saveAsToolStripMenuItem,
+            this.attachPTCfileToolStripMenuItem,
+            this.attachTrajectoryFolderToolStripMenuItem,
+            this.setScannerFrequencyToolStripMenuItem});
+            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
+            this.toolStripMenuItem1.Size = new System.Drawing.Size(453, 34);
+            this.toolStripMenuItem1.Text = "Session";
+            // 
+            // loadPreviousToolStripMenuItem
+            // 
+            this.loadPreviousToolStripMenuItem.Name = "loadPreviousToolStripMenuItem";
+            this.loadPreviousToolStripMenuItem.Size = new System.Drawing.Size(300, 34);
+            this.loadPreviousToolStripMenuItem.Text = "Load Previous";
+            this.loadPreviousToolStripMenuItem.Click += new System.EventHandler(this.loadPreviousToolStripMenuItem_Click);
+            // 
+            // loadToolStripMenuItem
+            // 
+            this.loadToolStripMenuItem.Name = "loadToolStripMenuItem";
+            this.loadToolStripMenuItem.Size = new System.Drawing.Size(300, 34);
+            this.loadToolStripMenuItem.Text = "Load";
+            this.loadToolStripMenuItem.Click += new System.EventHandler(this.loadToolStripMenuItem_Click);
+            // 
+            // saveToolStripMenuItem1
+            // 
+            this.saveToolStripMenuItem1.Name = "saveToolStripMenuItem1";
+            this.saveToolStripMenuItem1.Size = new System.Drawing.Size(300, 34);
+            this.saveToolStripMenuItem1.Text = "Save";
+            this.saveToolStripMenuItem1.Click += new System.EventHandler(this.saveToolStripMenuItem1_Click);
+            // 
+            // saveAsToolStripMenuItem
+            // 
+            this.saveAsToolStripMenuItem.Name = "saveAsToolStripMenuItem";
+            this.saveAsToolStripMenuItem.Size = new System.Drawing.Size(300, 34);
+            this.saveAsToolStripMenuItem.Text = "Save as";
+            this.saveAsToolStripMenuItem.Click += new System.EventHandler(this.saveAsToolStripMenuItem_Click);
+            // 
+            // attachPTCfileToolStripMenuItem
+            // 
+            this.attachPTCfileToolStripMenuItem.Name = "attachPTCfileToolStripMenuItem";
+            this.attachPTCfileToolStripMenuItem.Size = new System.Drawing.Size(300, 34);
+            this.attachPTCfileToolStripMenuItem.Text = "Attach PTC -file";
+            this.attachPTCfileToolStripMenuItem.Click += new System.EventHandler(this.attachPTCfileToolStripMenuItem_Click);
+            // 
+            // attachTrajectoryFolderToolStripMenuItem
+            // 
+            this.attachTrajectoryFolderToolStripMenuItem.Name = "attachTrajectoryFolderToolStripMenuItem";
+            this.attachTrajectoryFolderToolStripMenuItem.Size = new System.Drawing.Size(300, 34);
+            this.attachTrajectoryFolderToolStripMenuItem.Text = "Attach Trajectory Folder";
+            this.attachTrajectoryFolderToolStripMenuItem.Click += new System.EventHandler(this.attachTrajectoryFolderToolStripMenuItem_Click);
+            // 
+            // setScannerFrequencyToolStripMenuItem
+            // 
+            this.setScannerFrequencyToolStripMenuItem.Name = "setScannerFrequencyToolStripMenuItem";
+            this.setScannerFrequencyToolStripMenuItem.Size = new System.Drawing.Size(300, 34);
+            this.setScannerFrequencyToolStripMenuItem.Text = "Set Scanner Frequency";
+            this.setScannerFrequencyToolStripMenuItem.Click += new System.EventHandler(this.setScannerFrequencyToolStripMenuItem_Click);
+            // 
+            // importTexturedModelToolStripMenuItem
+            // 
+            this.importTexturedModelToolStripMenuItem.Name = "importTexturedModelToolStripMenuItem";
+            this.importTexturedModelToolStripMenuItem.Size = new System.Drawing.Size(453, 34);
+            this.importTexturedModelToolStripMenuItem.Text = "Import Textured Model";
+            this.importTexturedModelToolStripMenuItem.Visible = false;
+            this.importTexturedModelToolStripMenuItem.Click += new System.EventHandler(this.importTexturedModelToolStripMenuItem_Click);
+            // 
+            // toolStripSeparator5
+            // 
+            this.toolStripSeparator5.Name = "toolStripSeparator5";
+            this.toolStripSeparator5.Size = new System.Drawing.Size(450, 6);
+            // 
+            // toolStripMenuItemClassificationMask
+            // 
+            this.toolStripMenuItemClassificationMask.Name = "toolStripMenuItemClassificationMask";
+            this.toolStripMenuItemClassificationMask.Size = new System.Drawing.Size(453, 34);
+            this.toolStripMenuItemClassificationMask.Text = "Classification Visibility";
+            this.toolStripMenuItemClassificationMask.Click += new System.EventHandler(this.toolStripMenuItemClassificationMask_Click);
+            // 
+            // channelsMenuItem
+            // 
+            this.channelsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.noColoringToolStripMenuItem,
+            this.densityCrToolStripMenuItem,
+            this.surfaceToolStripMenuItem,
+            this.eigenvaluesToolStripMenuItem,
+            this.elevationToolStripMenuItem,
+            this.surfaceWithElevationToolStripMenuItem,
+            this.distanceToolStripMenuItem,
+            this.distanceWithSurfelToolStripMenuItem,
+            this.terraScanNormalVectorToolStripMenuItem,
+            this.toolStripSeparator7,
+            this.classificationToolStripMenuItem,
+            this.classificationWithIntensityToolStripMenuItem,
+            this.intensityAdjustedToolStripMenuItem,
+            this.averageIntensityToolStripMenuItem,
+            this.timeStampToolStripMenuItem,
+            this.trajectoryToolStripMenuItem,
+            this.rGBToolStripMenuItem,
+            this.averageRGBToolStripMenuItem,
+            this.rGBIntensityToolStripMenuItem,
+            this.surfaceWithRGBToolStripMenuItem,
+            this.qRDSUrfaceWithRGBToolStripMenuItem,
+            this.terraScanGroupsToolStripMenuItem,
+            this.groupsWithIntensityToolStripMenuItem,
+            this.groupsWithRGBToolStripMenuItem,
+            this.groupsWithSurfelToolStripMenuItem,
+            this.groupsWithGaussianToolStripMenuItem,
+            this.debugToolStripMenuItem,
+            this.assignedImagesWithSurfelToolStripMenuItem,
+            this.gaussianSplatToolStripMenuItem,
+            this.gaussianSHToolStripMenuItem,
+            this.gaussianHQToolStripMenuItem,
+            this.gaussianSurfelToolStripMenuItem1,
+            this.transparentToolStripMenuItem});
+            this.channelsMenuItem.Name = "channelsMenuItem";
+            this.channelsMenuItem.Size = new System.Drawing.Size(453, 34);
+            this.channelsMenuItem.Text = "Channels";
+            // 
+            // noColoringToolStripMenuItem
+            // 
+            this.noColoringToolStripMenuItem.Name = "noColoringToolStripMenuItem";
+            this.noColoringToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.noColoringToolStripMenuItem.Text = "No Color";
+            this.noColoringToolStripMenuItem.Click += new System.EventHandler(this.intensityRawToolStripMenuItem_Click);
+            // 
+            // densityCrToolStripMenuItem
+            // 
+            this.densityCrToolStripMenuItem.Name = "densityCrToolStripMenuItem";
+            this.densityCrToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.densityCrToolStripMenuItem.Text = "Local Density";
+            this.densityCrToolStripMenuItem.Click += new System.EventHandler(this.densityCrToolStripMenuItem_Click);
+            // 
+            // surfaceToolStripMenuItem
+            // 
+            this.surfaceToolStripMenuItem.Name = "surfaceToolStripMenuItem";
+            this.surfaceToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.surfaceToolStripMenuItem.Text = "Surface";
+            this.surfaceToolStripMenuItem.Click += new System.EventHandler(this.surfaceToolStripMenuItem_Click);
+            // 
+            // eigenvaluesToolStripMenuItem
+            // 
+            this.eigenvaluesToolStripMenuItem.Name = "eigenvaluesToolStripMenuItem";
+            this.eigenvaluesToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.eigenvaluesToolStripMenuItem.Text = "Surfel";
+            this.eigenvaluesToolStripMenuItem.Click += new System.EventHandler(this.eigenvaluesToolStripMenuItem_Click);
+            // 
+            // elevationToolStripMenuItem
+            // 
+            this.elevationToolStripMenuItem.Name = "elevationToolStripMenuItem";
+            this.elevationToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.elevationToolStripMenuItem.Text = "Elevation";
+            this.elevationToolStripMenuItem.Click += new System.EventHandler(this.elevationToolStripMenuItem_Click);
+            // 
+            // surfaceWithElevationToolStripMenuItem
+            // 
+            this.surfaceWithElevationToolStripMenuItem.Name = "surfaceWithElevationToolStripMenuItem";
+            this.surfaceWithElevationToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.surfaceWithElevationToolStripMenuItem.Text = "Elevation with Surface";
+            this.surfaceWithElevationToolStripMenuItem.Click += new System.EventHandler(this.surfaceWithElevationToolStripMenuItem_Click);
+            // 
+            // distanceToolStripMenuItem
+            // 
+            this.distanceToolStripMenuItem.Name = "distanceToolStripMenuItem";
+            this.distanceToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.distanceToolStripMenuItem.Text = "Distance";
+            this.distanceToolStripMenuItem.Click += new System.EventHandler(this.distanceToolStripMenuItem_Click);
+            // 
+            // distanceWithSurfelToolStripMenuItem
+            // 
+            this.distanceWithSurfelToolStripMenuItem.Name = "distanceWithSurfelToolStripMenuItem";
+            this.distanceWithSurfelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.distanceWithSurfelToolStripMenuItem.Text = "Distance with Surfel";
+            this.distanceWithSurfelToolStripMenuItem.Visible = false;
+            this.distanceWithSurfelToolStripMenuItem.Click += new System.EventHandler(this.distanceWithSurfelToolStripMenuItem_Click);
+            // 
+            // terraScanNormalVectorToolStripMenuItem
+            // 
+            this.terraScanNormalVectorToolStripMenuItem.Name = "terraScanNormalVectorToolStripMenuItem";
+            this.terraScanNormalVectorToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.terraScanNormalVectorToolStripMenuItem.Text = "TerraScan Normal Vector";
+            this.terraScanNormalVectorToolStripMenuItem.Click += new System.EventHandler(this.terraScanNormalVectorToolStripMenuItem1_Click);
+            // 
+            // toolStripSeparator7
+            // 
+            this.toolStripSeparator7.Name = "toolStripSeparator7";
+            this.toolStripSeparator7.Size = new System.Drawing.Size(358, 6);
+            // 
+            // classificationToolStripMenuItem
+            // 
+            this.classificationToolStripMenuItem.Name = "classificationToolStripMenuItem";
+            this.classificationToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.classificationToolStripMenuItem.Text = "Classification";
+            this.classificationToolStripMenuItem.Click += new System.EventHandler(this.classificationToolStripMenuItem_Click);
+            // 
+            // classificationWithIntensityToolStripMenuItem
+            // 
+            this.classificationWithIntensityToolStripMenuItem.Name = "classificationWithIntensityToolStripMenuItem";
+            this.classificationWithIntensityToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.classificationWithIntensityToolStripMenuItem.Text = "Classification with Intensity";
+            this.classificationWithIntensityToolStripMenuItem.Click += new System.EventHandler(this.classificaitonWithIntensityToolStripMenuItem_Click);
+            // 
+            // intensityAdjustedToolStripMenuItem
+            // 
+            this.intensityAdjustedToolStripMenuItem.Name = "intensityAdjustedToolStripMenuItem";
+            this.intensityAdjustedToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.intensityAdjustedToolStripMenuItem.Text = "Intensity";
+            this.intensityAdjustedToolStripMenuItem.Click += new System.EventHandler(this.intensityAdjustedToolStripMenuItem_Click);
+            // 
+            // averageIntensityToolStripMenuItem
+            // 
+            this.averageIntensityToolStripMenuItem.Name = "averageIntensityToolStripMenuItem";
+            this.averageIntensityToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.averageIntensityToolStripMenuItem.Text = "Intensity Filtered";
+            this.averageIntensityToolStripMenuItem.Click += new System.EventHandler(this.averageIntensityToolStripMenuItem_Click);
+            // 
+            // timeStampToolStripMenuItem
+            // 
+            this.timeStampToolStripMenuItem.Name = "timeStampToolStripMenuItem";
+            this.timeStampToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.timeStampToolStripMenuItem.Text = "Time Stamp";
+            this.timeStampToolStripMenuItem.Click += new System.EventHandler(this.timeStampToolStripMenuItem_Click);
+            // 
+            // trajectoryToolStripMenuItem
+            // 
+            this.trajectoryToolStripMenuItem.Name = "trajectoryToolStripMenuItem";
+            this.trajectoryToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.trajectoryToolStripMenuItem.Text = "Trajectory";
+            this.trajectoryToolStripMenuItem.Click += new System.EventHandler(this.trajectoryToolStripMenuItem_Click);
+            // 
+            // rGBToolStripMenuItem
+            // 
+            this.rGBToolStripMenuItem.Name = "rGBToolStripMenuItem";
+            this.rGBToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.rGBToolStripMenuItem.Text = "RGB";
+            this.rGBToolStripMenuItem.Click += new System.EventHandler(this.rGBToolStripMenuItem_Click);
+            // 
+            // averageRGBToolStripMenuItem
+            // 
+            this.averageRGBToolStripMenuItem.Name = "averageRGBToolStripMenuItem";
+            this.averageRGBToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.averageRGBToolStripMenuItem.Text = "RGB Filtered";
+            this.averageRGBToolStripMenuItem.Click += new System.EventHandler(this.averageRGBToolStripMenuItem_Click);
+            // 
+            // rGBIntensityToolStripMenuItem
+            // 
+            this.rGBIntensityToolStripMenuItem.Name = "rGBIntensityToolStripMenuItem";
+            this.rGBIntensityToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.rGBIntensityToolStripMenuItem.Text = "RGB Intensity";
+            this.rGBIntensityToolStripMenuItem.Click += new System.EventHandler(this.rGBIntensityChannelToolStripMenuItem1_Click);
+            // 
+            // surfaceWithRGBToolStripMenuItem
+            // 
+            this.surfaceWithRGBToolStripMenuItem.Name = "surfaceWithRGBToolStripMenuItem";
+            this.surfaceWithRGBToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.surfaceWithRGBToolStripMenuItem.Text = "RGB with Surface";
+            this.surfaceWithRGBToolStripMenuItem.Click += new System.EventHandler(this.surfaceWithRGBToolStripMenuItem_Click);
+            // 
+            // qRDSUrfaceWithRGBToolStripMenuItem
+            // 
+            this.qRDSUrfaceWithRGBToolStripMenuItem.Name = "qRDSUrfaceWithRGBToolStripMenuItem";
+            this.qRDSUrfaceWithRGBToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.qRDSUrfaceWithRGBToolStripMenuItem.Text = "RGBI with Surfel";
+            this.qRDSUrfaceWithRGBToolStripMenuItem.Click += new System.EventHandler(this.qRDSUrfaceWithRGBToolStripMenuItem_Click);
+            // 
+            // terraScanGroupsToolStripMenuItem
+            // 
+            this.terraScanGroupsToolStripMenuItem.Name = "terraScanGroupsToolStripMenuItem";
+            this.terraScanGroupsToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.terraScanGroupsToolStripMenuItem.Text = "Groups";
+            this.terraScanGroupsToolStripMenuItem.Click += new System.EventHandler(this.terraScanGroupsToolStripMenuItem_Click);
+            // 
+            // groupsWithIntensityToolStripMenuItem
+            // 
+            this.groupsWithIntensityToolStripMenuItem.Name = "groupsWithIntensityToolStripMenuItem";
+            this.groupsWithIntensityToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.groupsWithIntensityToolStripMenuItem.Text = "Groups with Intensity";
+            this.groupsWithIntensityToolStripMenuItem.Click += new System.EventHandler(this.groupsWithIntensityToolStripMenuItem_Click);
+            // 
+            // groupsWithRGBToolStripMenuItem
+            // 
+            this.groupsWithRGBToolStripMenuItem.Name = "groupsWithRGBToolStripMenuItem";
+            this.groupsWithRGBToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.groupsWithRGBToolStripMenuItem.Text = "Groups with RGB";
+            this.groupsWithRGBToolStripMenuItem.Click += new System.EventHandler(this.groupsWithRGBToolStripMenuItem_Click);
+            // 
+            // groupsWithSurfelToolStripMenuItem
+            // 
+            this.groupsWithSurfelToolStripMenuItem.Name = "groupsWithSurfelToolStripMenuItem";
+            this.groupsWithSurfelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.groupsWithSurfelToolStripMenuItem.Text = "Groups with Surfel";
+            this.groupsWithSurfelToolStripMenuItem.Click += new System.EventHandler(this.groupsWithSurfelToolStripMenuItem_Click);
+            // 
+            // groupsWithGaussianToolStripMenuItem
+            // 
+            this.groupsWithGaussianToolStripMenuItem.Name = "groupsWithGaussianToolStripMenuItem";
+            this.groupsWithGaussianToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.groupsWithGaussianToolStripMenuItem.Text = "Groups with Gaussian";
+            this.groupsWithGaussianToolStripMenuItem.Click += new System.EventHandler(this.groupsWithGaussianToolStripMenuItem_Click);
+            // 
+            // debugToolStripMenuItem
+            // 
+            this.debugToolStripMenuItem.Name = "debugToolStripMenuItem";
+            this.debugToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.debugToolStripMenuItem.Text = "Debug";
+            this.debugToolStripMenuItem.Visible = false;
+            this.debugToolStripMenuItem.Click += new System.EventHandler(this.debugToolStripMenuItem_Click);
+            // 
+            // assignedImagesWithSurfelToolStripMenuItem
+            // 
+            this.assignedImagesWithSurfelToolStripMenuItem.Name = "assignedImagesWithSurfelToolStripMenuItem";
+            this.assignedImagesWithSurfelToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.assignedImagesWithSurfelToolStripMenuItem.Text = "Assigned Images with Surfel";
+            this.assignedImagesWithSurfelToolStripMenuItem.Click += new System.EventHandler(this.assignedImagesWithSurfelToolStripMenuItem_Click);
+            // 
+            // gaussianSplatToolStripMenuItem
+            // 
+            this.gaussianSplatToolStripMenuItem.Name = "gaussianSplatToolStripMenuItem";
+            this.gaussianSplatToolStripMenuItem.Size = new System.Drawing.Size(361, 34);
+            this.gaussianSplatToolStripMenuItem.Text = "Gaussian Splat Spherical Colors";
+
+            InitializeComponentPart2();
+            InitializeComponentPart3();
+            InitializeComponentPart4();
+            InitializeComponentPart5();
         }
+        #endregion
     }
 }
