@@ -35,7 +35,7 @@ internal static unsafe partial class Module1
 	}
 
 	/// <summary>The window style that full screen saves and puts back.</summary>
-	public static uint tm;
+	public static uint savedWindowStyle;
 	static int cursorCounter;
 
 	/// <summary>Counts shows up and hides down; the cursor shows while the count is 0 or more.</summary>

@@ -91,7 +91,7 @@ public unsafe class CameraTests
 		DualBufferCamera active, other;
 		LockableCamera camera = Pair(out active, out other);
 		camera.turn(0, 0.3, 0, true);
-		glm.detail.ae rot;
+		glm.detail.tmat3x3 rot;
 		LabelPoint xyz;
 		camera.getXyzRot(null, &rot);
 		Assert.Equal(Math.Cos(0.3), rot.m[0], 9);

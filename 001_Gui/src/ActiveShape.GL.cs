@@ -3,7 +3,7 @@ using OpenTK.Graphics.OpenGL;
 
 /// <summary>
 /// The shape being digitized, tessellated into one element per line or triangle, drawn with the
-/// shape program (Module1.ky, kx).
+/// shape program (Module1.shapeVertexShader, shapeFragmentShader).
 /// </summary>
 public partial class ActiveShape
 {
@@ -51,7 +51,7 @@ public partial class ActiveShape
 		{
 			return;
 		}
-		uint* colors = (uint*)Module1.arp((ulong)cnt * 4);
+		uint* colors = (uint*)Module1.malloc((ulong)cnt * 4);
 		tesselator.initForCreation(vertex_data, elementStartOffset, elementVertexCount, colors);
 		tesselator.addShape(ad);
 		vertex_cnt = cnt;
@@ -61,11 +61,11 @@ public partial class ActiveShape
 		GL.BufferData(BufferTarget.ArrayBuffer, (IntPtr)(cnt * 12), (IntPtr)vertex_data, BufferUsageHint.DynamicDraw);
 		GL.BindBuffer(BufferTarget.ArrayBuffer, oglColorBuffer);
 		GL.BufferData(BufferTarget.ArrayBuffer, (IntPtr)(cnt * 4), (IntPtr)colors, BufferUsageHint.DynamicDraw);
-		Module1.aro(colors);
+		Module1.free(colors);
 	}
 
 	/// <summary>Draws the shape's elements and its points through the matrix mvp.</summary>
-	public unsafe void draw(glm.detail.af* mvp)
+	public unsafe void draw(glm.detail.tmat4x4* mvp)
 	{
 		if (oglProgram == 0 || elementCount == 0)
 		{
@@ -87,7 +87,7 @@ public partial class ActiveShape
 	/// The destructor's body: frees the vertex arrays and, when a program was made, the GL objects,
 	/// so it runs on the thread whose context made them.
 	/// </summary>
-	unsafe void arx()
+	unsafe void destroy()
 	{
 		if (oglProgram != 0)
 		{
@@ -96,9 +96,9 @@ public partial class ActiveShape
 			GL.DeleteBuffer(oglColorBuffer);
 			oglProgram = 0;
 		}
-		Module1.aro(vertex_data);
-		Module1.aro(elementVertexCount);
-		Module1.aro(elementStartOffset);
+		Module1.free(vertex_data);
+		Module1.free(elementVertexCount);
+		Module1.free(elementStartOffset);
 		vertex_data = null;
 		elementVertexCount = null;
 		elementStartOffset = null;

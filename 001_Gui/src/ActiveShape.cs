@@ -21,19 +21,19 @@ public partial class ActiveShape : IDisposable {
 	public uint oglColorBuffer;
 	public uint oglProgram;
 
-	public unsafe void init([MarshalAs(UnmanagedType.U1)] bool analgyph) {
+	public unsafe void init([MarshalAs(UnmanagedType.U1)] bool anaglyph) {
 		// Shader sources are taken as pointers into Module1; geometryShaderSrc stays null, so no
 		// geometry stage source is set.
-		vertexShaderSrc = Module1.ky;
+		vertexShaderSrc = Module1.shapeVertexShader;
 		geometryShaderSrc = null;
-		fragmentShaderSrc = Module1.kx;
+		fragmentShaderSrc = Module1.shapeFragmentShader;
 		vertex_data = null;
 		vertex_cnt = 0;
 		alloc_cnt = 10;
 		// 120 bytes is room for alloc_cnt vertices of three ints each: 10 * 3 * 4.
-		vertex_data = (int*)Module1.arp(120ul);
-		elementVertexCount = (int*)Module1.arp(intArrayBytes((ulong)alloc_cnt));
-		elementStartOffset = (int*)Module1.arp(intArrayBytes((ulong)alloc_cnt));
+		vertex_data = (int*)Module1.malloc(120ul);
+		elementVertexCount = (int*)Module1.malloc(intArrayBytes((ulong)alloc_cnt));
+		elementStartOffset = (int*)Module1.malloc(intArrayBytes((ulong)alloc_cnt));
 		GC.KeepAlive(this);
 	}
 
@@ -53,20 +53,20 @@ public partial class ActiveShape : IDisposable {
 		// The old buffers are freed before the new ones are requested, so earlier vertex and
 		// element data is not carried over.
 		if (null != vertex_data) {
-			Module1.aro((void*)vertex_data);
+			Module1.free(vertex_data);
 			vertex_data = null;
 		}
 		if (null != elementVertexCount) {
-			Module1.aro((void*)elementVertexCount);
+			Module1.free(elementVertexCount);
 			elementVertexCount = null;
 		}
 		if (null != elementStartOffset) {
-			Module1.aro((void*)elementStartOffset);
+			Module1.free(elementStartOffset);
 			elementStartOffset = null;
 		}
-		vertex_data = (int*)Module1.arp(intArrayBytes((ulong)(vertexCnt * 3)));
-		elementVertexCount = (int*)Module1.arp(intArrayBytes((ulong)vertexCnt));
-		elementStartOffset = (int*)Module1.arp(intArrayBytes((ulong)vertexCnt));
+		vertex_data = (int*)Module1.malloc(intArrayBytes((ulong)(vertexCnt * 3)));
+		elementVertexCount = (int*)Module1.malloc(intArrayBytes((ulong)vertexCnt));
+		elementStartOffset = (int*)Module1.malloc(intArrayBytes((ulong)vertexCnt));
 		// Only vertex_data decides success. On failure both counts drop to zero, so callers see an
 		// empty shape.
 		if (null != vertex_data) {
@@ -80,11 +80,11 @@ public partial class ActiveShape : IDisposable {
 	}
 
 	/// <summary>
-	/// The arx release runs only on the explicit Dispose path, never from finalization.
+	/// The destroy release runs only on the explicit Dispose path, never from finalization.
 	/// </summary>
-	protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-		if (A_0) {
-			arx();
+	protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+		if (disposing) {
+			destroy();
 		}
 	}
 

@@ -83,11 +83,11 @@ public partial class Corner : System.IDisposable {
     int length = digiPoints.Length;
     if (length == 0)
       return 0;
-    int index1 = length - 1;
-    for (int index2 = 0; index2 <= index1; ++index2)
+    int last = length - 1;
+    for (int i = 0; i <= last; ++i)
     {
-      if (digiPoints[index2].reference >= this.refIndex)
-        return index1 - index2 + 1;
+      if (digiPoints[i].reference >= this.refIndex)
+        return last - i + 1;
     }
     return 0;
   }
@@ -107,7 +107,7 @@ public partial class Corner : System.IDisposable {
       *k = 0;
       return true;
     }
-    bool flag = true;
+    bool inRange = true;
     int currentCount = this.getCurrentCornerPointCount();
     if (currentCount >= 0 && currentCount <= Corner.cornerPointCount)
     {
@@ -124,8 +124,8 @@ public partial class Corner : System.IDisposable {
       }
     }
     else
-      flag = false;
-    return flag;
+      inRange = false;
+    return inRange;
   }
 
   public static double getElementAngle_deg(AfterDraw ad, int index)

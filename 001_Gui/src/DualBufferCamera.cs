@@ -154,7 +154,7 @@ public unsafe class DualBufferCamera
 		xyz->z = camPos[2];
 	}
 
-	public void getRotMatrix(glm.detail.ae* rotMatrix)
+	public void getRotMatrix(glm.detail.tmat3x3* rotMatrix)
 	{
 		getRotMatrix(rotMatrix->m);
 	}

@@ -164,7 +164,7 @@ public partial class LockableCamera
 	/// <summary>
 	/// Either output may be null and is then skipped.
 	/// </summary>
-	unsafe public void getXyzRot (LabelPoint *xyz, glm.detail.ae *rotMatrix)
+	unsafe public void getXyzRot (LabelPoint *xyz, glm.detail.tmat3x3 *rotMatrix)
 	{
 		if (xyz != null)
 			camActive.getCameraPosition (xyz);

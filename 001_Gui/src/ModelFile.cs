@@ -5,7 +5,7 @@ using System.Globalization;
 using System.IO;
 
 /// <summary>
-/// Reads the models' files into the arrays of ThreadOpenGLParams, allocated with Module1.arp for
+/// Reads the models' files into the arrays of ThreadOpenGLParams, allocated with Module1.malloc for
 /// the master view to free: points as three ints in UOR, indexes from 0. A line that can't be
 /// read throws FormatException naming it.
 /// </summary>
@@ -62,7 +62,7 @@ public static unsafe class ModelFile
     p.points = (int*)copy(points.ToArray());
     p.triIndexes = (int*)copy(triangles.ToArray());
     p.uvIndexes = (int*)copy(uvMaps.ToArray());
-    p.uvs = (float*)Module1.arp((ulong)uvs.Count * 4);
+    p.uvs = (float*)Module1.malloc((ulong)uvs.Count * 4);
     for (int i = 0; i < uvs.Count; i++)
       p.uvs[i] = uvs[i];
     return p;
@@ -178,7 +178,7 @@ public static unsafe class ModelFile
 
   static void* copy(int[] values)
   {
-    int* p = (int*)Module1.arp((ulong)Math.Max(values.Length, 1) * 4);
+    int* p = (int*)Module1.malloc((ulong)Math.Max(values.Length, 1) * 4);
     for (int i = 0; i < values.Length; i++)
       p[i] = values[i];
     return p;

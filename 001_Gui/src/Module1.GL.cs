@@ -9,7 +9,7 @@ using OpenTK.Graphics.OpenGL;
 internal static unsafe partial class Module1
 {
 	/// <summary>Vertex shader of shapes and models: int vertices in UOR, one ARGB colour each.</summary>
-	public static sbyte* ky = ansi(@"#version 400
+	public static sbyte* shapeVertexShader = ansi(@"#version 400
 uniform dmat4 mvp;
 layout(location = 0) in ivec3 vertex;
 layout(location = 1) in uint color;
@@ -20,7 +20,7 @@ void main()
 	vColor = vec4(uvec4(color >> 16, color >> 8, color, color >> 24) & 0xFFu) / 255.0;
 }");
 	/// <summary>Its fragment shader; alpha is the transparency that the views blend with.</summary>
-	public static sbyte* kx = ansi(@"#version 400
+	public static sbyte* shapeFragmentShader = ansi(@"#version 400
 uniform float alpha;
 in vec4 vColor;
 out vec4 fragColor;
@@ -28,10 +28,10 @@ void main()
 {
 	fragColor = vec4(vColor.rgb, alpha);
 }");
-	public static sbyte* ajy = ky;
-	public static sbyte* ajx = kx;
+	public static sbyte* tetraShapeVertexShader = shapeVertexShader;
+	public static sbyte* tetraShapeFragmentShader = shapeFragmentShader;
 	/// <summary>Vertex shader of text and images: a quad in window coordinates with its texture.</summary>
-	public static sbyte* ahc = ansi(@"#version 400
+	public static sbyte* quadVertexShader = ansi(@"#version 400
 layout(location = 0) in vec2 vertex;
 layout(location = 2) in vec2 uv;
 out vec2 vUv;
@@ -40,7 +40,7 @@ void main()
 	gl_Position = vec4(vertex, 0.0, 1.0);
 	vUv = uv;
 }");
-	public static sbyte* ahb = ansi(@"#version 400
+	public static sbyte* quadFragmentShader = ansi(@"#version 400
 uniform sampler2D image;
 in vec2 vUv;
 out vec4 fragColor;

@@ -26,26 +26,26 @@ internal static unsafe partial class Module1
 	}
 
 	/// <summary>malloc</summary>
-	public static void* arp(ulong size)
+	public static void* malloc(ulong size)
 	{
 		return (void*)Marshal.AllocHGlobal((IntPtr)(long)size);
 	}
 
 	/// <summary>free</summary>
-	public static void aro(void* p)
+	public static void free(void* p)
 	{
 		Marshal.FreeHGlobal((IntPtr)p);
 	}
 
 	/// <summary>Copy-assigns a 32-byte NativeBlock.</summary>
-	public static NativeBlock* amj(NativeBlock* target, NativeBlock* source)
+	public static NativeBlock* assignNativeBlock(NativeBlock* target, NativeBlock* source)
 	{
 		*target = *source;
 		return target;
 	}
 
 	/// <summary>Constructs a 4x4 double matrix in place as the identity.</summary>
-	public static glm.detail.af* ama(glm.detail.af* m)
+	public static glm.detail.tmat4x4* initIdentity(glm.detail.tmat4x4* m)
 	{
 		for (int i = 0; i < 16; i++)
 		{

@@ -16,6 +16,6 @@ internal struct NativeBlock
   {
     if (target == null)
       return;
-    Module1.amj(target, source);
+    Module1.assignNativeBlock(target, source);
   }
 }

@@ -274,7 +274,7 @@ public partial class PcvPanel
 			}
 			view [0, 3] -= side;
 			view [3, 3] = 1;
-			glm.detail.af *vp = eye == 0 ? rp.vpl : rp.vpr, mvp = eye == 0 ? rp.mvpl : rp.mvpr;
+			glm.detail.tmat4x4 *vp = eye == 0 ? rp.vpl : rp.vpr, mvp = eye == 0 ? rp.mvpl : rp.mvpr;
 			for (int row = 0; row < 4; row++) {
 				for (int col = 0; col < 4; col++) {
 					double sum = 0;
@@ -366,11 +366,11 @@ public partial class PcvPanel
 	/// The destructor's body: the image buffers and the view; the shape's and cursor's memory and
 	/// the GL objects go with the render thread.
 	/// </summary>
-	unsafe void asx ()
+	unsafe void destroy ()
 	{
-		Module1.aro (leftBuf);
-		Module1.aro (rightBuf);
-		Module1.aro (imageData);
+		Module1.free (leftBuf);
+		Module1.free (rightBuf);
+		Module1.free (imageData);
 		leftBuf = rightBuf = imageData = null;
 		if (leftEyeDesc != null)
 			Module1.delete (leftEyeDesc, 12);

@@ -259,7 +259,7 @@ public partial class PcvPanel : Panel
 			try {
 				// Nested finally blocks make sure base disposal and rp.Dispose both run even if an
 				// earlier step throws.
-				asx ();
+				destroy ();
 			} finally {
 				try {
 					base.Dispose (true);

@@ -12,9 +12,9 @@ public partial class PcvTexture
 		this.iSize = iSize;
 		this.jSize = jSize;
 		this.stereo = stereo;
-		vertexShaderSrc = Module1.ahc;
+		vertexShaderSrc = Module1.quadVertexShader;
 		geometryShaderSrc = null;
-		fragmentShaderSrc = Module1.ahb;
+		fragmentShaderSrc = Module1.quadFragmentShader;
 	}
 
 	public unsafe void createProgram()

@@ -20,12 +20,12 @@ public class RenderingParams : IDisposable
 	unsafe public SnapMouse *comparisonPoint;
 	public string cursorInfoText;
 
-	unsafe public glm.detail.af* mvpl;
-	unsafe public glm.detail.af* mvpr;
-	unsafe public glm.detail.af* vpl;
-	unsafe public glm.detail.af* vpr;
-	unsafe public glm.detail.af* vpil;
-	unsafe public glm.detail.af* vpir;
+	unsafe public glm.detail.tmat4x4* mvpl;
+	unsafe public glm.detail.tmat4x4* mvpr;
+	unsafe public glm.detail.tmat4x4* vpl;
+	unsafe public glm.detail.tmat4x4* vpr;
+	unsafe public glm.detail.tmat4x4* vpil;
+	unsafe public glm.detail.tmat4x4* vpir;
 
 	unsafe public RenderingParams () {
 		mvpl = newMatrix ();
@@ -37,16 +37,16 @@ public class RenderingParams : IDisposable
 		cursorInfoText = "";
 	}
 
-	unsafe static glm.detail.af *newMatrix ()
+	unsafe static glm.detail.tmat4x4 *newMatrix ()
 	{
 		// Each matrix takes 128 bytes, enough for a 4x4 matrix of doubles (16 x 8).
-		glm.detail.af *matrix = (glm.detail.af *)Module1.@new (128);
+		glm.detail.tmat4x4 *matrix = (glm.detail.tmat4x4 *)Module1.@new (128);
 		if (matrix == null)
 			return null;
 		bool constructed = false;
 		// If construction throws, the raw block is freed so it does not leak.
 		try {
-			matrix = Module1.ama (matrix);
+			matrix = Module1.initIdentity (matrix);
 			constructed = true;
 		} finally {
 			if (!constructed)

@@ -16,8 +16,8 @@ public unsafe partial class StereoCursor
 		List<float> v = new List<float>();
 		addVertices(v);
 		vertex_cnt = v.Count / 6;
-		vertex_data = (float*)Module1.arp((ulong)(vertex_cnt * 8));
-		color_data = (float*)Module1.arp((ulong)(vertex_cnt * 16));
+		vertex_data = (float*)Module1.malloc((ulong)(vertex_cnt * 8));
+		color_data = (float*)Module1.malloc((ulong)(vertex_cnt * 16));
 		for (int i = 0; i < vertex_cnt; i++)
 		{
 			for (int k = 0; k < 2; k++)
@@ -120,8 +120,8 @@ public unsafe partial class StereoCursor
 		}
 		if (vertex_data != null)
 		{
-			Module1.aro(vertex_data);
-			Module1.aro(color_data);
+			Module1.free(vertex_data);
+			Module1.free(color_data);
 			vertex_data = null;
 			color_data = null;
 		}

@@ -12,7 +12,7 @@ public unsafe partial class Tesselator
   public const double mastersPerUOR = 0.001;
 
   static void free(void* p) {
-    Module1.aro(p);
+    Module1.free(p);
   }
 
   /// <summary>
@@ -30,8 +30,8 @@ public unsafe partial class Tesselator
       tess.resetForCounting();
       tess.addShape(shape);
       int vertexCnt = Math.Max(tess.getTotalVertexCnt(), 1), elemCnt = Math.Max(tess.getTotalElemCnt(), 1);
-      int* vertex = (int*)Module1.arp((ulong)vertexCnt * 12), offset = (int*)Module1.arp((ulong)elemCnt * 4), cnt = (int*)Module1.arp((ulong)elemCnt * 4);
-      uint* color = (uint*)Module1.arp((ulong)vertexCnt * 4);
+      int* vertex = (int*)Module1.malloc((ulong)vertexCnt * 12), offset = (int*)Module1.malloc((ulong)elemCnt * 4), cnt = (int*)Module1.malloc((ulong)elemCnt * 4);
+      uint* color = (uint*)Module1.malloc((ulong)vertexCnt * 4);
       tess.initForCreation(vertex, offset, cnt, color);
       double value = tess.calcMeasurement(labelPoint, tess.addShape(shape));
       free(vertex);

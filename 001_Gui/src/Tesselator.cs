@@ -55,10 +55,10 @@ public unsafe partial class Tesselator : IDisposable
   /// All storages are reset first, so only the triangle slot holds data, at three vertices each: 10
   /// triangles give 30.
   /// </summary>
-  public void initForTriangles(int* baseVertex, int* baseOffset, int* baseCnt, uint* baseColor, int triangelCnt) {
+  public void initForTriangles(int* baseVertex, int* baseOffset, int* baseCnt, uint* baseColor, int triangleCnt) {
     resetForCounting();
-    storage[(int)ShapeType.triangles].cntElem = triangelCnt;
-    storage[(int)ShapeType.triangles].cntVertex = triangelCnt * 3;
+    storage[(int)ShapeType.triangles].cntElem = triangleCnt;
+    storage[(int)ShapeType.triangles].cntVertex = triangleCnt * 3;
     storage[(int)ShapeType.triangles].cntOffset = 0;
     storage[(int)ShapeType.triangles].baseVertex = baseVertex;
     storage[(int)ShapeType.triangles].baseOffset = baseOffset;

@@ -27,9 +27,9 @@ public unsafe partial class TetraModel
 		vertex_cnt = pointCnt;
 		tetra_cnt = tetCnt;
 		index_cnt = 12 * tetCnt;
-		vertex_data = (int*)Module1.arp((ulong)Math.Max(pointCnt, 1) * 12);
-		color_data = (uint*)Module1.arp((ulong)Math.Max(pointCnt, 1) * 4);
-		index_data = (uint*)Module1.arp((ulong)Math.Max(index_cnt, 1) * 4);
+		vertex_data = (int*)Module1.malloc((ulong)Math.Max(pointCnt, 1) * 12);
+		color_data = (uint*)Module1.malloc((ulong)Math.Max(pointCnt, 1) * 4);
+		index_data = (uint*)Module1.malloc((ulong)Math.Max(index_cnt, 1) * 4);
 		for (int i = 0; i < 3 * pointCnt; i++)
 		{
 			vertex_data[i] = points[i];

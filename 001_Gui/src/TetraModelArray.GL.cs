@@ -6,8 +6,8 @@ public partial class TetraModelArray
 {
 	public unsafe void createProgram()
 	{
-		vertexShaderSrc = Module1.ky;
-		fragmentShaderSrc = Module1.kx;
+		vertexShaderSrc = Module1.shapeVertexShader;
+		fragmentShaderSrc = Module1.shapeFragmentShader;
 		oglProgram = Module1.createProgram(vertexShaderSrc, null, fragmentShaderSrc);
 	}
 
@@ -25,7 +25,7 @@ public partial class TetraModelArray
 			Module1.Sleep(10);
 	}
 
-	public override unsafe void updateUniform(SnapMouse* snap, ProjectionImageData* view, glm.detail.af* dvp, [MarshalAs(UnmanagedType.U1)] bool anaglyph, [MarshalAs(UnmanagedType.U1)] bool rightFrame, [MarshalAs(UnmanagedType.U1)] bool lineKernel)
+	public override unsafe void updateUniform(SnapMouse* snap, ProjectionImageData* view, glm.detail.tmat4x4* dvp, [MarshalAs(UnmanagedType.U1)] bool anaglyph, [MarshalAs(UnmanagedType.U1)] bool rightFrame, [MarshalAs(UnmanagedType.U1)] bool lineKernel)
 	{
 		setMatrix(oglProgram, dvp);
 	}

@@ -41,13 +41,13 @@ public partial class TetraModelArray : ModelArray
 			// The caller's arrays are released here once the master has consumed them, so callers
 			// must not reuse or free them after this call.
 			if (points != null)
-				Module1.aro ((void *)points);
+				Module1.free (points);
 			if (tetIndexes != null)
-				Module1.aro ((void *)tetIndexes);
+				Module1.free (tetIndexes);
 			if (pointColors != null)
-				Module1.aro ((void *)pointColors);
+				Module1.free (pointColors);
 			if (tetraColors != null)
-				Module1.aro ((void *)tetraColors);
+				Module1.free (tetraColors);
 		}
 		else
 			addModelSlave ();
@@ -85,15 +85,14 @@ public partial class TetraModelArray : ModelArray
 	public void cloneFromMaster ()
 	{
 		int i;
-		TetraModel []oldModels = master.models;
-		TetraModel []newModels = new TetraModel [oldModels.Length];
-		models = newModels;
+		TetraModel []masterModels = master.models;
+		models = new TetraModel [masterModels.Length];
 
-		for (i = 0; i < newModels.Length; i++) {
+		for (i = 0; i < models.Length; i++) {
 			models [i] = new TetraModel ();
 			models [i].init ();
 			models [i].createBuffers ();
-			models [i].updateVertexSlave (oldModels [i]);
+			models [i].updateVertexSlave (masterModels [i]);
 			models [i].transmitVertexData ();
 		}
 		GC.KeepAlive (this);

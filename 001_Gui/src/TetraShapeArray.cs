@@ -38,13 +38,13 @@ public class TetraShapeArray
   /// </summary>
   public unsafe void init([MarshalAs(UnmanagedType.U1)] bool initAsMaster)
   {
-    this.vertexShaderSrc = Module1.ajy;
+    this.vertexShaderSrc = Module1.tetraShapeVertexShader;
     // No geometry shader source is set.
-    this.geometryShaderSrc = (sbyte*) 0L;
-    this.fragmentShaderSrc = Module1.ajx;
-    this.vertex_data = (int*) 0L;
-    this.uv_data = (float*) 0L;
-    this.normal_data = (uint*) 0L;
+    this.geometryShaderSrc = null;
+    this.fragmentShaderSrc = Module1.tetraShapeFragmentShader;
+    this.vertex_data = null;
+    this.uv_data = null;
+    this.normal_data = null;
     this.vertex_cnt = 0;
     this.isMaster = initAsMaster;
     if (!initAsMaster)

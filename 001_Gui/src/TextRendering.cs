@@ -11,8 +11,8 @@ public partial class TextRendering
 	/// </summary>
 	unsafe public void init ()
 	{
-		vertexShaderSrc = Module1.ahc;
+		vertexShaderSrc = Module1.quadVertexShader;
 		geometryShaderSrc = null;
-		fragmentShaderSrc = Module1.ahb;
+		fragmentShaderSrc = Module1.quadFragmentShader;
 	}
 }

@@ -21,8 +21,8 @@ public unsafe partial class TexturedModel
 	{
 		vertex_cnt = 3 * triangleCnt;
 		elementCount = triangleCnt;
-		vertex_data = (int*)Module1.arp((ulong)Math.Max(vertex_cnt, 1) * 12);
-		uv_data = (float*)Module1.arp((ulong)Math.Max(vertex_cnt, 1) * 8);
+		vertex_data = (int*)Module1.malloc((ulong)Math.Max(vertex_cnt, 1) * 12);
+		uv_data = (float*)Module1.malloc((ulong)Math.Max(vertex_cnt, 1) * 8);
 		for (int k = 0; k < vertex_cnt; k++)
 		{
 			for (int i = 0; i < 3; i++)
@@ -35,7 +35,7 @@ public unsafe partial class TexturedModel
 		textureWidth = (uint)texture.Width;
 		textureHeight = (uint)texture.Height;
 		textureCompressedSize = textureWidth * textureHeight * 4;
-		textureCompressed = (byte*)Module1.arp(textureCompressedSize);
+		textureCompressed = (byte*)Module1.malloc(textureCompressedSize);
 		BitmapData bits = texture.LockBits(new Rectangle(0, 0, texture.Width, texture.Height), ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 		for (int y = 0; y < texture.Height; y++)
 		{
@@ -129,10 +129,10 @@ void main()
 			{
 				Module1.Sleep(10);
 			}
-			Module1.aro(points);
-			Module1.aro(uvs);
-			Module1.aro(triangles);
-			Module1.aro(uvMaps);
+			Module1.free(points);
+			Module1.free(uvs);
+			Module1.free(triangles);
+			Module1.free(uvMaps);
 		}
 		else
 		{
@@ -154,7 +154,7 @@ void main()
 		models[models.Length - 1] = model;
 	}
 
-	public override void updateUniform(SnapMouse* snap, ProjectionImageData* view, glm.detail.af* dvp, [MarshalAs(UnmanagedType.U1)] bool anaglyph, [MarshalAs(UnmanagedType.U1)] bool rightFrame, [MarshalAs(UnmanagedType.U1)] bool lineKernel)
+	public override void updateUniform(SnapMouse* snap, ProjectionImageData* view, glm.detail.tmat4x4* dvp, [MarshalAs(UnmanagedType.U1)] bool anaglyph, [MarshalAs(UnmanagedType.U1)] bool rightFrame, [MarshalAs(UnmanagedType.U1)] bool lineKernel)
 	{
 		setMatrix(oglProgram, dvp);
 	}

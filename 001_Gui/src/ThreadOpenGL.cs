@@ -116,29 +116,29 @@ public partial class ThreadOpenGL : IDisposable
 		//fire the same request two instances.
 		//this function exclusively reserve the two instances and release after firing requests.
 	{
-		bool b = true;
-		bool b2 = false;
+		bool anyBusy = true;
+		bool anyPending = false;
 		// Both mutexes are held together so the two requests are set at once and neither thread
 		// starts alone; it loops until both are idle with no pending request.
-		while (b || b2) {
+		while (anyBusy || anyPending) {
 			// Mutexes are always taken t1 then t2; keep this order everywhere to avoid deadlock.
 			t1.mutex.WaitOne ();
 			t2.mutex.WaitOne ();
 			if (!t1.busy && !t2.busy)
-				b = false;
+				anyBusy = false;
 			else
-				b = true;
+				anyBusy = true;
 			if (t1.request == ThreadOpenGLMessage.none && t2.request == ThreadOpenGLMessage.none)
-				b2 = false;
+				anyPending = false;
 			else
-				b2 = true;
-			if (!b && !b2) {
+				anyPending = true;
+			if (!anyBusy && !anyPending) {
 				t1.request = request;
 				t2.request = request;
 			}
 			t1.mutex.ReleaseMutex ();
 			t2.mutex.ReleaseMutex ();
-			if (b || b2)
+			if (anyBusy || anyPending)
 				Thread.Sleep (0);
 		}
 		switch (request) {
@@ -154,22 +154,22 @@ public partial class ThreadOpenGL : IDisposable
 	}
 	public static void waitIdleAll ()
 	{
-		bool b = true;
-		bool b2 = false;
-		while (b || b2) {
+		bool anyBusy = true;
+		bool anyPending = false;
+		while (anyBusy || anyPending) {
 			t1.mutex.WaitOne ();
 			t2.mutex.WaitOne ();
 			if (!t1.busy && !t2.busy)
-				b = false;
+				anyBusy = false;
 			else
-				b = true;
+				anyBusy = true;
 			if (t1.request == ThreadOpenGLMessage.none && t2.request == ThreadOpenGLMessage.none)
-				b2 = false;
+				anyPending = false;
 			else
-				b2 = true;
+				anyPending = true;
 			t1.mutex.ReleaseMutex ();
 			t2.mutex.ReleaseMutex ();
-			if (b || b2)
+			if (anyBusy || anyPending)
 				Thread.Sleep (0);
 		}
 	}
@@ -184,18 +184,18 @@ public partial class ThreadOpenGL : IDisposable
 		t1.mutex.ReleaseMutex ();
 		t2.mutex.ReleaseMutex ();
 		fireRequests (ThreadOpenGLMessage.halt);
-		bool b = false;
-		bool b2 = false;
+		bool halted1 = false;
+		bool halted2 = false;
 		// Spins until each thread reports it has reached the halt.
-		while (!b || !b2) {
-			if (!b) {
+		while (!halted1 || !halted2) {
+			if (!halted1) {
 				t1.mutex.WaitOne ();
-				b = t1.synchHalt;
+				halted1 = t1.synchHalt;
 				t1.mutex.ReleaseMutex ();
 			}
-			if (!b2) {
+			if (!halted2) {
 				t2.mutex.WaitOne ();
-				b2 = t2.synchHalt;
+				halted2 = t2.synchHalt;
 				t2.mutex.ReleaseMutex ();
 			}
 		}
@@ -212,17 +212,17 @@ public partial class ThreadOpenGL : IDisposable
 		t2.request = ThreadOpenGLMessage.haltRelease;
 		t1.mutex.ReleaseMutex ();
 		t2.mutex.ReleaseMutex ();
-		bool b = false;
-		bool b2 = false;
-		while (!b || !b2) {
-			if (!b) {
+		bool continued1 = false;
+		bool continued2 = false;
+		while (!continued1 || !continued2) {
+			if (!continued1) {
 				t1.mutex.WaitOne ();
-				b = t1.synchContinue;
+				continued1 = t1.synchContinue;
 				t1.mutex.ReleaseMutex ();
 			}
-			if (!b2) {
+			if (!continued2) {
 				t2.mutex.WaitOne ();
-				b2 = t2.synchContinue;
+				continued2 = t2.synchContinue;
 				t2.mutex.ReleaseMutex ();
 			}
 		}
@@ -265,20 +265,20 @@ public partial class ThreadOpenGL : IDisposable
 	}
 	public int waitIdle ()
 	{
-		bool b = true;
-		bool b2 = false;
+		bool isBusy = true;
+		bool hasRequest = false;
 		int result = 0;
 		// Idle means not busy and no request pending; returns the result of the last action.
-		while (b || b2) {
+		while (isBusy || hasRequest) {
 			mutex.WaitOne ();
-			b = busy;
+			isBusy = busy;
 			if (request != ThreadOpenGLMessage.none)
-				b2 = true;
+				hasRequest = true;
 			else
-				b2 = false;
+				hasRequest = false;
 			result = actionResult;
 			mutex.ReleaseMutex ();
-			if (b || b2)
+			if (isBusy || hasRequest)
 				Thread.Sleep (0);
 		}
 		GC.KeepAlive (this);

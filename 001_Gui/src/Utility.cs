@@ -31,30 +31,30 @@ class Utility {
 		float b;
 		float sum;
 		float norm;
-		float red2 = (float)((double)*red);
-		g = (float)((double)*green);
-		b = (float)((double)*blue);
-		sum = red2 + g + b;
+		r = *red;
+		g = *green;
+		b = *blue;
+		sum = r + g + b;
 		if (sum == 0.0f) {
 			norm = 1.0f;
 		} else {
 			norm = Module1.sqrtf((765f) / sum);
 		}
-		r = red2 * norm;
-		float g2 = g * norm;
-		float b2 = b * norm;
-		if (r > 255.0f) {
-			r = 255.0f;
+		float rScaled = r * norm;
+		float gScaled = g * norm;
+		float bScaled = b * norm;
+		if (rScaled > 255.0f) {
+			rScaled = 255.0f;
 		}
-		if (g2 > 255.0f) {
-			g2 = 255.0f;
+		if (gScaled > 255.0f) {
+			gScaled = 255.0f;
 		}
-		if (b2 > 255.0f) {
-			b2 = 255.0f;
+		if (bScaled > 255.0f) {
+			bScaled = 255.0f;
 		}
-		*red = (uint)((double)r);
-		*green = (uint)((double)g2);
-		*blue = (uint)((double)b2);
+		*red = (uint)rScaled;
+		*green = (uint)gScaled;
+		*blue = (uint)bScaled;
 	}
 
 	/// <summary>

@@ -31,11 +31,11 @@ public partial class VectorModel
 		allocate(tesselator.getTotalVertexCnt(), tesselator.getTotalElemCnt());
 		tesselator.initForCreation(vertex_data, elementStartOffset, elementVertexCount, color_data);
 		shapeCount = shapes.Length;
-		shapeMeasurementInfo = (ShapeMeasurementInfo**)Module1.arp((ulong)(shapeCount * sizeof(IntPtr)));
+		shapeMeasurementInfo = (ShapeMeasurementInfo**)Module1.malloc((ulong)(shapeCount * sizeof(IntPtr)));
 		for (int i = 0; i < shapeCount; i++)
 		{
 			ShapeType type = tesselator.addShape(shapes[i]);
-			ShapeMeasurementInfo* info = (ShapeMeasurementInfo*)Module1.arp((ulong)sizeof(ShapeMeasurementInfo));
+			ShapeMeasurementInfo* info = (ShapeMeasurementInfo*)Module1.malloc((ulong)sizeof(ShapeMeasurementInfo));
 			info->value = tesselator.calcMeasurement(&info->label, type);
 			info->type = (int)type;
 			shapeMeasurementInfo[i] = info;
@@ -78,10 +78,10 @@ public partial class VectorModel
 	{
 		vertex_cnt = vertexCnt;
 		elementCount = elemCnt;
-		vertex_data = (int*)Module1.arp((ulong)Math.Max(vertexCnt, 1) * 12);
-		color_data = (uint*)Module1.arp((ulong)Math.Max(vertexCnt, 1) * 4);
-		elementStartOffset = (int*)Module1.arp((ulong)Math.Max(elemCnt, 1) * 4);
-		elementVertexCount = (int*)Module1.arp((ulong)Math.Max(elemCnt, 1) * 4);
+		vertex_data = (int*)Module1.malloc((ulong)Math.Max(vertexCnt, 1) * 12);
+		color_data = (uint*)Module1.malloc((ulong)Math.Max(vertexCnt, 1) * 4);
+		elementStartOffset = (int*)Module1.malloc((ulong)Math.Max(elemCnt, 1) * 4);
+		elementVertexCount = (int*)Module1.malloc((ulong)Math.Max(elemCnt, 1) * 4);
 	}
 
 	public unsafe void transmitVertexData()
@@ -128,15 +128,15 @@ public partial class VectorModel
 	/// <summary>The master's arrays, measurements and tesselator.</summary>
 	public unsafe void deleteMaster()
 	{
-		Module1.aro(vertex_data);
-		Module1.aro(color_data);
-		Module1.aro(elementStartOffset);
-		Module1.aro(elementVertexCount);
+		Module1.free(vertex_data);
+		Module1.free(color_data);
+		Module1.free(elementStartOffset);
+		Module1.free(elementVertexCount);
 		for (int i = 0; i < shapeCount; i++)
 		{
-			Module1.aro(shapeMeasurementInfo[i]);
+			Module1.free(shapeMeasurementInfo[i]);
 		}
-		Module1.aro(shapeMeasurementInfo);
+		Module1.free(shapeMeasurementInfo);
 		vertex_data = null;
 		color_data = null;
 		elementStartOffset = null;

@@ -36,7 +36,7 @@ public partial class ModelArray
 	}
 
 	/// <summary>Sets the program's matrix from dvp (4x4 doubles, column after column).</summary>
-	protected static unsafe void setMatrix(uint program, glm.detail.af* dvp)
+	protected static unsafe void setMatrix(uint program, glm.detail.tmat4x4* dvp)
 	{
 		GL.UseProgram(program);
 		GL.UniformMatrix4(GL.GetUniformLocation(program, "mvp"), 1, false, dvp->m);
@@ -53,12 +53,12 @@ public partial class VectorModelArray
 {
 	public unsafe void createProgram()
 	{
-		vertexShaderSrc = Module1.ky;
-		fragmentShaderSrc = Module1.kx;
+		vertexShaderSrc = Module1.shapeVertexShader;
+		fragmentShaderSrc = Module1.shapeFragmentShader;
 		oglProgram = Module1.createProgram(vertexShaderSrc, null, fragmentShaderSrc);
 	}
 
-	public override unsafe void updateUniform(SnapMouse* snap, ProjectionImageData* view, glm.detail.af* dvp, [MarshalAs(UnmanagedType.U1)] bool anaglyph, [MarshalAs(UnmanagedType.U1)] bool rightFrame, [MarshalAs(UnmanagedType.U1)] bool lineKernel)
+	public override unsafe void updateUniform(SnapMouse* snap, ProjectionImageData* view, glm.detail.tmat4x4* dvp, [MarshalAs(UnmanagedType.U1)] bool anaglyph, [MarshalAs(UnmanagedType.U1)] bool rightFrame, [MarshalAs(UnmanagedType.U1)] bool lineKernel)
 	{
 		setMatrix(oglProgram, dvp);
 	}

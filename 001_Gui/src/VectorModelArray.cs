@@ -54,7 +54,7 @@ public partial class ModelArray {
 	public virtual void setAlpha(float alpha) {
 	}
 
-	public virtual unsafe void updateUniform(SnapMouse* snap, ProjectionImageData* view, glm.detail.af* dvp, [MarshalAs(UnmanagedType.U1)] bool anaglyph, [MarshalAs(UnmanagedType.U1)] bool rightFrame, [MarshalAs(UnmanagedType.U1)] bool lineKernel) {
+	public virtual unsafe void updateUniform(SnapMouse* snap, ProjectionImageData* view, glm.detail.tmat4x4* dvp, [MarshalAs(UnmanagedType.U1)] bool anaglyph, [MarshalAs(UnmanagedType.U1)] bool rightFrame, [MarshalAs(UnmanagedType.U1)] bool lineKernel) {
 	}
 }
 
@@ -93,16 +93,16 @@ public partial class VectorModelArray : ModelArray {
 			// The input arrays are freed here after upload. The caller must not use or free them
 			// again.
 			if (null != points) {
-				Module1.aro((void*)points);
+				Module1.free(points);
 			}
 			if (null != uvs) {
-				Module1.aro((void*)uvs);
+				Module1.free(uvs);
 			}
 			if (null != triangles) {
-				Module1.aro((void*)triangles);
+				Module1.free(triangles);
 			}
 			if (null != uvMaps) {
-				Module1.aro((void*)uvMaps);
+				Module1.free(uvMaps);
 			}
 		} else {
 			addModelSlave(id);

@@ -448,7 +448,7 @@ namespace Gui
 		private void addReferenceLayer(AfterDraw[] shapes)
 		{
 		    // need to creare a new reference layer
-		    int qdx                         = createLayerForCode(shapes[0].featureCode);
+		    int layerIdx                    = createLayerForCode(shapes[0].featureCode);
 
 	        // The first shape's attributes are copied to the others only when getFeatureAttributes
 	        // returns true. Otherwise each shape keeps its own look.
@@ -472,8 +472,8 @@ namespace Gui
 			    }
 		    }
 
-            // If shapes already exist in refDraw[qdx], append those to the new layer
-            int refNum = refDraw[qdx].Length;
+            // If shapes already exist in refDraw[layerIdx], append those to the new layer
+            int refNum = refDraw[layerIdx].Length;
 
 		    // Any shapes already on the layer go after the new ones. For example, 3 new shapes and
 		    // 2 existing give an array of 5, with the existing ones at indices 3 and 4.
@@ -494,12 +494,12 @@ namespace Gui
                 if (currIdx < finSize)
 				    {
 				    // offSet maps the write index back to the start of the existing layer: currIdx
-				    // 3 reads refDraw[qdx][0].
+				    // 3 reads refDraw[layerIdx][0].
 				    int offSet = -newSize;
 
                     do
                         {
-						shapes[currIdx] = refDraw[qdx][offSet + currIdx];
+						shapes[currIdx] = refDraw[layerIdx][offSet + currIdx];
                         currIdx         += 1;
                         } while (currIdx < finSize);
 				    }
@@ -507,14 +507,14 @@ namespace Gui
 
 		    // The same parameter block goes with both requests, so points and polygons go to the
 		    // same layerId.
-		    ThreadOpenGLParams sp       = new ThreadOpenGLParams { extraDraw = shapes, showFill = true, layerId = qdx };
+		    ThreadOpenGLParams sp       = new ThreadOpenGLParams { extraDraw = shapes, showFill = true, layerId = layerIdx };
 
 		    ThreadOpenGL.fireRequests(ThreadOpenGLMessage.ADD_POINTS, sp);
 		    ThreadOpenGL.fireRequests(ThreadOpenGLMessage.ADD_POLYGONS, sp);
 
 		    // The merged array replaces the layer only after the render thread has been sent it.
 		    // numRef follows refDraw.Length because createLayerForCode may have grown refDraw.
-		    refDraw[qdx]                = shapes;
+		    refDraw[layerIdx]           = shapes;
 		    numRef                      = refDraw.Length;
 		}
 
@@ -524,7 +524,7 @@ namespace Gui
 		private int getLayerForCode(string code)
 		{
 			// -1 means no layer carries this code. createLayerForCode relies on that value.
-			int qdx                     = -1;
+			int layerIdx                = -1;
 
 			// The search starts at index 3, so layers 0 to 2 are never matched by feature code.
 			int idx                     = 3;
@@ -551,11 +551,11 @@ namespace Gui
 
 			    // Did the loop break early... then the codes were a match...
 			    if (idx < refDraw.Length)
-                    qdx         = idx;
+                    layerIdx    = idx;
 			    }
 
 		    GC.KeepAlive(this);
-		    return qdx;
+		    return layerIdx;
 		}
 
 		private int createLayerForCode(string code)
@@ -645,16 +645,16 @@ namespace Gui
 			// still set up below.
 			try
 				{
-				var rightFiles = Directory.EnumerateFiles(path, "tstereoL*.jpg", SearchOption.TopDirectoryOnly).OrderBy(f => f, StringComparer.Ordinal);
+				var leftFiles = Directory.EnumerateFiles(path, "tstereoL*.jpg", SearchOption.TopDirectoryOnly).OrderBy(f => f, StringComparer.Ordinal);
 
-				if (rightFiles != null)
+				if (leftFiles != null)
 				    {
-				    playBackListL	= rightFiles.GetEnumerator();
-				    playBackL		= rightFiles;
+				    playBackListL	= leftFiles.GetEnumerator();
+				    playBackL		= leftFiles;
 
 				    // Counting enumerates the folder once more. The enumerator stored above is
 				    // separate and still at its start.
-				    foreach (var file in rightFiles)
+				    foreach (var file in leftFiles)
 					    count++;
 				    }
 				}
@@ -667,11 +667,11 @@ namespace Gui
 				{
 				pbImageL                = new Bitmap[0];
 
-				var leftFiles = Directory.EnumerateFiles(path, "tstereoR*.jpg", SearchOption.TopDirectoryOnly).OrderBy(f => f, StringComparer.Ordinal);
-				if (leftFiles != null)
+				var rightFiles = Directory.EnumerateFiles(path, "tstereoR*.jpg", SearchOption.TopDirectoryOnly).OrderBy(f => f, StringComparer.Ordinal);
+				if (rightFiles != null)
 				    {
-				    playBackListR	= leftFiles.GetEnumerator();
-				    playBackR		= leftFiles;
+				    playBackListR	= rightFiles.GetEnumerator();
+				    playBackR		= rightFiles;
 				    }
 				}
 			catch (Exception ex)
@@ -737,13 +737,13 @@ namespace Gui
 
 			    Module1.GetDC(hwnd);
 
-			    // The current window style is kept in Module1.tm. Leaving full screen writes it
-			    // back, so this must be read before the style is changed.
-			    Module1.tm				= (uint)Module1.GetWindowLongW(hwnd, -16);		// GWL_STYLE
+			    // The current window style is kept in Module1.savedWindowStyle. Leaving full screen
+			    // writes it back, so this must be read before the style is changed.
+			    Module1.savedWindowStyle				= (uint)Module1.GetWindowLongW(hwnd, -16);		// GWL_STYLE
 			    int cx					= Module1.GetSystemMetrics(0);					// SM_CXSCREEN
 			    int cy					= Module1.GetSystemMetrics(1);					// SM_CYSCREEN
 
-			    Module1.SetWindowLongPtrW(hwnd, -16, Module1.tm & 0xFF30FFFFL);			// Strip the overlapped window frame styles
+			    Module1.SetWindowLongPtrW(hwnd, -16, Module1.savedWindowStyle & 0xFF30FFFFL);			// Strip the overlapped window frame styles
 			    // The window is sized to the primary screen metrics, from 0,0 to cx,cy.
 			    Module1.SetWindowPos(hwnd, null, 0, 0, cx, cy, 32u);					// SWP_FRAMECHANGED
 				}
@@ -769,7 +769,7 @@ namespace Gui
 				updateEnabled						= true;
 				// Puts back the style saved on entry, then has the frame applied at the screen's
 				// size.
-				Module1.SetWindowLongPtrW(hwnd, -16, Module1.tm);
+				Module1.SetWindowLongPtrW(hwnd, -16, Module1.savedWindowStyle);
 			    Module1.SetWindowPos(hwnd, null, 0, 0, cx, cy, 32u);					// SWP_FRAMECHANGED
 				}
 			GC.KeepAlive(this);
@@ -852,15 +852,15 @@ namespace Gui
 
 			int camMask				= 0;   // Bit field
 
-		    int qdx                 = 0;
-			if (qdx < chbArray.Length)
+		    int camIdx              = 0;
+			if (camIdx < chbArray.Length)
                 {
 		        do
                     {
-			        if (chbArray[qdx].Checked)
-                        camMask = (camMask | (1 << qdx));
-			        qdx             += 1;
-                    } while (qdx < chbArray.Length);
+			        if (chbArray[camIdx].Checked)
+                        camMask = (camMask | (1 << camIdx));
+			        camIdx          += 1;
+                    } while (camIdx < chbArray.Length);
 			    }
 
 		    GC.KeepAlive(this);

@@ -126,14 +126,14 @@ namespace Gui
             setActivePanel(lastActive);
         }
 
-        private void toggeHorizonLock()
+        private void toggleHorizonLock()
         {
             lockHorizonToolStripMenuItem.Checked = !lockHorizonToolStripMenuItem.Checked;
             lockHorizon = lockHorizonToolStripMenuItem.Checked;
         }
         private void lockHorizonToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            toggeHorizonLock();
+            toggleHorizonLock();
         }
 
         private void settingsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -142,9 +142,9 @@ namespace Gui
             uint bitWidth;
             int stereoModeOld, stereoModeNew, imageWidthOld, imageHeightOld;
             long gpuMemoryAlloc, gpuImageMem;
-            bool useTopView;
+            bool cpuModeOld;
 
-            useTopView = settings.checkBoxCPU.Checked;
+            cpuModeOld = settings.checkBoxCPU.Checked;
 
             // The combo index is zero based while the stereo enum has MONO == 1. An empty
             // selection (-1) maps to 0.
@@ -170,7 +170,7 @@ namespace Gui
                 if (stereoModeNew < 0)
                     stereoModeNew = 0;
 
-                if (useTopView != settings.checkBoxCPU.Checked)
+                if (cpuModeOld != settings.checkBoxCPU.Checked)
                     restartRequired = true;
                 if (stereoModeOld != stereoModeNew)
                 {
@@ -725,14 +725,14 @@ namespace Gui
                             // extra render.
                             if (width != 0 || height != 0)
                             {
-                                void *ptrOGL = Handle.ToPointer();
+                                void *formHandle = Handle.ToPointer();
                                 newSize = this.Size;
                                 height += (UInt32)newSize.Height;
                                 // The resize keeps the form's outer border and only adds the
                                 // panel's width and height difference; the form keeps its place
                                 // and z-order.
-                                Module1.SetWindowPos((HWND__ *)ptrOGL, 0, 0, 0, newSize.Width + (int)width, (int)height, 32 | 2 | 4);    // SWP_FRAMECHANGED | SWP_NOMOVE | SWP_NOZORDER
-                                renderOpenGL(14);
+                                Module1.SetWindowPos((HWND__ *)formHandle, 0, 0, 0, newSize.Width + (int)width, (int)height, 32 | 2 | 4);    // SWP_FRAMECHANGED | SWP_NOMOVE | SWP_NOZORDER
+                                renderOpenGL((int)ThreadOpenGLMessage.resize);
                             }
 
                             oglThread.fireRequest(ThreadOpenGLMessage.SEND_VIDEO_BITMAP, param);

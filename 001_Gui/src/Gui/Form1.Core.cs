@@ -51,7 +51,7 @@ namespace Gui
             this.elapsedAfterUpdate = Stopwatch.StartNew();
             this.elapsedAfterResize = Stopwatch.StartNew();
             this.mouseStopped = Stopwatch.StartNew();
-            this.spareDepthBuf = (float*)Module1.arp((ulong)Math.Max(this.settings.maxWidth * this.settings.maxHeight, 1) * 4);
+            this.spareDepthBuf = (float*)Module1.malloc((ulong)Math.Max(this.settings.maxWidth * this.settings.maxHeight, 1) * 4);
             this.camDelta12 = (Point3Dd*)Module1.@new(24ul);
             *this.camDelta12 = new Point3Dd();
             this.comparisonPoint = (SnapMouse*)Module1.@new(408ul);
@@ -281,8 +281,8 @@ namespace Gui
                 {
                     panel.maxISize = this.settings.maxHeight > 0 ? this.settings.maxHeight : Screen.PrimaryScreen.Bounds.Height;
                     panel.maxJSize = this.settings.maxWidth > 0 ? this.settings.maxWidth : Screen.PrimaryScreen.Bounds.Width;
-                    panel.leftBuf = (uint*)Module1.arp((ulong)panel.maxISize * (ulong)panel.maxJSize * 4);
-                    panel.rightBuf = (uint*)Module1.arp((ulong)panel.maxISize * (ulong)panel.maxJSize * 4);
+                    panel.leftBuf = (uint*)Module1.malloc((ulong)panel.maxISize * (ulong)panel.maxJSize * 4);
+                    panel.rightBuf = (uint*)Module1.malloc((ulong)panel.maxISize * (ulong)panel.maxJSize * 4);
                 }
                 Module1.pcvReleasePageLockSec(panel.viewId);
             }

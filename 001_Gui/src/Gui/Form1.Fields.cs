@@ -81,7 +81,7 @@ namespace Gui
         /// </summary>
         public readonly LockableCamera camera;
 
-        public int sterePairCnt = 0;
+        public int stereoPairCnt = 0;
         public int selectedStereoPairIndex = 0;
         public int activeViewId = 0;
         public int selectedViewId = 0;
@@ -110,7 +110,7 @@ namespace Gui
         public List<DualBufferCamera> customTrajectory;
 
         // timing
-        public Stopwatch fpsBitmap = new Stopwatch();
+        public Stopwatch frameStopwatch = new Stopwatch();
         public Stopwatch elapsedAfterUpdate;
         public Stopwatch elapsedAfterResize;
         public Stopwatch mouseStopped;

@@ -84,10 +84,10 @@ namespace Gui
                 {
                     ThreadOpenGLParams p = ModelFile.readRawTetra(raw);
                     ModelFile.writeTetra(dialog.FileName, p);
-                    Module1.aro(p.points);
-                    Module1.aro(p.tetIndexes);
-                    Module1.aro(p.pointColors);
-                    Module1.aro(p.tetraColors);
+                    Module1.free(p.points);
+                    Module1.free(p.tetIndexes);
+                    Module1.free(p.pointColors);
+                    Module1.free(p.tetraColors);
                 }
                 catch (Exception exception)
                 {

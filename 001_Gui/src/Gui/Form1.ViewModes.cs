@@ -92,7 +92,7 @@ namespace Gui
             {
                 this.frameTime_ms = (float*)Module1.@new(profiledFrames * sizeof(float));
                 this.frameTimeIndex = 0;
-                this.fpsBitmap.Restart();
+                this.frameStopwatch.Restart();
                 return;
             }
             int frames = Math.Min(this.frameTimeIndex, profiledFrames);
@@ -109,8 +109,8 @@ namespace Gui
         {
             if (this.frameTime_ms == null)
                 return;
-            this.frameTime_ms[this.frameTimeIndex++ % profiledFrames] = (float)this.fpsBitmap.Elapsed.TotalMilliseconds;
-            this.fpsBitmap.Restart();
+            this.frameTime_ms[this.frameTimeIndex++ % profiledFrames] = (float)this.frameStopwatch.Elapsed.TotalMilliseconds;
+            this.frameStopwatch.Restart();
         }
 
         private void getTrianglesToolStripMenuItem_Click(object sender, EventArgs e)

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Gui {
@@ -11,28 +10,21 @@ namespace Gui {
         /// </summary>
         private unsafe void FreeNativeResources() {
             this.closeSpaceMouse();
-            SnapMouse* comparison;
-            Point3Dd* delta;
-            IContainer container;
-            float* depthBuffer = this.spareDepthBuf;
-            if (depthBuffer != null) {
-                Module1.aro((void*)depthBuffer);
+            if (this.spareDepthBuf != null) {
+                Module1.free(this.spareDepthBuf);
             }
-            container = this.components;
-            if (container != null) {
-                container.Dispose();
+            if (this.components != null) {
+                this.components.Dispose();
             }
-            delta = this.camDelta12;
-            if (delta != null) {
+            if (this.camDelta12 != null) {
                 // The 24 and 408 passed to delete are the sizes freed for each block.
-                Module1.delete((void*)delta, 24ul);
+                Module1.delete(this.camDelta12, 24ul);
             }
-            comparison = this.comparisonPoint;
-            if (comparison != null) {
-                Module1.delete((void*)comparison, 408ul);
+            if (this.comparisonPoint != null) {
+                Module1.delete(this.comparisonPoint, 408ul);
             }
             // Keeps the form reachable until every release above has run.
-            GC.KeepAlive((object)this);
+            GC.KeepAlive(this);
         }
     }
 }

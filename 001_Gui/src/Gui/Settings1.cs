@@ -834,21 +834,19 @@ namespace Gui
                 // Re-read on each call, so the detected value replaces the placeholder text set in
                 // the designer. The sizes are the fields that the Leave handlers parsed, which a box
                 // without a number leaves as they were.
-                ulong num1 = Module1.pcvGetGPUDetectedMemory();
-                this.labelDetectedMaxGPUMemory.Text = Convert.ToString(num1);
-                int int32_1 = this.maxHeight;
-                int int32_2 = this.maxWidth;
-                // Unlike the memory estimate below, the frame buffer size is passed height first,
+                this.labelDetectedMaxGPUMemory.Text = Convert.ToString(Module1.pcvGetGPUDetectedMemory());
+                int height = this.maxHeight;
+                int width = this.maxWidth;
+                // As in the memory estimate below, the frame buffer size is passed height first,
                 // then width.
-                ulong num2 = Module1.pcvCalcFrameBufMemory(int32_1, int32_2, true);
-                this.labelFrameBuffer.Text = Convert.ToString(num2);
+                this.labelFrameBuffer.Text = Convert.ToString(Module1.pcvCalcFrameBufMemory(height, width, true));
                 // Estimated visible count in the units of label33: the GPU image budget minus a
                 // per-8x8-pixel-block buffer, divided by 148.96. The integer divisions run left to
                 // right, so for 1920x1080: 1080/8 = 135, 135*1920 = 259200, /8 = 32400, +1 =
                 // 32401, *4 = 129604 bytes = 0.1296 MB. With a 1000 MB budget that gives (1000 -
                 // 0.1296) / 148.96 ≈ 6.71, shown as "6.71".
-                double num3 = ((double)this.gpuImageMem - (double)(ulong)(long)((int32_1 / 8 * int32_2 / 8 + 1) * 4) / 1000000.0) / 148.96;
-                this.labelMaxVisibleGs.Text = num3.ToString("F2");
+                double maxVisible = ((double)this.gpuImageMem - (double)(ulong)(long)((height / 8 * width / 8 + 1) * 4) / 1000000.0) / 148.96;
+                this.labelMaxVisibleGs.Text = maxVisible.ToString("F2");
             }
 
             // Keeps the form reachable until the label updates above have completed.

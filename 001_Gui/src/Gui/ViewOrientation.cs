@@ -16,17 +16,17 @@ namespace Gui
 
     public ViewOrientation()
     {
-      bool flag = false;
+      bool initialized = false;
       // If InitializeComponent throws, the partly built form is disposed before the exception
       // propagates.
       try
       {
         this.InitializeComponent();
-        flag = true;
+        initialized = true;
       }
       finally
       {
-        if (!flag)
+        if (!initialized)
           base.Dispose(true);
       }
     }

@@ -54,60 +54,59 @@ namespace ModuleLoadExceptions
     /// </summary>
     public override string ToString()
     {
-      string str1;
-      if (this.InnerException != (System.Exception) null)
+      string innerText;
+      if (this.InnerException != null)
       {
-        str1 = this.InnerException.ToString();
+        innerText = this.InnerException.ToString();
       }
       else
       {
-        str1 = string.Empty;
+        innerText = string.Empty;
       }
-      string str2;
-      if (this.NestedException != (System.Exception) null)
+      string nestedText;
+      if (this.NestedException != null)
       {
-        str2 = this.NestedException.ToString();
+        nestedText = this.NestedException.ToString();
       }
       else
       {
-        str2 = string.Empty;
+        nestedText = string.Empty;
       }
-      object[] objArray = new object[4];
-      System.Type type1 = this.GetType();
-      objArray[0] = (object) type1;
-      string str3;
+      object[] args = new object[4];
+      args[0] = this.GetType();
+      string message;
       if (this.Message != null)
       {
-        str3 = this.Message;
+        message = this.Message;
       }
       else
       {
-        str3 = string.Empty;
+        message = string.Empty;
       }
-      objArray[1] = (object) str3;
-      string str4;
-      if (str1 != null)
+      args[1] = message;
+      string innerArg;
+      if (innerText != null)
       {
-        str4 = str1;
+        innerArg = innerText;
       }
       else
       {
-        str4 = string.Empty;
+        innerArg = string.Empty;
       }
-      objArray[2] = (object) str4;
-      string str5;
-      if (str2 != null)
+      args[2] = innerArg;
+      string nestedArg;
+      if (nestedText != null)
       {
-        str5 = str2;
+        nestedArg = nestedText;
       }
       else
       {
-        str5 = string.Empty;
+        nestedArg = string.Empty;
       }
-      objArray[3] = (object) str5;
-      string str6 = string.Format(formatString, objArray);
-      GC.KeepAlive((object) this);
-      return str6;
+      args[3] = nestedArg;
+      string text = string.Format(formatString, args);
+      GC.KeepAlive(this);
+      return text;
     }
 
     [SecurityCritical]
