@@ -1,7 +1,7 @@
 /// <summary>
-/// What a render thread is asked to do. renderOpenGL passes 4 and 14 as numbers: 4 redraws after
-/// the active shape changed, 14 after the view changed size. ADD_POINTS and ADD_POLYGONS go as
-/// a pair with the same parameters, as addExtraDraw and addExtraModel do. The models' adds take
+/// What a render thread is asked to do: updateAD redraws after the active shape changed, resize
+/// after the view changed size. ADD_POINTS and ADD_POLYGONS go as a pair with the same
+/// parameters, as addExtraDraw and addExtraModel do. The models' adds take
 /// the arrays of ThreadOpenGLParams, which the master view frees.
 /// </summary>
 public enum ThreadOpenGLMessage

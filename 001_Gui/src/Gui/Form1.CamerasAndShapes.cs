@@ -704,7 +704,7 @@ namespace Gui
 			// PlaybackARecording.
 			timer2.Start();
 
-			renderOpenGL(14);
+			renderOpenGL((int)ThreadOpenGLMessage.resize);
 			}
 
 		private void toggleMenubarVisibilityToolStripMenuItem_Click(object sender, EventArgs e)

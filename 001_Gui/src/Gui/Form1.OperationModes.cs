@@ -48,7 +48,7 @@ namespace Gui
             this.startShapeModify();
             Form1.afterDraw.reverseOrderShape();
             this.endShapeModify();
-            this.renderOpenGL(4);
+            this.renderOpenGL((int)ThreadOpenGLMessage.updateAD);
         }
 
         private void offsetElementZToolStripMenuItem_Click(object sender, EventArgs e)
@@ -57,7 +57,7 @@ namespace Gui
             // operation.
             this.activeOperationMode = ActiveOperationMode.viewOnly;
             this.subOperationMode = SubOperationMode.elementZBump;
-            this.renderOpenGL(4);
+            this.renderOpenGL((int)ThreadOpenGLMessage.updateAD);
         }
 
         /// <summary>
