@@ -47,25 +47,19 @@ public partial class Corner : System.IDisposable {
   /// </summary>
   public unsafe void FreeNativeBuffers()
   {
-    LabelPoint* pointBuffer = this.pointBuffer;
-    if (pointBuffer != (LabelPoint*) null)
-      Module1.delete((void*) pointBuffer, 24UL);
-    LabelPoint* dir = this.dir;
-    if (dir != (LabelPoint*) null)
-      Module1.delete((void*) dir, 24UL);
-    LabelPoint* directionBuffer0 = this.directionBuffer0;
-    if (directionBuffer0 != (LabelPoint*) null)
-      Module1.delete((void*) directionBuffer0, 24UL);
-    LabelPoint* directionBuffer1 = this.directionBuffer1;
-    if (directionBuffer1 != (LabelPoint*) null)
-      Module1.delete((void*) directionBuffer1, 24UL);
-    LabelPoint* dirxy = this.dirxy;
-    if (dirxy != (LabelPoint*) null)
-      Module1.delete((void*) dirxy, 24UL);
-    LabelPoint* normalXyBuffer = this.normalXyBuffer;
-    if (normalXyBuffer != (LabelPoint*) null)
-      Module1.delete((void*) normalXyBuffer, 24UL);
-    GC.KeepAlive((object) this);
+    if (this.pointBuffer != null)
+      Module1.delete(this.pointBuffer, 24UL);
+    if (this.dir != null)
+      Module1.delete(this.dir, 24UL);
+    if (this.directionBuffer0 != null)
+      Module1.delete(this.directionBuffer0, 24UL);
+    if (this.directionBuffer1 != null)
+      Module1.delete(this.directionBuffer1, 24UL);
+    if (this.dirxy != null)
+      Module1.delete(this.dirxy, 24UL);
+    if (this.normalXyBuffer != null)
+      Module1.delete(this.normalXyBuffer, 24UL);
+    GC.KeepAlive(this);
   }
 
   public void setCornerPointCount(int n)
@@ -118,9 +112,7 @@ public partial class Corner : System.IDisposable {
       }
       else
       {
-        LinearOffsetPointType* linearOffsetPointTypePtr = pointType_out;
-        int num = currentCount != Corner.cornerPointCount ? 3 : 4;
-        *(int*) linearOffsetPointTypePtr = num;
+        *(int*) pointType_out = currentCount != Corner.cornerPointCount ? 3 : 4;
       }
     }
     else
@@ -148,17 +140,17 @@ public partial class Corner : System.IDisposable {
       finally
       {
         if (!cornerDone)
-          ((IDisposable) corner).Dispose();
+          corner.Dispose();
       }
-      ((IDisposable) corner).Dispose();
+      corner.Dispose();
       afterDrawDone = true;
     }
     finally
     {
       if (!afterDrawDone)
-        ((IDisposable) afterDraw).Dispose();
+        afterDraw.Dispose();
     }
-    ((IDisposable) afterDraw).Dispose();
+    afterDraw.Dispose();
     return elementAngle_deg;
   }
 
@@ -171,8 +163,8 @@ public partial class Corner : System.IDisposable {
   public void Dispose()
   {
     this.Dispose(true);
-    GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.SuppressFinalize(this);
+    GC.KeepAlive(this);
   }
 
   static Corner()

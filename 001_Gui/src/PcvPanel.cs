@@ -239,8 +239,8 @@ public partial class PcvPanel : Panel
 		if (0 < fillLength) {
 			angleStep = fillLength / 10;
 			do {
-				sy = (float)Module1.sinf (angle);
-				sx = (float)Module1.cosf (angle);
+				sy = Module1.sinf (angle);
+				sx = Module1.cosf (angle);
 				Module1.glVertex2f (sx * fillRangex + mouseX, sy * fillRangey + mouseY);
 				angle = (float)(angle + angleStep);
 			} while (angle < fillLength);

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 public class TetraShapeArray
 {
-  public static TetraShapeArray master = (TetraShapeArray) null;
+  public static TetraShapeArray master = null;
   public static Mutex mutex;
   public bool showFill;
   public bool isMaster;

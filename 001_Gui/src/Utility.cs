@@ -38,7 +38,7 @@ class Utility {
 		if (sum == 0.0f) {
 			norm = 1.0f;
 		} else {
-			norm = Module1.sqrtf((765f) / sum);
+			norm = Module1.sqrtf(765f / sum);
 		}
 		float rScaled = r * norm;
 		float gScaled = g * norm;
@@ -62,10 +62,10 @@ class Utility {
 	/// 0.0..1.0.
 	/// </summary>
 	public static unsafe void getColorComponentsF(float* alpha, float* red, float* green, float* blue, uint color) {
-		*alpha = (float)((double)(color >> 24)) / 255.0f;
-		*red = (float)((double)((color >> 16) & 0xff)) / 255.0f;
-		*green = (float)((double)((color >> 8) & 0xff)) / 255.0f;
-		*blue = (float)((double)(color & 0xff)) / 255.0f;
+		*alpha = (float)(color >> 24) / 255.0f;
+		*red = (float)((color >> 16) & 0xff) / 255.0f;
+		*green = (float)((color >> 8) & 0xff) / 255.0f;
+		*blue = (float)(color & 0xff) / 255.0f;
 	}
 
 	public static unsafe void getColorComponents(uint* alpha, uint* red, uint* green, uint* blue, uint color) {

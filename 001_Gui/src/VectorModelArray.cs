@@ -85,8 +85,7 @@ public partial class VectorModelArray : ModelArray {
 		}
 		if (isMaster) {
 			VectorModel model = new VectorModel();
-			string code = "Default";
-			model.init(id, lineWidth, 0xffffffff, code);
+			model.init(id, lineWidth, 0xffffffff, "Default");
 			model.createBuffers();
 			model.updateVertexMaster(pointCnt, triangleCnt, points, uvs, triangles, uvMaps, texture);
 			addModelMaster(model);
@@ -204,9 +203,8 @@ public partial class VectorModelArray : ModelArray {
 	/// </summary>
 	public void cloneFromMaster() {
 		VectorModel[] masterModels = master.models;
-		VectorModel[] array = new VectorModel[masterModels.Length];
-		models = array;
-		for (int i = 0; i < array.Length; i++) {
+		models = new VectorModel[masterModels.Length];
+		for (int i = 0; i < models.Length; i++) {
 			if (null == masterModels[i]) {
 				continue;
 			}

@@ -7,7 +7,7 @@ using System.Runtime.Serialization;
 using System.Security;
 using System.Threading;
 
-namespace j
+namespace CrtImplementationDetails
 {
     [Serializable]
     internal class ModuleLoadException : Exception

@@ -74,10 +74,9 @@ namespace Gui
 
         private void releaseResources()
         {
-            Container components = this.components;
-            if (components != null)
+            if (this.components != null)
             {
-                components.Dispose();
+                this.components.Dispose();
             }
             // The native mask block was allocated with the same 0x24-byte size in
             // makeDefaultClassificationList; both sizes must stay equal. This runs after the
@@ -239,7 +238,7 @@ namespace Gui
                 uint lev = this.classificationLevels[i];
                 if (lev < 0x100)
                 {
-                    this.checkedListBoxClasses.SetItemChecked(i, Convert.ToBoolean(this.enabledByClassification((byte) lev)));
+                    this.checkedListBoxClasses.SetItemChecked(i, this.enabledByClassification((byte) lev));
                 }
             }
             GC.KeepAlive(this);
@@ -312,8 +311,7 @@ namespace Gui
         {
             for (int i = 0; (i < 0x100) && (i < this.checkedListBoxClasses.Items.Count); i++)
             {
-                bool f = Convert.ToBoolean(!this.checkedListBoxClasses.GetItemChecked(i));
-                this.checkedListBoxClasses.SetItemChecked(i, f);
+                this.checkedListBoxClasses.SetItemChecked(i, !this.checkedListBoxClasses.GetItemChecked(i));
             }
             GC.KeepAlive(this);
         }

@@ -481,17 +481,15 @@ namespace Gui
 			    {
 			    int currIdx;
 
-			    int refIdx              = refNum;
 			    int newSize             = shapes.Length;
-			    int addNum              = newSize + refIdx;
-			    int finSize             = addNum;
+			    int addNum              = newSize + refNum;
 			    // Array.Resize gives a new array to the local shapes, so the caller's array keeps
 			    // its original length.
 			    Array.Resize(ref shapes, addNum);
 
 			    currIdx                 = newSize;
 
-                if (currIdx < finSize)
+                if (currIdx < addNum)
 				    {
 				    // offSet maps the write index back to the start of the existing layer: currIdx
 				    // 3 reads refDraw[layerIdx][0].
@@ -501,7 +499,7 @@ namespace Gui
                         {
 						shapes[currIdx] = refDraw[layerIdx][offSet + currIdx];
                         currIdx         += 1;
-                        } while (currIdx < finSize);
+                        } while (currIdx < addNum);
 				    }
 			    }
 
@@ -732,8 +730,7 @@ namespace Gui
                 if (tabLayers.Visible)
                     toggleToolbarshiftescToolStripMenuItem_Click(sender, e);
 
-				IntPtr ptrHWND			= Handle;
-			    HWND__* hwnd			= (HWND__ *)ptrHWND.ToPointer();
+			    HWND__* hwnd			= (HWND__ *)Handle.ToPointer();
 
 			    Module1.GetDC(hwnd);
 
@@ -761,8 +758,7 @@ namespace Gui
 			    if (!tabLayers.Visible)
                     toggleToolbarshiftescToolStripMenuItem_Click(sender, e);
 
-			    IntPtr ptrHWND						= Handle;
-			    HWND__* hwnd						= (HWND__ *)ptrHWND.ToPointer();
+			    HWND__* hwnd						= (HWND__ *)Handle.ToPointer();
 			    int cx								= Module1.GetSystemMetrics(0);
 			    int cy								= Module1.GetSystemMetrics(1);
 

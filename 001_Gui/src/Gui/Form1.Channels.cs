@@ -203,8 +203,7 @@ namespace Gui
                     pcvPanel2.setRecordDir(settings.textBoxRecordDir.Text);
                     highResImage.setRecordDir(settings.textBoxRecordDir.Text);
                     AfterDraw.unit = settings.textBoxUnits.Text;
-                    AngleType newValue = (settings.comboBoxAngleUnits.SelectedIndex == 0 ? AngleType.DEG : AngleType.GON);
-                    AfterDraw.angleType = newValue;
+                    AfterDraw.angleType = (settings.comboBoxAngleUnits.SelectedIndex == 0 ? AngleType.DEG : AngleType.GON);
                 }
             }
             else
@@ -746,7 +745,7 @@ namespace Gui
                             // example gridVolume 10, scaler 1 and trackbar 4 give 2.0. Any zero
                             // factor skips the move and the render.
                             speed = ((float)this.gridVolume * 0.05f);
-                            speed = (float)(((float)this.speedScaler) * ((double)this.trackBarMovementSpeed.Value) * ((double)speed));
+                            speed = (float)(this.speedScaler * ((double)this.trackBarMovementSpeed.Value) * speed);
                             if (speed != 0.0)
                             {
                                 // In locked centered or single panel mode a free camera moves only
@@ -885,7 +884,7 @@ namespace Gui
 
         private void splitContainer1_SplitterMoved(object sender, SplitterEventArgs e)
         {
-            panelView_Resize((Object)sender, (EventArgs)e);
+            panelView_Resize(sender, e);
         }
 
         unsafe private void setActivePanel(PcvPanel newPanel)

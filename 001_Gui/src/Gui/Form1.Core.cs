@@ -227,8 +227,8 @@ namespace Gui
         /// <summary>
         /// Renders the active view: the engine draws its image when updateImage asks, then the
         /// render thread draws the frame. The other flags choose how the engine draws points
-        /// (faster while moving, which overlays), which the stand-in draws none of. Attached to
-        /// the points, the camera that a move brought here stays the near clip above those under it.
+        /// (faster while moving, which overlays). Attached to the points, the camera that a move
+        /// brought here stays the near clip above those under it.
         /// </summary>
         private void renderPCV(bool updateImage, bool moving, bool overlays, bool cursor, bool otherView)
         {

@@ -10,10 +10,9 @@ namespace Gui
     {
         private void dynamicCSToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Flips the settings check box: checked yields 0 (unchecked), unchecked yields 1
-            // (checked); the menu item then mirrors the settings box so both stay in step.
-            int checedValue = (this.settings.checkBoxDynamicCS.Checked) ? 0 : 1;
-            this.settings.checkBoxDynamicCS.Checked = (checedValue != 0);
+            // Flips the settings check box; the menu item then mirrors the settings box so both
+            // stay in step.
+            this.settings.checkBoxDynamicCS.Checked = !this.settings.checkBoxDynamicCS.Checked;
             this.dynamicCSToolStripMenuItem.Checked = this.settings.checkBoxDynamicCS.Checked;
             // Turning dynamic cross-section on while the locked draw shape is not a cross-section
             // also selects the default cross-section, so the option never runs without one.

@@ -112,13 +112,12 @@ namespace Gui
         private Label label7;
         private Label label8;
         private Label label9;
-        private System.ComponentModel.Container components = (System.ComponentModel.Container) null;
+        private System.ComponentModel.Container components = null;
 
         private void DisposeComponents()
         {
-            System.ComponentModel.Container container = this.components;
-            if (container != null)
-                container.Dispose();
+            if (this.components != null)
+                this.components.Dispose();
 
             // Keeps the form reachable until component disposal has finished.
             GC.KeepAlive(this);
@@ -272,7 +271,7 @@ namespace Gui
             this.textBoxImageWidth.Size = new Size(76, 26);
             this.textBoxImageWidth.Text = "1920";
             this.textBoxImageWidth.TabIndex = 20;
-            this.textBoxImageWidth.Tag = (object) "";
+            this.textBoxImageWidth.Tag = "";
             this.textBoxImageWidth.Leave += new EventHandler(this.textBoxImageWidth_Leave);
             this.label5.AutoSize = true;
             this.label5.Location = new Point(18, 102);
@@ -287,7 +286,7 @@ namespace Gui
             this.textBoxImageHeight.Size = new Size(76, 26);
             this.textBoxImageHeight.Text = "1080";
             this.textBoxImageHeight.TabIndex = 21;
-            this.textBoxImageHeight.Tag = (object) "";
+            this.textBoxImageHeight.Tag = "";
             this.textBoxImageHeight.Leave += new EventHandler(this.textBoxImageHeight_Leave);
             this.label6.AutoSize = true;
             this.label6.Location = new Point(302, 106);
@@ -405,9 +404,9 @@ namespace Gui
             this.comboBoxStereoMode.FormattingEnabled = true;
             this.comboBoxStereoMode.Items.AddRange(new object[3]
             {
-        (object) "OpenGL",
-        (object) "Anaglyph Red / Cyan",
-        (object) "OpenGL inverse L/R"
+        "OpenGL",
+        "Anaglyph Red / Cyan",
+        "OpenGL inverse L/R"
             });
             this.comboBoxStereoMode.Location = new Point(17, 405);
             this.comboBoxStereoMode.Name = "comboBoxStereoMode";
@@ -482,8 +481,8 @@ namespace Gui
             this.comboBoxAngleUnits.FormattingEnabled = true;
             this.comboBoxAngleUnits.Items.AddRange(new object[2]
             {
-        (object) "Degree",
-        (object) "Gon"
+        "Degree",
+        "Gon"
             });
             this.comboBoxAngleUnits.Location = new Point(369, 476);
             this.comboBoxAngleUnits.Name = "comboBoxAngleUnits";
@@ -679,73 +678,73 @@ namespace Gui
             this.AutoScaleDimensions = new SizeF(9f, 20f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(740, 700);
-            this.Controls.Add((Control)this.label33);
-            this.Controls.Add((Control)this.label34);
-            this.Controls.Add((Control)this.labelMaxVisibleGs);
-            this.Controls.Add((Control)this.label31);
-            this.Controls.Add((Control)this.label32);
-            this.Controls.Add((Control)this.textBoxPlaneOffset);
-            this.Controls.Add((Control)this.label29);
-            this.Controls.Add((Control)this.label30);
-            this.Controls.Add((Control)this.textBoxCSThickness);
-            this.Controls.Add((Control)this.label27);
-            this.Controls.Add((Control)this.label28);
-            this.Controls.Add((Control)this.textBoxCSWidth);
-            this.Controls.Add((Control)this.buttonStealthMouse);
-            this.Controls.Add((Control)this.checkBoxDynamicCS);
-            this.Controls.Add((Control)this.label26);
-            this.Controls.Add((Control)this.textBoxLineWidth);
-            this.Controls.Add((Control)this.checkBoxRemoteDesktop);
-            this.Controls.Add((Control)this.checkBoxUseXyzSnap);
-            this.Controls.Add((Control)this.textBoxGpuImageMem);
-            this.Controls.Add((Control)this.label25);
-            this.Controls.Add((Control)this.label23);
-            this.Controls.Add((Control)this.label24);
-            this.Controls.Add((Control)this.textBoxMonitorHeight_cm);
-            this.Controls.Add((Control)this.label21);
-            this.Controls.Add((Control)this.label22);
-            this.Controls.Add((Control)this.textBoxMonitorDistance_cm);
-            this.Controls.Add((Control)this.label20);
-            this.Controls.Add((Control)this.comboBoxAngleUnits);
-            this.Controls.Add((Control)this.label19);
-            this.Controls.Add((Control)this.textBoxUnits);
-            this.Controls.Add((Control)this.textBoxRgbBitWidth);
-            this.Controls.Add((Control)this.label15);
-            this.Controls.Add((Control)this.button2);
-            this.Controls.Add((Control)this.button1);
-            this.Controls.Add((Control)this.label4);
-            this.Controls.Add((Control)this.label18);
-            this.Controls.Add((Control)this.textBoxPupillaryDistance);
-            this.Controls.Add((Control)this.comboBoxStereoMode);
-            this.Controls.Add((Control)this.label17);
-            this.Controls.Add((Control)this.label16);
-            this.Controls.Add((Control)this.trackBarGray);
-            this.Controls.Add((Control)this.checkBoxInvertShift);
-            this.Controls.Add((Control)this.textBoxCPUMemoryLimit);
-            this.Controls.Add((Control)this.label13);
-            this.Controls.Add((Control)this.label14);
-            this.Controls.Add((Control)this.label12);
-            this.Controls.Add((Control)this.labelFrameBuffer);
-            this.Controls.Add((Control)this.label11);
-            this.Controls.Add((Control)this.label10);
-            this.Controls.Add((Control)this.labelDetectedMaxGPUMemory);
-            this.Controls.Add((Control)this.label9);
-            this.Controls.Add((Control)this.label8);
-            this.Controls.Add((Control)this.label7);
-            this.Controls.Add((Control)this.label6);
-            this.Controls.Add((Control)this.textBoxImageHeight);
-            this.Controls.Add((Control)this.textBoxImageWidth);
-            this.Controls.Add((Control)this.label5);
-            this.Controls.Add((Control)this.checkBoxCPU);
-            this.Controls.Add((Control)this.checkBoxInvertPan);
-            this.Controls.Add((Control)this.textBoxGPUMemoryAllocation);
-            this.Controls.Add((Control)this.label3);
-            this.Controls.Add((Control)this.label1);
-            this.Controls.Add((Control)this.textBoxSurveyPath);
-            this.Controls.Add((Control)this.buttonSetSurveyPath);
-            this.Controls.Add((Control)this.buttonSetRecordDir);
-            this.Controls.Add((Control)this.textBoxRecordDir);
-            this.Controls.Add((Control)this.label2);
+            this.Controls.Add(this.label33);
+            this.Controls.Add(this.label34);
+            this.Controls.Add(this.labelMaxVisibleGs);
+            this.Controls.Add(this.label31);
+            this.Controls.Add(this.label32);
+            this.Controls.Add(this.textBoxPlaneOffset);
+            this.Controls.Add(this.label29);
+            this.Controls.Add(this.label30);
+            this.Controls.Add(this.textBoxCSThickness);
+            this.Controls.Add(this.label27);
+            this.Controls.Add(this.label28);
+            this.Controls.Add(this.textBoxCSWidth);
+            this.Controls.Add(this.buttonStealthMouse);
+            this.Controls.Add(this.checkBoxDynamicCS);
+            this.Controls.Add(this.label26);
+            this.Controls.Add(this.textBoxLineWidth);
+            this.Controls.Add(this.checkBoxRemoteDesktop);
+            this.Controls.Add(this.checkBoxUseXyzSnap);
+            this.Controls.Add(this.textBoxGpuImageMem);
+            this.Controls.Add(this.label25);
+            this.Controls.Add(this.label23);
+            this.Controls.Add(this.label24);
+            this.Controls.Add(this.textBoxMonitorHeight_cm);
+            this.Controls.Add(this.label21);
+            this.Controls.Add(this.label22);
+            this.Controls.Add(this.textBoxMonitorDistance_cm);
+            this.Controls.Add(this.label20);
+            this.Controls.Add(this.comboBoxAngleUnits);
+            this.Controls.Add(this.label19);
+            this.Controls.Add(this.textBoxUnits);
+            this.Controls.Add(this.textBoxRgbBitWidth);
+            this.Controls.Add(this.label15);
+            this.Controls.Add(this.button2);
+            this.Controls.Add(this.button1);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.label18);
+            this.Controls.Add(this.textBoxPupillaryDistance);
+            this.Controls.Add(this.comboBoxStereoMode);
+            this.Controls.Add(this.label17);
+            this.Controls.Add(this.label16);
+            this.Controls.Add(this.trackBarGray);
+            this.Controls.Add(this.checkBoxInvertShift);
+            this.Controls.Add(this.textBoxCPUMemoryLimit);
+            this.Controls.Add(this.label13);
+            this.Controls.Add(this.label14);
+            this.Controls.Add(this.label12);
+            this.Controls.Add(this.labelFrameBuffer);
+            this.Controls.Add(this.label11);
+            this.Controls.Add(this.label10);
+            this.Controls.Add(this.labelDetectedMaxGPUMemory);
+            this.Controls.Add(this.label9);
+            this.Controls.Add(this.label8);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.textBoxImageHeight);
+            this.Controls.Add(this.textBoxImageWidth);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.checkBoxCPU);
+            this.Controls.Add(this.checkBoxInvertPan);
+            this.Controls.Add(this.textBoxGPUMemoryAllocation);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.textBoxSurveyPath);
+            this.Controls.Add(this.buttonSetSurveyPath);
+            this.Controls.Add(this.buttonSetRecordDir);
+            this.Controls.Add(this.textBoxRecordDir);
+            this.Controls.Add(this.label2);
             this.Margin = new Padding(4, 5, 4, 5);
             this.Name = nameof(Settings1);
             this.Text = "Settings";
@@ -792,8 +791,7 @@ namespace Gui
             this.parseNumericFields();
             // The field stays an integer while the shared model gets 0.1 added, so a width of 2 is
             // published as 2.1.
-            float num1 = (float)this.lineWidth + 0.1f;
-            ModelArray.lineWidth = num1;
+            ModelArray.lineWidth = this.lineWidth + 0.1f;
         }
 
         private void textBoxImageWidth_Leave(object sender, EventArgs e)
@@ -804,7 +802,7 @@ namespace Gui
                 return;
 
             this.parseNumericFields();
-            this.Settings1_Validated((object)this, new EventArgs());
+            this.Settings1_Validated(this, new EventArgs());
         }
 
         private void textBoxImageHeight_Leave(object sender, EventArgs e)
@@ -813,7 +811,7 @@ namespace Gui
                 return;
 
             this.parseNumericFields();
-            this.Settings1_Validated((object)this, new EventArgs());
+            this.Settings1_Validated(this, new EventArgs());
         }
 
         private void checkBoxEnableStereo_CheckedChanged(object sender, EventArgs e)
@@ -822,7 +820,7 @@ namespace Gui
                 return;
 
             this.parseNumericFields();
-            this.Settings1_Validated((object)this, new EventArgs());
+            this.Settings1_Validated(this, new EventArgs());
         }
 
         private void Settings1_Validated(object sender, EventArgs e)
@@ -850,7 +848,7 @@ namespace Gui
             }
 
             // Keeps the form reachable until the label updates above have completed.
-            GC.KeepAlive((object)this);
+            GC.KeepAlive(this);
         }
 
         private void trackBarGray_Scroll(object sender, EventArgs e)
@@ -869,13 +867,13 @@ namespace Gui
         private void textBoxPupillaryDistance_Leave(object sender, EventArgs e)
         {
             this.parseNumericFields();
-            this.Settings1_Validated((object)this, EventArgs.Empty);
+            this.Settings1_Validated(this, EventArgs.Empty);
         }
 
         private void textBoxRgbBitWidth_Leave(object sender, EventArgs e)
         {
             this.parseNumericFields();
-            this.Settings1_Validated((object)this, EventArgs.Empty);
+            this.Settings1_Validated(this, EventArgs.Empty);
         }
 
         private void buttonStealthMouse_Click(object sender, EventArgs e)
@@ -912,7 +910,7 @@ namespace Gui
         private void textBoxGpuImageMem_Leave(object sender, EventArgs e)
         {
             this.parseNumericFields();
-            this.Settings1_Validated((object)this, EventArgs.Empty);
+            this.Settings1_Validated(this, EventArgs.Empty);
         }
 
         [HandleProcessCorruptedStateExceptions]

@@ -30,7 +30,7 @@ namespace Gui
       StealthMouse.threadSM.stop();
       StealthMouse.readThreadHandle = new Thread(new ParameterizedThreadStart(StealthMouse.threadSM.read));
       StealthMouse.readThreadHandle.Name = "TerraStereo Stealth Mouse Thread";
-      StealthMouse.readThreadHandle.Start((object) ourWindow);
+      StealthMouse.readThreadHandle.Start(ourWindow);
     }
 
     public StealthMouse()

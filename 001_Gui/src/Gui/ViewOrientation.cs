@@ -33,20 +33,17 @@ namespace Gui
 
     private void DisposeComponents()
     {
-      Container components = this.components;
-      if (components != null)
-        components.Dispose();
-      GC.KeepAlive((object) this);
+      if (this.components != null)
+        this.components.Dispose();
+      GC.KeepAlive(this);
     }
 
     private void InitializeComponent()
     {
       this.components = new Container();
-      Size size = new Size(300, 300);
-      this.Size = size;
+      this.Size = new Size(300, 300);
       this.Text = "ViewOrientation";
-      Padding padding = new Padding(0);
-      this.Padding = padding;
+      this.Padding = new Padding(0);
       this.AutoScaleMode = AutoScaleMode.Font;
     }
 

@@ -5,7 +5,7 @@ using System.Runtime.Versioning;
 using System.Security;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using j;
+using CrtImplementationDetails;
 
 namespace ModuleLoadExceptions
 {
@@ -37,10 +37,9 @@ namespace ModuleLoadExceptions
     protected ModuleLoadExceptionHandlerException(SerializationInfo info, StreamingContext context)
       : base(info, context)
     {
-      System.Type type = typeof (System.Exception);
       // This key must match the one written in GetObjectData.
-      this.NestedException = (System.Exception) info.GetValue("NestedException", type);
-      GC.KeepAlive((object) this);
+      this.NestedException = (System.Exception) info.GetValue("NestedException", typeof (System.Exception));
+      GC.KeepAlive(this);
     }
 
     public ModuleLoadExceptionHandlerException(string message, System.Exception innerException, System.Exception nestedException)
@@ -114,10 +113,8 @@ namespace ModuleLoadExceptions
     {
       // Base data is written first, then the nested exception under the NestedException key.
       base.GetObjectData(info, context);
-      System.Type type = typeof (System.Exception);
-      System.Exception nestedException = this.NestedException;
-      info.AddValue("NestedException", (object) nestedException, type);
-      GC.KeepAlive((object) this);
+      info.AddValue("NestedException", this.NestedException, typeof (System.Exception));
+      GC.KeepAlive(this);
     }
   }
 }
