@@ -56,10 +56,9 @@ namespace GuiDlg
 		}
 		private void releaseResources()
 		{
-			Container components = this.components;
-			if (components != null)
+			if (this.components != null)
 			{
-				((IDisposable)components).Dispose();
+				this.components.Dispose();
 			}
 			GC.KeepAlive(this);
 		}
@@ -204,8 +203,7 @@ namespace GuiDlg
 		/// </summary>
 		public ulong getChannelMask()
 		{
-			ulong none = 0uL;
-			ulong mask = checkBoxRGB.Checked ? 2uL : none;
+			ulong mask = checkBoxRGB.Checked ? 2uL : 0uL;
 			if (this.checkBoxIntensity.Checked)
 			{
 				mask |= 32uL;

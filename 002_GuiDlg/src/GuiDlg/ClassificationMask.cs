@@ -53,14 +53,13 @@ namespace GuiDlg
 		}
 		private unsafe void releaseResources()
 		{
-			Container container = this.components;
-			if (container != null)
+			if (this.components != null)
 			{
-				((IDisposable)container).Dispose();
+				this.components.Dispose();
 			}
 			// Runs only through Dispose(true). The finalizer path never frees this block, and a
 			// second Dispose finds the pointer cleared.
-			Module1.delete((void*)this.cMask256);
+			Module1.delete(this.cMask256);
 			this.cMask256 = null;
 			GC.KeepAlive(this);
 		}
