@@ -80,7 +80,7 @@ public partial class ActiveShape : IDisposable {
 	}
 
 	/// <summary>
-	/// The destroy release runs only on the explicit Dispose path, never from finalization.
+	/// destroy runs only on the explicit Dispose path, never from finalization.
 	/// </summary>
 	protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
 		if (disposing) {
